@@ -1,0 +1,56 @@
+using MAUIPrototype.Controls;
+using MAUIPrototype.Helpers;
+using MAUIPrototype.Model.Interfaces;
+using MAUIPrototype.Pages.MyLotteryPages;
+
+namespace MAUIPrototype.Pages.AccountPages;
+
+/// <summary>
+/// Support page whose links open contact details and FAQs, either on the modal stack or on the
+/// normal navigation stack.
+/// </summary>
+public class OnboardingSupportPage : LegacyBaseOnboardingPage
+{
+    private const string MyTitle = "More Info";
+    private const string Subtitle = null;
+    private const string SecondChanceSubtitle = "Riverstone Games is excited to bring Second Chance to our Mobile App. This means you will be able to both scan your Scratch-it ticket and enter for another chance to win right from the convenience of your mobile device.";
+
+    private readonly string[] _resource;
+    private readonly string[] _text;
+    private readonly IExternalBrowser _externalBrowser;
+    private readonly IConfigService _configService;
+    private readonly bool _modalSupport;
+
+    private async Task PopAndGoToContact()
+    {
+        var contactUs = new ContactUsPage(_configService, _externalBrowser);
+
+        // When shown modally, the modal is popped first so the contact page is pushed onto the
+        // shell stack instead of over the modal.
+        if (_modalSupport)
+        {
+            await TheApp.MainPage.Navigation.PopModalAsync();
+            await Shell.Current.Navigation.PushAsync(contactUs);
+        }
+        else
+        {
+            await PageNavigationHelper.SafePushAsync(this, contactUs);
+        }
+    }
+
+    private async Task OpenFAQPageAsync()
+    {
+        var faqPage = new FaqPage(_externalBrowser, _configService, _modalSupport);
+
+        // In modal mode the FAQ page stays on the modal stack and receives the same flag to keep
+        // navigation consistent.
+        if (_modalSupport)
+        {
+            await Navigation.PushModalAsync(faqPage);
+        }
+        else
+        {
+            await PageNavigationHelper.SafePushAsync(this, faqPage);
+        }
+    }
+}

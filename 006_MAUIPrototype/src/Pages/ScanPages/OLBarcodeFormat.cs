@@ -1,0 +1,14 @@
+namespace MAUIPrototype.Pages.ScanPages
+{
+    /// <summary>
+    /// Barcode symbologies reported by scan results.
+    /// </summary>
+    public enum OLBarcodeFormat
+    {
+        Unknown,
+        QrCode,
+        Pdf417,
+        UpcA,
+        Itf
+    }
+}

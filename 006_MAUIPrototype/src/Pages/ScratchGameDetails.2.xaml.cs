@@ -1,0 +1,12 @@
+using MAUIPrototype.Model.DisplayModels;
+
+namespace MAUIPrototype.Pages;
+[QueryProperty("Id", "id")]
+public partial class ScratchGameDetails : TrackContentPage
+{
+	public ScratchGameDetails()
+	{
+		// Named elements such as scratchImages and storyTout stay null until this runs.
+		InitializeComponent();
+	}
+}

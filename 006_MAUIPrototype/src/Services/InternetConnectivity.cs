@@ -1,0 +1,24 @@
+using MAUIPrototype.Model.Interfaces;
+
+namespace MAUIPrototype.Services
+{
+    public class InternetConnectivity : IInternetConnectivity
+    {
+        public bool DoIHaveInternet
+        {
+            get
+            {
+                // Only full Internet access counts. Local-only or constrained access reports
+                // false.
+                var doIHave = Connectivity.NetworkAccess == NetworkAccess.Internet;
+                return doIHave;
+            }
+        }
+
+        public void RegisterConnectedEvent(EventHandler<ConnectivityChangedEventArgs> eventHandler)
+        {
+            // Handlers are added to the static platform event and are not removed by this class.
+            Connectivity.ConnectivityChanged += eventHandler;
+        }
+    }
+}

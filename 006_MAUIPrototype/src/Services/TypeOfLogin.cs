@@ -1,0 +1,11 @@
+namespace MAUIPrototype.Services
+{
+    /// <summary>
+    /// Which login path started the session.
+    /// </summary>
+    public enum TypeOfLogin
+    {
+        FirstLogin,
+        ScoreboardLogin
+    }
+}
