@@ -24,11 +24,13 @@ public static class MauiProgram
                 // CustomEntryHandler.
                 handlers.AddHandler(typeof(Microsoft.Maui.Controls.Entry), typeof(CustomEntryHandler));
                 
+#if ANDROID
                 DatePickerHandler.Mapper.AppendToMapping("RemoveUnderline", (handler, view) =>
                 {
                     // A transparent tint hides the native underline on every DatePicker.
                     handler.PlatformView.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.Transparent);
                 });
+#endif
             });
         
         return builder.Build();
