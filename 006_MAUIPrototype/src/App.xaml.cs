@@ -10,11 +10,8 @@ using JsonSerializer = System.Text.Json.JsonSerializer;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.DisplayModels;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Model.MockModels;
-using MAUIPrototype.Model.Models;
 using MAUIPrototype.Pages;
 using MAUIPrototype.Pages.ScanPages;
-using MAUIPrototype.Resources.Strings;
 using MAUIPrototype.Services;
 using MAUIPrototype.Extensions;
 

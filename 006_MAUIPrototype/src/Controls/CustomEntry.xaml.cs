@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Behaviors;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 

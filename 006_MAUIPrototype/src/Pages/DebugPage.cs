@@ -1,8 +1,6 @@
-using Airship.Net;
 using MAUIPrototype.Controls;
 using MAUIPrototype.Extensions;
 using MAUIPrototype.Helpers;
-using MAUIPrototype.Loyalty.Views;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Views;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,13 +1,8 @@
-using MAUIPrototype.Constant;
 using MAUIPrototype.Controls.LegacyControls;
-using MAUIPrototype.Fonts;
 using MAUIPrototype.Helpers;
-using MAUIPrototype.Messages;
 using MAUIPrototype.Model;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Model.Requests;
 using MAUIPrototype.Pages.GamesPages;
-using MAUIPrototype.Resources.Colors;
 using MAUIPrototype.Services;
 using MAUIPrototype.Views;
 using MAUIPrototype.Views.Games;

@@ -1,12 +1,8 @@
 using MAUIPrototype.Helpers;
-using MAUIPrototype.Messages;
 using MAUIPrototype.Model.DisplayModels;
-using MAUIPrototype.Model.ResponseModels;
 using MAUIPrototype.Services;
-using MAUIPrototype.ViewModels;
 using Microsoft.Maui.Maps;
 using MAUIPrototype.CustomRenderers;
-using MAUIPrototype.CustomLayouts;
 namespace MAUIPrototype.Pages;
 
 public partial class MapPage : ContentPage

@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Messaging;
-using MAUIPrototype.Constants;
 using MAUIPrototype.Controls;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;

@@ -1,6 +1,5 @@
 using MAUIPrototype.Enums;
 using MAUIPrototype.Helpers;
-using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Core;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Pages;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.Messaging;
 using MAUIPrototype.Helpers;
-using MAUIPrototype.Messages;
 using MAUIPrototype.Model;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.ViewModel;

@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.OS;
 using Android.Util;
-using MAUIPrototype.Receivers;
 
 namespace MAUIPrototype.Utilities;
 

@@ -1,10 +1,8 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
-using MAUIPrototype.Contracts;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.View;
 using Command = Microsoft.Maui.Controls.Command;
 using Shell = Microsoft.Maui.Controls.Shell;
 

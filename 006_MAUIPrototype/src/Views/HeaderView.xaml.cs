@@ -1,4 +1,3 @@
-using MAUIPrototype.ViewModels;
 
 namespace MAUIPrototype.Views;
 

@@ -3,7 +3,6 @@ using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Pages.SecondChancePages;
-using MAUIPrototype.Pages.TabbedPages;
 using MAUIPrototype.Services;
 using Microsoft.Maui.Graphics;
 

@@ -1,4 +1,3 @@
-using MAUIPrototype.Model.PromotionModels;
 using MAUIPrototype.Services;
 
 namespace MAUIPrototype.Model.DisplayModels

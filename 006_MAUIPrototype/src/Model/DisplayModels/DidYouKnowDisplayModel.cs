@@ -4,9 +4,7 @@ using System.Collections.ObjectModel;
 using MAUIPrototype.Helpers;
 using System.ComponentModel;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Model.Request;
 using MAUIPrototype.ViewModel;
-using MAUIPrototype.Model.Response;
 
 namespace MAUIPrototype.Model.DisplayModels;
 

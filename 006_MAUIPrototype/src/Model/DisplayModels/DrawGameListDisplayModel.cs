@@ -3,7 +3,6 @@ using MAUIPrototype.Enums;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.GamesModels;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Resx;
 using Microsoft.Maui.Controls;
 using System.Windows.Input;
 

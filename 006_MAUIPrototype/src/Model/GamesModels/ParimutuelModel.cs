@@ -1,4 +1,3 @@
-using MAUIPrototype.Resx;
 
 namespace MAUIPrototype.Model.GamesModels
 {

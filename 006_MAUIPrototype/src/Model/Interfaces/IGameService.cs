@@ -4,7 +4,6 @@ using MAUIPrototype.Model.DisplayModels;
 using MAUIPrototype.Model.GamesModels;
 using MAUIPrototype.Model.ScanModels;
 using MAUIPrototype.Services;
-using RGPopup.Maui.Base;
 using System.Collections.ObjectModel;
 
 namespace MAUIPrototype.Model.Interfaces

@@ -1,4 +1,3 @@
-using MAUIPrototype.Controllers;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Services;
 

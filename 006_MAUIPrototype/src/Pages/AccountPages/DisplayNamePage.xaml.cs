@@ -1,6 +1,5 @@
 using MAUIPrototype.Model.ApiService;
 using MAUIPrototype.Model.DisplayModels;
-using MAUIPrototype.Model.Fonts;
 using MAUIPrototype.Controls;
 using MAUIPrototype.Extensions;
 using MAUIPrototype.Helpers;

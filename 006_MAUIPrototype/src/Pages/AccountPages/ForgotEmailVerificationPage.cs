@@ -1,7 +1,6 @@
 using MAUIPrototype.Controls;
 using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers;
-using MAUIPrototype.Model.Api;
 using MAUIPrototype.Model.ApiService;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Views;

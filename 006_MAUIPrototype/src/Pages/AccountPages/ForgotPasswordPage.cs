@@ -2,7 +2,6 @@ using System.Net;
 using MAUIPrototype.Controls;
 using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers;
-using MAUIPrototype.Model.Api;
 using MAUIPrototype.Model.ApiService;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Views;

@@ -2,7 +2,6 @@ using MAUIPrototype.Controls;
 using MAUIPrototype.Extensions;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Pages.SimplePages;
 using MAUIPrototype.Views;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;

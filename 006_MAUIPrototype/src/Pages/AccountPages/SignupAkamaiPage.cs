@@ -1,16 +1,11 @@
-using MAUIPrototype.CustomControls;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;
 using MAUIPrototype.Model.DisplayModels;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Pages.Base;
-using MAUIPrototype.Pages.LoginPages;
-using MAUIPrototype.Processors;
 using MAUIPrototype.ViewModel;
 using Microsoft.Maui.Controls;
 using MAUIPrototype.Views;
 using MAUIPrototype.Extensions;
-using RGPopup.Maui.Extensions;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Devices;
 

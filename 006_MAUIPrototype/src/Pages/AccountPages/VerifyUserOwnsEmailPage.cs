@@ -7,7 +7,6 @@ using MAUIPrototype.Model.AuthModels;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Views;
 using MAUIPrototype.Services;
-using MAUIPrototype.Controls.dividers;
 using Keyboard = Microsoft.Maui.Keyboard;
 using LayoutOptions = Microsoft.Maui.Controls.LayoutOptions;
 

@@ -3,7 +3,6 @@ using MAUIPrototype.Enums;
 using MAUIPrototype.Model;
 using MAUIPrototype.Model.DisplayModels;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Services.Airship;
 using System.Runtime.CompilerServices;
 
 namespace MAUIPrototype.Pages.AccountPages;

@@ -1,4 +1,3 @@
-using MAUIPrototype.Constants;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Model.RetailerModels;

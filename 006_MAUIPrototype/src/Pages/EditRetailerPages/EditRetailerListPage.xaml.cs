@@ -1,7 +1,6 @@
 using MAUIPrototype.Controls;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.DisplayModels;
-using MAUIPrototype.Model.Interactions;
 using MAUIPrototype.Model.Interfaces;
 using RGPopup.Maui.Pages;
 using RGPopup.Maui.Services;

@@ -1,10 +1,7 @@
-using MAUIPrototype.CashinService;
-using MAUIPrototype.CommTracking;
 using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.DisplayModels;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Model.Models;
 using MAUIPrototype.Views;
 using Microsoft.Maui.Controls;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,5 +1,4 @@
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Model.ModelDataTypes;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Services;
 using Microsoft.Maui.Controls.Xaml;

@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Views;
 using MAUIPrototype.Model.Interfaces;
 using Microsoft.Maui.Controls;

@@ -5,7 +5,6 @@ using MAUIPrototype.Views;
 
 using Microsoft.Maui;
 using Microsoft.Maui.Graphics;
-using MAUIPrototype.GenericControls;
 using MAUIPrototype.Controls;
 
 namespace MAUIPrototype.Pages.SecondChancePages

@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Core.Extensions;
 using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.Interfaces;

@@ -1,15 +1,11 @@
-using CoreTracker.Models.Screens;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;
 using MAUIPrototype.Model.DisplayModels;
-using MAUIPrototype.Model.EmbededResources;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Model.PrivacyChoices;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Pages.AccountPages;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
-using MAUIPrototype.ViewModels.AccountVM;
 using Newtonsoft.Json;
 using System;
 using System.Text.RegularExpressions;

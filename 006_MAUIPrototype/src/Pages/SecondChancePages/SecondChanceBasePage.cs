@@ -1,14 +1,8 @@
-using CoreTracker.Models.Screens;
 using MAUIPrototype.Controls;
-using MAUIPrototype.CoreComponents.TapGestureRecognization;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;
-using MAUIPrototype.Model.EmbededResources;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Pages.AccountPages;
-using MAUIPrototype.Pages.WalletPages;
-using MAUIPrototype.ViewModels.AccountVM;
-using MAUIPrototype.ViewModels.SecondChanceVM;
 using MAUIPrototype.Views;
 using MAUIPrototype.Views.SecondChance;
 using Microsoft.Maui;

@@ -2,13 +2,11 @@ using CommunityToolkit.Maui.Extensions;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;
 using MAUIPrototype.Pages;
-using MAUIPrototype.Services.Akamai;
 using MAUIPrototype.Views;
 using System;
 using System.Threading.Tasks;
 using Microsoft.Maui.Graphics.Platform;
 using Colors = Microsoft.Maui.Graphics.Colors;
-using static Android.Graphics.ColorSpace;
 using CommunityToolkit.Maui.Views;
 
 namespace MAUIPrototype.Pages.SecondChancePages;

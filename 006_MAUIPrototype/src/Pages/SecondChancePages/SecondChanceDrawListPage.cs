@@ -5,10 +5,7 @@ using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Model;
 using MAUIPrototype.Views.SecondChance;
 using Microsoft.Maui.Controls;
-using MAUIPrototype.Controls.MyPrizes;
-using MAUIPrototype.Model.Enums;
 using Microsoft.Maui.Graphics;
-using SkiaSharp;
 using static CommunityToolkit.Maui.Views.Expander;
 using CommunityToolkit.Maui.Extensions;
 

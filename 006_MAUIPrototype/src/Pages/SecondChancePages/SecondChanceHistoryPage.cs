@@ -3,7 +3,6 @@ using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Model.SecondChanceModels;
-using MAUIPrototype.Views.CommonViews;
 using MAUIPrototype.Views.History;
 using MAUIPrototype.Views.SecondChance;
 using Microsoft.Maui.Controls;

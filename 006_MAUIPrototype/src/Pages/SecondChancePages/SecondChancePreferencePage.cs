@@ -5,7 +5,6 @@ using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Pages.MyLotteryPages;
 using MAUIPrototype.Services;
-using MAUIPrototype.ViewModels.SecondChanceVMs;
 
 namespace MAUIPrototype.Pages.SecondChancePages
 {

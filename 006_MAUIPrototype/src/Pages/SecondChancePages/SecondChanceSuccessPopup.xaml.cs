@@ -3,7 +3,6 @@ using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Pages.ScanPages;
-using MAUIPrototype.Shared;
 using Microsoft.Maui;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;

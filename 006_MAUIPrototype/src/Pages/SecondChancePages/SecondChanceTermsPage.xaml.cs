@@ -6,7 +6,6 @@ using MAUIPrototype.Controls;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Model;
-using MAUIPrototype.Constants;
 using MAUIPrototype.Model.AuthModels;
 
 namespace MAUIPrototype.Pages.SecondChancePages;

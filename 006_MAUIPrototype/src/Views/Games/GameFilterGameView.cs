@@ -1,5 +1,3 @@
-using MAUIPrototype.Model.DisplayModels.GameDetails;
-using MAUIPrototype.Views.Controls;
 
 namespace MAUIPrototype.Views.Games
 {

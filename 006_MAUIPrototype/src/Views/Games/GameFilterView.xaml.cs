@@ -5,7 +5,6 @@ using mm = MAUIPrototype.Model.GamesModels;
 using CommunityToolkit.Maui.Core.Platform;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics.Text;
-using SkiaSharp;
 using MAUIPrototype.Controls;
 using MAUIPrototype.Pages;
 using MAUIPrototype.Controls.LegacyControls;
@@ -15,7 +14,6 @@ using MAUIPrototype.Model.GamesModels;
 using CommunityToolkit.Maui.Extensions;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Helpers;
-using MAUIPrototype.Converters;
 namespace MAUIPrototype.Views.Games;
 
 public class GamesFilterView : TrackContentPage

@@ -5,11 +5,9 @@
     using MAUIPrototype.Helpers;
     using MAUIPrototype.Services;
     using MAUIPrototype.Model;
-    using SkiaSharp;
     using Color = Microsoft.Maui.Graphics.Color;
     using MAUIPrototype.Model.GamesModels;
     using MAUIPrototype.Controls;
-    using MAUIPrototype.Views.Controls;
     
     namespace MAUIPrototype.Views.Games
     {

@@ -2,8 +2,6 @@
     using Microsoft.Maui.Controls.Shapes;
     using Microsoft.Maui.Graphics;
     using MAUIPrototype.Helpers;
-    using MAUIPrototype.Views.Controls;
-    using SkiaSharp;
     using MAUIPrototype.Controls;
     
     namespace MAUIPrototype.Views.Games

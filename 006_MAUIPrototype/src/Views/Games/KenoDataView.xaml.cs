@@ -1,11 +1,9 @@
     using System.Windows.Input;
-    using Airship.MessageCenter.Inbox;
     using MAUIPrototype.Helpers;
     using MAUIPrototype.Model;
     using MAUIPrototype.Model.GamesModels;
     using MAUIPrototype.Model.Interfaces;
     using MAUIPrototype.Pages.GamesPages;
-    using MAUIPrototype.ViewModels;
     using MAUIPrototype.Enums;
     using CommunityToolkit.Mvvm.Messaging;
 

@@ -1,6 +1,5 @@
 using MAUIPrototype.Controls;
 using MAUIPrototype.Helpers;
-using MAUIPrototype.Model.FontProps;
 using MAUIPrototype.Model.GamesModels;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Devices;

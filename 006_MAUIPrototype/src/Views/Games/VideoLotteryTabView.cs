@@ -1,9 +1,7 @@
 using System.Collections.ObjectModel;
 using MAUIPrototype.Controls;
-using MAUIPrototype.Controls.Picker;
 using MAUIPrototype.Extensions;
 using MAUIPrototype.Model.DisplayModels;
-using MAUIPrototype.Model.Event;
 using MAUIPrototype.Model.GamesModels;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Pages;

@@ -1,6 +1,3 @@
-using CommunityToolkit.Maui.Alerts;
-using MAUIPrototype.Behaviors;
-using MAUIPrototype.App_Utilities;
 using MAUIPrototype.Controls;
 using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers;

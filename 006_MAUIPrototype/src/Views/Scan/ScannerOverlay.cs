@@ -1,9 +1,7 @@
-using CommunityToolkit.Maui.Alerts;
 using JetBrains.Annotations;
 using MAUIPrototype.Controls;
 using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers;
-using MAUIPrototype.LocalStorage;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Services;
 using Microsoft.Maui.Controls.Shapes;

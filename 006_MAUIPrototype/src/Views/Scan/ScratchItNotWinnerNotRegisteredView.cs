@@ -7,7 +7,6 @@ using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Views.ActiveGames.Verifone;
 using Microsoft.Maui.Layouts;
 using Colors = Microsoft.Maui.Graphics.Colors;
 using Grid = Microsoft.Maui.Controls.Grid;
