@@ -143,7 +143,7 @@ namespace ElnoNix.Actions {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.actions']/class[@name='FetchDeviceInfoAction.FetchDeviceInfoPredicate']"
 		[global::Android.Runtime.Register ("com/elnonix/actions/FetchDeviceInfoAction$FetchDeviceInfoPredicate", DoNotGenerateAcw=true)]
-		public class FetchDeviceInfoPredicate : global::Java.Lang.Object, global::ElnoNix.Actions.Registry.ActionRegistry.IPredicate {
+		public class FetchDeviceInfoPredicate : global::Java.Lang.Object, global::ElnoNix.Actions.ActionRegistry.IPredicate {
 
 			/// <summary>
 			/// Returns the predicate's Java class handle, which is owned by _members.

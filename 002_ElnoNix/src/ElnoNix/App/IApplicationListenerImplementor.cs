@@ -11,7 +11,7 @@ namespace ElnoNix.App
         public EventHandler<BackgroundEventArgs> OnBackgroundHandler;
         public EventHandler<ForegroundEventArgs> OnForegroundHandler;
 
-		public IApplicationListenerImplementor (object sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe IApplicationListenerImplementor (object sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means a Java peer already exists, so no new instance is created.
 			if (Handle != IntPtr.Zero)

@@ -8,7 +8,7 @@ namespace ElnoNix.Channel {
 	public interface ISmsValidationHandler : global::Android.Runtime.IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.channel']/interface[@name='SmsValidationHandler']/method[@name='validateSms' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='kotlin.coroutines.Continuation']]"
-		[global::Android.Runtime.Register ("validateSms", "(Ljava/lang/String;Ljava/lang/String;Lkotlin/coroutines/Continuation;)Ljava/lang/Object;", "GetValidateSms_Ljava_lang_String_Ljava_lang_String_Lkotlin_coroutines_Continuation_Handler:ElnoNix.Channel.ISmsValidationHandlerInvoker, Telvatra.Net.Android.Core")]
+		[global::Android.Runtime.Register ("validateSms", "(Ljava/lang/String;Ljava/lang/String;Lkotlin/coroutines/Continuation;)Ljava/lang/Object;", "GetValidateSms_Ljava_lang_String_Ljava_lang_String_Lkotlin_coroutines_Continuation_Handler:ElnoNix.Channel.ISmsValidationHandlerInvoker, Airship.Net.Android.Core")]
 		Java.Lang.Object? ValidateSms (string msisdn, string sender, global::Kotlin.Coroutines.IContinuation p2);
 
 	}

@@ -7,7 +7,7 @@ namespace ElnoNix.Channel {
 	public interface ITelvatraChannelCreateOption : global::Android.Runtime.IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.channel']/interface[@name='TelvatraChannelCreateOption']/method[@name='get' and count(parameter)=0]"
-		[global::Android.Runtime.Register ("get", "()Lcom/elnonix/channel/ChannelGenerationMethod;", "GetGetHandler:ElnoNix.Channel.ITelvatraChannelCreateOptionInvoker, Telvatra.Net.Android.Core")]
+		[global::Android.Runtime.Register ("get", "()Lcom/elnonix/channel/ChannelGenerationMethod;", "GetGetHandler:ElnoNix.Channel.ITelvatraChannelCreateOptionInvoker, Airship.Net.Android.Core")]
 		global::ElnoNix.Channel.ChannelGenerationMethod? Get ();
 
 	}

@@ -7,11 +7,11 @@ namespace ElnoNix.Images {
 	public interface IImageSizeResolver : global::Android.Runtime.IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.images']/interface[@name='ImageSizeResolver']/method[@name='resolveHeight' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.Integer']]"
-		[global::Android.Runtime.Register ("resolveHeight", "(Landroid/content/Context;Ljava/lang/Integer;)Ljava/lang/Integer;", "GetResolveHeight_Landroid_content_Context_Ljava_lang_Integer_Handler:ElnoNix.Images.IImageSizeResolverInvoker, Telvatra.Net.Android.Core")]
+		[global::Android.Runtime.Register ("resolveHeight", "(Landroid/content/Context;Ljava/lang/Integer;)Ljava/lang/Integer;", "GetResolveHeight_Landroid_content_Context_Ljava_lang_Integer_Handler:ElnoNix.Images.IImageSizeResolverInvoker, Airship.Net.Android.Core")]
 		Java.Lang.Integer? ResolveHeight (global::Android.Content.Context? context, Java.Lang.Integer? p1);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.images']/interface[@name='ImageSizeResolver']/method[@name='resolveWidth' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.Integer']]"
-		[global::Android.Runtime.Register ("resolveWidth", "(Landroid/content/Context;Ljava/lang/Integer;)Ljava/lang/Integer;", "GetResolveWidth_Landroid_content_Context_Ljava_lang_Integer_Handler:ElnoNix.Images.IImageSizeResolverInvoker, Telvatra.Net.Android.Core")]
+		[global::Android.Runtime.Register ("resolveWidth", "(Landroid/content/Context;Ljava/lang/Integer;)Ljava/lang/Integer;", "GetResolveWidth_Landroid_content_Context_Ljava_lang_Integer_Handler:ElnoNix.Images.IImageSizeResolverInvoker, Airship.Net.Android.Core")]
 		Java.Lang.Integer? ResolveWidth (global::Android.Content.Context? context, Java.Lang.Integer? p1);
 
 	}

@@ -224,7 +224,7 @@ namespace Com.Elnonix.Audience
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.audience']/class[@name='CompoundAudienceSelector.And']/method[@name='getSelectors' and count(parameter)=0]"
 			[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1506:AvoidExcessiveClassCoupling", Justification = "Android API containing larger number of custom types.")]
-			public global::System.Collections.Generic.IList<global::Com.Elnonix.Audience.CompoundAudienceSelector> Selectors {
+			public unsafe global::System.Collections.Generic.IList<global::Com.Elnonix.Audience.CompoundAudienceSelector> Selectors {
 				[Register ("getSelectors", "()Ljava/util/List;", "")]
 				get {
 					const string __id = "getSelectors.()Ljava/util/List;";
@@ -331,7 +331,7 @@ namespace Com.Elnonix.Audience
 
 			[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1506:AvoidExcessiveClassCoupling", Justification = "Android API containing larger number of custom types.")]
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.audience']/class[@name='CompoundAudienceSelector.Atomic']/method[@name='getAudience' and count(parameter)=0]"
-			public global::Com.Elnonix.Audience.AudienceSelector? Audience {
+			public unsafe global::Com.Elnonix.Audience.AudienceSelector? Audience {
 				[Register ("getAudience", "()Lcom/elnonix/audience/AudienceSelector;", "")]
 				get {
 					const string __id = "getAudience.()Lcom/elnonix/audience/AudienceSelector;";
@@ -572,7 +572,7 @@ namespace Com.Elnonix.Audience
 
 			[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1506:AvoidExcessiveClassCoupling", Justification = "Android API containing larger number of custom types.")]
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.audience']/class[@name='CompoundAudienceSelector.Not']/method[@name='getSelector' and count(parameter)=0]"
-			public global::Com.Elnonix.Audience.CompoundAudienceSelector? Selector {
+			public unsafe global::Com.Elnonix.Audience.CompoundAudienceSelector? Selector {
 				[Register ("getSelector", "()Lcom/elnonix/audience/CompoundAudienceSelector;", "")]
 				get {
 					const string __id = "getSelector.()Lcom/elnonix/audience/CompoundAudienceSelector;";
@@ -674,7 +674,7 @@ namespace Com.Elnonix.Audience
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.audience']/class[@name='CompoundAudienceSelector.Or']/method[@name='getSelectors' and count(parameter)=0]"
 			[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1506:AvoidExcessiveClassCoupling", Justification = "Android API containing larger number of custom types.")]
-			public global::System.Collections.Generic.IList<global::Com.Elnonix.Audience.CompoundAudienceSelector> Selectors {
+			public unsafe global::System.Collections.Generic.IList<global::Com.Elnonix.Audience.CompoundAudienceSelector> Selectors {
 				[Register ("getSelectors", "()Ljava/util/List;", "")]
 				get {
 					const string __id = "getSelectors.()Ljava/util/List;";

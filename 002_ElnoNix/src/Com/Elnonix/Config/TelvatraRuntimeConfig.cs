@@ -79,13 +79,13 @@ namespace Com.Elnonix.Config {
 		}
 		}
 
-		public virtual unsafe global::ElnoNix.TelvatraConfigOptions? ConfigOptions {
+		public virtual unsafe global::ElnoNix.AirshipConfigOptions? ConfigOptions {
 			[global::Android.Runtime.Register ("getConfigOptions", "()Lcom/elnonix/TelvatraConfigOptions;", "GetGetConfigOptionsHandler")]
 			get {
 				const string __id = "getConfigOptions.()Lcom/elnonix/TelvatraConfigOptions;";
 			try {
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::ElnoNix.TelvatraConfigOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::ElnoNix.AirshipConfigOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
@@ -617,7 +617,7 @@ namespace Com.Elnonix.Config {
 		[global::Android.Runtime.Register ("com/elnonix/config/TelvatraRuntimeConfig$ConfigChangeListener", "", "Com.Elnonix.Config.TelvatraRuntimeConfig/IConfigChangeListenerInvoker")]
 		public interface IConfigChangeListener : IJavaObject {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='TelvatraRuntimeConfig']/interface[@name='ConfigChangeListener']/method[@name='onConfigUpdated' and count(parameter)=0]"
-			[global::Android.Runtime.Register ("onConfigUpdated", "()V", "GetOnConfigUpdatedHandler:Com.Elnonix.Config.TelvatraRuntimeConfig/IConfigChangeListenerInvoker, Telvatra.Net.Android.Core")]
+			[global::Android.Runtime.Register ("onConfigUpdated", "()V", "GetOnConfigUpdatedHandler:Com.Elnonix.Config.TelvatraRuntimeConfig/IConfigChangeListenerInvoker, Airship.Net.Android.Core")]
 			void OnConfigUpdated ();
 		}
 

@@ -151,9 +151,9 @@ namespace Com.Elnonix.Permission {
 
 namespace Com.Elnonix.Modules.Location {
 
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.modules.location']/interface[@name='TelvatraLocationClient']"
-	[Register ("com/elnonix/modules/location/TelvatraLocationClient", DoNotGenerateAcw=true)]
-	internal class ITelvatraLocationClientInvoker : global::Java.Lang.Object, global::Com.Elnonix.Modules.Location.ITelvatraLocationClient {
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.modules.location']/interface[@name='AirshipLocationClient']"
+	[Register ("com/elnonix/modules/location/AirshipLocationClient", DoNotGenerateAcw=true)]
+	internal class IAirshipLocationClientInvoker : global::Java.Lang.Object, global::Com.Elnonix.Modules.Location.IAirshipLocationClient {
 		/// <summary>
 		/// Per-instance global reference to the object's runtime class, not to the interface.
 		/// Method IDs below are resolved on it, and Dispose releases it.
@@ -184,9 +184,9 @@ namespace Com.Elnonix.Modules.Location {
 			get { return _members.ManagedPeerType; }
 		}
 
-		public static global::Com.Elnonix.Modules.Location.ITelvatraLocationClient? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Com.Elnonix.Modules.Location.IAirshipLocationClient? GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::Com.Elnonix.Modules.Location.ITelvatraLocationClient> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::Com.Elnonix.Modules.Location.IAirshipLocationClient> (handle, transfer);
 		}
 
 		static IntPtr Validate (IntPtr handle)
@@ -196,7 +196,7 @@ namespace Com.Elnonix.Modules.Location {
 			// state exists.
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
 				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
-						JNIEnv.GetClassNameFromInstance (handle), "com.elnonix.modules.location.TelvatraLocationClient"));
+						JNIEnv.GetClassNameFromInstance (handle), "com.elnonix.modules.location.AirshipLocationClient"));
 			return handle;
 		}
 
@@ -210,7 +210,7 @@ namespace Com.Elnonix.Modules.Location {
 			base.Dispose (disposing);
 		}
 
-		public ITelvatraLocationClientInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		public IAirshipLocationClientInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
 			// GetObjectClass returns a local reference that dies with the current JNI frame. It is
 			// promoted to a global one so it outlives the frame, then the local is freed.
@@ -230,7 +230,7 @@ namespace Com.Elnonix.Modules.Location {
 
 		static bool n_IsBackgroundLocationAllowed (IntPtr jnienv, IntPtr native__this)
 		{
-			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.ITelvatraLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.IAirshipLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.BackgroundLocationAllowed;
 		}
 
@@ -244,7 +244,7 @@ namespace Com.Elnonix.Modules.Location {
 
 		static void n_SetBackgroundLocationAllowed_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
 		{
-			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.ITelvatraLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.IAirshipLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.BackgroundLocationAllowed = enabled;
 		}
 #pragma warning restore 0169
@@ -282,7 +282,7 @@ namespace Com.Elnonix.Modules.Location {
 
 		static bool n_IsOptIn (IntPtr jnienv, IntPtr native__this)
 		{
-			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.ITelvatraLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.IAirshipLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.IsOptIn;
 		}
 #pragma warning restore 0169
@@ -310,7 +310,7 @@ namespace Com.Elnonix.Modules.Location {
 
 		static bool n_IsLocationUpdatesEnabled (IntPtr jnienv, IntPtr native__this)
 		{
-			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.ITelvatraLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.IAirshipLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.LocationUpdatesEnabled;
 		}
 
@@ -324,7 +324,7 @@ namespace Com.Elnonix.Modules.Location {
 
 		static void n_SetLocationUpdatesEnabled_Z (IntPtr jnienv, IntPtr native__this, bool enabled)
 		{
-			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.ITelvatraLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<Com.Elnonix.Modules.Location.IAirshipLocationClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.LocationUpdatesEnabled = enabled;
 		}
 #pragma warning restore 0169
@@ -347,7 +347,7 @@ namespace Com.Elnonix.Modules.Location {
 			}
 		}
 
-		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/elnonix/modules/location/TelvatraLocationClient", typeof (ITelvatraLocationClientInvoker));
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/elnonix/modules/location/AirshipLocationClient", typeof (IAirshipLocationClientInvoker));
 	}
 
 }
@@ -356,7 +356,7 @@ namespace Com.Elnonix.Meteredusage {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.meteredusage']/class[@name='TelvatraMeteredUsage']"
 	[global::Android.Runtime.Register ("com/elnonix/meteredusage/TelvatraMeteredUsage", DoNotGenerateAcw=true)]
 	[global::System.Obsolete ("While this type is 'public', Google considers it internal API and reserves the right to modify or delete it in the future. Use at your own risk.", DiagnosticId = "XAOBS001")]
-	public class TelvatraMeteredUsage : global::ElnoNix.TelvatraComponent {
+	public class TelvatraMeteredUsage : global::ElnoNix.AirshipComponent {
 		static Delegate? cb_addEvent_Lcom_elnonix_meteredusage_MeteredUsageEventEntity_Lkotlin_coroutines_Continuation_;
 		internal static new IntPtr class_ref {
 			get {
