@@ -568,6 +568,7 @@ namespace Com.Elnonix.Preferencecenter.Data {
             // Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item.ContactManagement.LabeledButton']"
             [global::Android.Runtime.Register("com/elnonix/preferencecenter/data/Item$ContactManagement$LabeledButton", DoNotGenerateAcw=true)]
             public sealed partial class LabeledButton : global::Java.Lang.Object {
+                static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/preferencecenter/data/Item$ContactManagement$LabeledButton", typeof (LabeledButton));
                 
                 /// <summary>
                 /// LabeledButton holds text and contentDescription, in that constructor order. This

@@ -427,6 +427,7 @@ namespace Com.Elnonix.Preferencecenter.Data{
 			[global::Android.Runtime.RegisterAttribute ("com/elnonix/preferencecenter/data/Item$ContactManagement$ResendOptions", DoNotGenerateAcw=true)]
 			public sealed partial class ResendOptions : global::Java.Lang.Object
 			{
+				static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/preferencecenter/data/Item$ContactManagement$ResendOptions", typeof (ResendOptions));
 				internal static new IntPtr class_ref {
 					get {
 						return _members.JniPeerType.PeerReference.Handle;

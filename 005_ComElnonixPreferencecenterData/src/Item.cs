@@ -3,7 +3,50 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Elnonix.Preferencecenter.Data {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item']"
+	[global::Android.Runtime.Register ("com/elnonix/preferencecenter/data/Item", DoNotGenerateAcw=true)]
 	public abstract partial class Item : global::Java.Lang.Object {
+		// The base of the preference center items; each item has an id and a display.
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/preferencecenter/data/Item", typeof (Item));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected Item (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public abstract global::Com.Elnonix.Preferencecenter.Data.CommonDisplay? Display {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item']/method[@name='getDisplay' and count(parameter)=0]"
+			[global::Android.Runtime.Register ("getDisplay", "()Lcom/elnonix/preferencecenter/data/CommonDisplay;", "")] get;
+		}
+
+		public abstract string? Id {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item']/method[@name='getId' and count(parameter)=0]"
+			[global::Android.Runtime.Register ("getId", "()Ljava/lang/String;", "")] get;
+		}
+
+		// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item.ContactManagement']"
+		[global::Android.Runtime.Register ("com/elnonix/preferencecenter/data/Item$ContactManagement", DoNotGenerateAcw=true)]
 		public sealed partial class ContactManagement : global::Com.Elnonix.Preferencecenter.Data.Item {
 			/// <summary>
 			/// The JNI name must match the Java class exactly, with $ before the nested class.
@@ -12,7 +55,33 @@ namespace Com.Elnonix.Preferencecenter.Data {
 			/// </summary>
 			static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/preferencecenter/data/Item$ContactManagement", typeof (ContactManagement));
 
-			public override global::Com.Elnonix.Preferencecenter.Data.CommonDisplay? Display {
+			internal static new IntPtr class_ref {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			internal ContactManagement (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+			{
+			}
+
+			public override unsafe global::Com.Elnonix.Preferencecenter.Data.CommonDisplay? Display {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item.ContactManagement']/method[@name='getDisplay' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getDisplay", "()Lcom/elnonix/preferencecenter/data/CommonDisplay;", "")] get {
 					const string __id = "getDisplay.()Lcom/elnonix/preferencecenter/data/CommonDisplay;";
@@ -31,7 +100,7 @@ namespace Com.Elnonix.Preferencecenter.Data {
 			/// <summary>
 			/// Nonvirtual getter. A Java null comes back as null.
 			/// </summary>
-			public string? EmptyLabel {
+			public unsafe string? EmptyLabel {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item.ContactManagement']/method[@name='getEmptyLabel' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getEmptyLabel", "()Ljava/lang/String;", "")] get {
 					const string __id = "getEmptyLabel.()Ljava/lang/String;";
@@ -42,7 +111,7 @@ namespace Com.Elnonix.Preferencecenter.Data {
 				}
 			}
 
-			public override string? Id {
+			public override unsafe string? Id {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item.ContactManagement']/method[@name='getId' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getId", "()Ljava/lang/String;", "")] get {
 					const string __id = "getId.()Ljava/lang/String;";
@@ -616,6 +685,70 @@ namespace Com.Elnonix.Preferencecenter.Data {
 					const string __id = "component4.()Lcom/elnonix/preferencecenter/data/Item$ContactManagement$IconButton;";
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 					return global::Java.Lang.Object.GetObject<global::Com.Elnonix.Preferencecenter.Data.Item.ContactManagement.IconButton> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				}
+			}
+
+			// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item.ContactManagement.Platform']"
+			[global::Android.Runtime.Register ("com/elnonix/preferencecenter/data/Item$ContactManagement$Platform", DoNotGenerateAcw=true)]
+			public class Platform : global::Java.Lang.Object {
+				static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/preferencecenter/data/Item$ContactManagement$Platform", typeof (Platform));
+
+				internal static new IntPtr class_ref {
+					get { return _members.JniPeerType.PeerReference.Handle; }
+				}
+
+				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+				[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+				public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+					get { return _members; }
+				}
+
+				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+				[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+				protected override IntPtr ThresholdClass {
+					get { return _members.JniPeerType.PeerReference.Handle; }
+				}
+
+				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+				[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+				protected override global::System.Type ThresholdType {
+					get { return _members.ManagedPeerType; }
+				}
+
+				protected Platform (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+				{
+				}
+			}
+
+			// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.preferencecenter.data']/class[@name='Item.ContactManagement.PromptDisplay']"
+			[global::Android.Runtime.Register ("com/elnonix/preferencecenter/data/Item$ContactManagement$PromptDisplay", DoNotGenerateAcw=true)]
+			public sealed class PromptDisplay : global::Java.Lang.Object {
+				static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/preferencecenter/data/Item$ContactManagement$PromptDisplay", typeof (PromptDisplay));
+
+				internal static new IntPtr class_ref {
+					get { return _members.JniPeerType.PeerReference.Handle; }
+				}
+
+				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+				[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+				public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+					get { return _members; }
+				}
+
+				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+				[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+				protected override IntPtr ThresholdClass {
+					get { return _members.JniPeerType.PeerReference.Handle; }
+				}
+
+				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+				[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+				protected override global::System.Type ThresholdType {
+					get { return _members.ManagedPeerType; }
+				}
+
+				internal PromptDisplay (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+				{
 				}
 			}
 		}
