@@ -23,6 +23,8 @@ internal class ApiService : IApiService, IDisposable
     public static readonly string ApplicationTypeParam = "?ApplicationType=0";
 
     public static readonly string PersistApiBase = "ORL_ApiBase";
+    public static readonly string PersistCDNBaseUrl = "ORL_CDNBaseUrl";
+    public static readonly string PersistBaseAssetUrl = "ORL_BaseAssetUrl";
     private const string ApiVersion2 = "api-version=2.0";
     private const string AuthErrorQueuePersistName = "PersistAuthErrorQueue2";
     private const string JsonMediaType = "application/json";
@@ -39,9 +41,18 @@ internal class ApiService : IApiService, IDisposable
     private readonly QueueInfo _authErrorRequestQueue;
     public IAkamaiAuthService AkamaiAuthService { get; set; }
 
-    public string ApiBase => "https://proddpe.gamesapp.example/";
-    public string BaseAssetUrl => "https://assets.gamesapp.example/mobilepublic/";
-    public string CDNBaseUrl => "https://cdn.gamesapp.example/";
+    public string ApiBase => ReadBase(PersistApiBase, "https://proddpe.gamesapp.example/");
+    public string BaseAssetUrl => ReadBase(PersistBaseAssetUrl, "https://assets.gamesapp.example/mobilepublic/");
+    public string CDNBaseUrl => ReadBase(PersistCDNBaseUrl, "https://cdn.gamesapp.example/");
+
+    /// <summary>
+    /// A base address persisted under key (by SetApiBase or the host), else the given address.
+    /// </summary>
+    private string ReadBase(string key, string fallback)
+    {
+        var value = _persistenceService.ReadFromProperties(key);
+        return string.IsNullOrWhiteSpace(value) ? fallback : value;
+    }
 
     private bool disposed = false;
 
@@ -53,8 +64,7 @@ internal class ApiService : IApiService, IDisposable
     public void SetApiBase(bool useDev)
     {
         var value = useDev ? "https://devdpe.gamesapp.example/" : "https://testdpe.gamesapp.example/";
-        // This only writes the chosen base under PersistApiBase; the ApiBase property below does
-        // not read it.
+        // This writes the chosen base under PersistApiBase, which the ApiBase property reads.
         _persistenceService.PersistToProperties(ApiService.PersistApiBase, value);
     }
 

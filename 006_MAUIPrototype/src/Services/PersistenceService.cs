@@ -14,8 +14,8 @@ public class PersistenceService : IPersistenceService
     }
     
     /// <summary>
-    /// Wipes every preference except the config file path and API base, which are read first and
-    /// written back after the clear so the app can still find its configuration and server.
+    /// Wipes every preference except the config file path and the API, CDN and asset bases, which are
+    /// read first and written back after the clear so the app can still find its configuration and server.
     /// </summary>
     public void FlushAllProperties()
     {
@@ -23,7 +23,12 @@ public class PersistenceService : IPersistenceService
         // actually set.
         var configFilePath = ReadFromProperties(ConfigService.ConfigFile);
         var apiBase = ReadFromProperties(ApiService.PersistApiBase);
+        var otherBases = new[] { ApiService.PersistCDNBaseUrl, ApiService.PersistBaseAssetUrl }.ToDictionary(key => key, ReadFromProperties);
         Microsoft.Maui.Storage.Preferences.Clear();
+        foreach (var (key, value) in otherBases.Where(pair => !pair.Value.IsEmpty()))
+        {
+            PersistToProperties(key, value);
+        }
         if(!configFilePath.IsEmpty())
         {
             PersistToProperties(ConfigService.ConfigFile, configFilePath);
