@@ -4,7 +4,7 @@ namespace Com.Alrenor.Interfaces
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.alrenor.interfaces']/interface[@name='CameraCallback']"
 	[Register ("com/alrenor/interfaces/CameraCallback", "", "Com.Alrenor.Interfaces.ICameraCallbackInvoker")]
-	public interface ICameraCallback : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable
+	public partial interface ICameraCallback : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.alrenor.interfaces']/interface[@name='CameraCallback']/method[@name='onCameraFailedToOpen' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"

@@ -5,7 +5,6 @@ using Java.Interop;
 namespace Com.Alrenor.Interfaces {
 
 	/// <java-name>com/alrenor/interfaces/CameraCallback</java-name>
-	[global::Android.Runtime.Register ("com/alrenor/interfaces/CameraCallback", "", "Com.Alrenor.Interfaces.ICameraCallbackInvoker")]
 	public partial interface ICameraCallback : global::Java.Interop.IJavaPeerable {
 	}
 
@@ -53,5 +52,73 @@ namespace Com.Alrenor.Interfaces {
 		///   <format type="text/markdown"><![CDATA[[Helpful Information for Binding Authors](https://github.com/dotnet/android/wiki/Binding-a-Java-Library#topics)]]></format>
 		/// </remarks>
 		public ICameraCallbackInvoker (nint javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static Delegate? cb_onCameraFailedToOpen_Ljava_lang_String_;
+		static Delegate GetOnCameraFailedToOpen_Ljava_lang_String_Handler ()
+		{
+			if (cb_onCameraFailedToOpen_Ljava_lang_String_ == null)
+				cb_onCameraFailedToOpen_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPL_V (n_OnCameraFailedToOpen_Ljava_lang_String_));
+			return cb_onCameraFailedToOpen_Ljava_lang_String_;
+		}
+
+		static void n_OnCameraFailedToOpen_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Alrenor.Interfaces.ICameraCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnCameraFailedToOpen (p0);
+		}
+
+		public unsafe void OnCameraFailedToOpen (string? p0)
+		{
+			const string __id = "onCameraFailedToOpen.(Ljava/lang/String;)V";
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (native_p0);
+				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		static Delegate? cb_onCameraOpened;
+		static Delegate GetOnCameraOpenedHandler ()
+		{
+			if (cb_onCameraOpened == null)
+				cb_onCameraOpened = JNINativeWrapper.CreateDelegate (new _JniMarshal_PP_V (n_OnCameraOpened));
+			return cb_onCameraOpened;
+		}
+
+		static void n_OnCameraOpened (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Alrenor.Interfaces.ICameraCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			__this.OnCameraOpened ();
+		}
+
+		public unsafe void OnCameraOpened ()
+		{
+			const string __id = "onCameraOpened.()V";
+			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);
+		}
+
+		static Delegate? cb_onCameraReady;
+		static Delegate GetOnCameraReadyHandler ()
+		{
+			if (cb_onCameraReady == null)
+				cb_onCameraReady = JNINativeWrapper.CreateDelegate (new _JniMarshal_PP_V (n_OnCameraReady));
+			return cb_onCameraReady;
+		}
+
+		static void n_OnCameraReady (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Alrenor.Interfaces.ICameraCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			__this.OnCameraReady ();
+		}
+
+		public unsafe void OnCameraReady ()
+		{
+			const string __id = "onCameraReady.()V";
+			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);
+		}
 	}
 }
