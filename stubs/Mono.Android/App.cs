@@ -37,6 +37,15 @@ namespace Android.Content
         internal bool Matches (Intent intent) => intent.Action != null && actions.Contains (intent.Action);
     }
 
+    /// <summary>The manifest entry of a broadcast receiver.</summary>
+    [AttributeUsage (AttributeTargets.Class)]
+    public sealed partial class BroadcastReceiverAttribute : Attribute
+    {
+        public bool Enabled { get; set; }
+        public bool Exported { get; set; }
+        public string? Label { get; set; }
+    }
+
     public enum IntentFilterPriority { LowPriority = -1000, HighPriority = 1000 }
 
     [Flags]
@@ -125,15 +134,6 @@ namespace Android.App
     public sealed partial class ServiceAttribute : Attribute
     {
         public bool Exported { get; set; }
-    }
-
-    /// <summary>The manifest entry of a broadcast receiver.</summary>
-    [AttributeUsage (AttributeTargets.Class)]
-    public sealed partial class BroadcastReceiverAttribute : Attribute
-    {
-        public bool Enabled { get; set; }
-        public bool Exported { get; set; }
-        public string? Label { get; set; }
     }
 }
 
