@@ -61,7 +61,7 @@ namespace ElnoNix.MessageCenter {
 		/// <summary>
 		/// The message center inbox.
 		/// </summary>
-		public Inbox Inbox {
+		public unsafe Inbox Inbox {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.messagecenter']/class[@name='MessageCenter']/method[@name='getInbox' and count(parameter)=0]"
 			[Register ("getInbox", "()Lcom/elnonix/messagecenter/Inbox;", "")]
@@ -103,7 +103,7 @@ namespace ElnoNix.MessageCenter {
 		/// <summary>
 		/// The current inbox user or null if the user is not created yet.
 		/// </summary>
-		public User User {
+		public unsafe User User {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.messagecenter']/class[@name='MessageCenter']/method[@name='getUser' and count(parameter)=0]"
 			[Register ("getUser", "()Lcom/elnonix/messagecenter/User;", "")]
@@ -207,7 +207,7 @@ namespace ElnoNix.MessageCenter {
 		/// </summary>
 		[global::System.Obsolete (@"While this member is 'public', Google considers it internal API and reserves the right to modify or delete it in the future. Use at your own risk.", DiagnosticId = "XAOBS001")]
 		[Register ("tearDown", "()V", "")]
-		public unsafe void TearDown ()
+		protected override unsafe void TearDown ()
 		{
 			const string __id = "tearDown.()V";
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);

@@ -56,7 +56,6 @@ namespace ElnoNix.MessageCenter {
 		}
 
 		[global::System.Runtime.Versioning.SupportedOSPlatform ("android")]
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_L))]
 		static IntPtr n_GetDao (IntPtr jnienv, IntPtr native__this)
 		{
 			// The incoming reference belongs to the JNI call, so the wrapper must not take

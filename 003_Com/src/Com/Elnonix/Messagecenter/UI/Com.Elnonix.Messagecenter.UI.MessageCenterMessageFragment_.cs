@@ -466,7 +466,7 @@ namespace Com.Elnonix.Messagecenter.UI {
 			/// onCloseMessage, and the assembly holding it. Renaming either breaks callback
 			/// registration.
 			/// </summary>
-			[Register ("onCloseMessage", "()V", "GetOnCloseMessageHandler:Com.Elnonix.Messagecenter.UI.MessageCenterMessageFragment/IOnMessageCloseListenerInvoker, Telvatra.Net.Android.MessageCenter")]
+			[Register ("onCloseMessage", "()V", "GetOnCloseMessageHandler:Com.Elnonix.Messagecenter.UI.MessageCenterMessageFragment/IOnMessageCloseListenerInvoker, Airship.Net.Android.MessageCenter")]
 			void OnCloseMessage ();
 		}
 
@@ -642,7 +642,7 @@ namespace Com.Elnonix.Messagecenter.UI {
 		[Register ("com/elnonix/messagecenter/ui/MessageCenterMessageFragment$OnMessageDeletedListener", "", "Com.Elnonix.Messagecenter.UI.MessageCenterMessageFragment/IOnMessageDeletedListenerInvoker")]
 		public interface IOnMessageDeletedListener : IJavaObject, IJavaPeerable {
 
-			[Register ("onDeleteMessage", "(Lcom/elnonix/messagecenter/Message;)V", "GetOnDeleteMessage_Lcom_elnonix_messagecenter_Message_Handler:Com.Elnonix.Messagecenter.UI.MessageCenterMessageFragment/IOnMessageDeletedListenerInvoker, Telvatra.Net.Android.MessageCenter")]
+			[Register ("onDeleteMessage", "(Lcom/elnonix/messagecenter/Message;)V", "GetOnDeleteMessage_Lcom_elnonix_messagecenter_Message_Handler:Com.Elnonix.Messagecenter.UI.MessageCenterMessageFragment/IOnMessageDeletedListenerInvoker, Airship.Net.Android.MessageCenter")]
 			void OnDeleteMessage (global::ElnoNix.MessageCenter.Message? message);
 		}
 

@@ -1,3 +1,4 @@
+using System;
 using Android.Runtime;
 
 namespace Com.Elnonix.Messagecenter.UI.View;
