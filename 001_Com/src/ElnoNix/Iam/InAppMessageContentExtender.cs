@@ -51,7 +51,7 @@ namespace ElnoNix.Iam {
             return __ret;
         }
 
-        [Register ("extend", "(Lcom/elnonix/iam/InAppMessage;)Lcom/elnonix/iam/content/InAppMessageDisplayContent;", "GetExtend_Lcom_elnonix_iam_InAppMessage_Handler:ElnoNix.Iam.IInAppMessageContentExtender, Telvatra.Net.Android.Automation")]
+        [Register ("extend", "(Lcom/elnonix/iam/InAppMessage;)Lcom/elnonix/iam/content/InAppMessageDisplayContent;", "GetExtend_Lcom_elnonix_iam_InAppMessage_Handler:ElnoNix.Iam.IInAppMessageContentExtender, Airship.Net.Android.Automation")]
         public unsafe global::Com.Elnonix.Iam.Content.InAppMessageDisplayContent? Extend (global::ElnoNix.Iam.InAppMessage message)
         {
             const string __id = "extend.(Lcom/elnonix/iam/InAppMessage;)Lcom/elnonix/iam/content/InAppMessageDisplayContent;";

@@ -252,3 +252,22 @@ namespace ElnoNix.Iam.Assets {
 	}
 
 }
+
+namespace ElnoNix.Iam.Assets {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.iam.assets']/interface[@name='AirshipCachedAssets']"
+	[Register ("com/elnonix/iam/assets/AirshipCachedAssets", "", "ElnoNix.Iam.Assets.IAirshipCachedAssetsInvoker")]
+	public partial interface IAirshipCachedAssets : global::Android.OS.IParcelable {
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.assets']/interface[@name='AirshipCachedAssets']/method[@name='cacheUri' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("cacheUri", "(Ljava/lang/String;)Landroid/net/Uri;", "GetCacheUri_Ljava_lang_String_Handler:ElnoNix.Iam.Assets.IAirshipCachedAssetsInvoker, Airship.Net.Android.Automation")]
+		global::Android.Net.Uri CacheUri (string? remoteUrl);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.assets']/interface[@name='AirshipCachedAssets']/method[@name='getMediaSize' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("getMediaSize", "(Ljava/lang/String;)Landroid/util/Size;", "GetGetMediaSize_Ljava_lang_String_Handler:ElnoNix.Iam.Assets.IAirshipCachedAssetsInvoker, Airship.Net.Android.Automation")]
+		global::Android.Util.Size? GetMediaSize (string? remoteUrl);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.assets']/interface[@name='AirshipCachedAssets']/method[@name='isCached' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("isCached", "(Ljava/lang/String;)Z", "GetIsCached_Ljava_lang_String_Handler:ElnoNix.Iam.Assets.IAirshipCachedAssetsInvoker, Airship.Net.Android.Automation")]
+		bool IsCached (string? remoteUrl);
+	}
+}

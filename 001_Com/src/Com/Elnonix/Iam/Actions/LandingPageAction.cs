@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+using System;
 
 namespace Com.Elnonix.Iam.Actions
 {

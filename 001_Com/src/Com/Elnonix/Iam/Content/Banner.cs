@@ -46,7 +46,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 	{
 	}
 
-	public global::ElnoNix.Json.JsonMap? Actions {
+	public unsafe global::ElnoNix.Json.JsonMap? Actions {
 		[global::Android.Runtime.RegisterAttribute ("getActions", "()Lcom/elnonix/json/JsonMap;", "")]
 		get {
 			const string __id = "getActions.()Lcom/elnonix/json/JsonMap;";
@@ -56,7 +56,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public global::Com.Elnonix.Iam.Info.InAppMessageColor? BackgroundColor {
+	public unsafe global::Com.Elnonix.Iam.Info.InAppMessageColor? BackgroundColor {
 		[global::Android.Runtime.RegisterAttribute ("getBackgroundColor", "()Lcom/elnonix/iam/info/InAppMessageColor;", "")]
 		get {
 			const string __id = "getBackgroundColor.()Lcom/elnonix/iam/info/InAppMessageColor;";
@@ -65,7 +65,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public global::Com.Elnonix.Iam.Info.InAppMessageTextInfo? Body {
+	public unsafe global::Com.Elnonix.Iam.Info.InAppMessageTextInfo? Body {
 		[global::Android.Runtime.RegisterAttribute ("getBody", "()Lcom/elnonix/iam/info/InAppMessageTextInfo;", "")]
 		get {
 			const string __id = "getBody.()Lcom/elnonix/iam/info/InAppMessageTextInfo;";
@@ -73,7 +73,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public float BorderRadius {
+	public unsafe float BorderRadius {
 		[global::Android.Runtime.RegisterAttribute ("getBorderRadius", "()F", "")]
 		get {
 			const string __id = "getBorderRadius.()F";
@@ -83,7 +83,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public global::Com.Elnonix.Iam.Info.InAppMessageButtonLayoutType ButtonLayoutType {
+	public unsafe global::Com.Elnonix.Iam.Info.InAppMessageButtonLayoutType ButtonLayoutType {
 		[global::Android.Runtime.RegisterAttribute ("getButtonLayoutType", "()Lcom/elnonix/iam/info/InAppMessageButtonLayoutType;", "")]
 		get {
 			const string __id = "getButtonLayoutType.()Lcom/elnonix/iam/info/InAppMessageButtonLayoutType;";
@@ -91,7 +91,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public global::System.Collections.Generic.IList<global::Com.Elnonix.Iam.Info.InAppMessageButtonInfo> Buttons {
+	public unsafe global::System.Collections.Generic.IList<global::Com.Elnonix.Iam.Info.InAppMessageButtonInfo> Buttons {
 		[global::Android.Runtime.RegisterAttribute ("getButtons", "()Ljava/util/List;", "")]
 		get {
 			const string __id = "getButtons.()Ljava/util/List;";
@@ -102,7 +102,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public global::Com.Elnonix.Iam.Info.InAppMessageColor? DismissButtonColor {
+	public unsafe global::Com.Elnonix.Iam.Info.InAppMessageColor? DismissButtonColor {
 		[global::Android.Runtime.RegisterAttribute ("getDismissButtonColor", "()Lcom/elnonix/iam/info/InAppMessageColor;", "")]
 		get {
 			const string __id = "getDismissButtonColor.()Lcom/elnonix/iam/info/InAppMessageColor;";
@@ -110,7 +110,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public long DurationMs {
+	public unsafe long DurationMs {
 		[global::Android.Runtime.RegisterAttribute ("getDurationMs", "()J", "")]
 		get {
 			const string __id = "getDurationMs.()J";
@@ -120,7 +120,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public global::Com.Elnonix.Iam.Info.InAppMessageTextInfo? Heading {
+	public unsafe global::Com.Elnonix.Iam.Info.InAppMessageTextInfo? Heading {
 		[global::Android.Runtime.RegisterAttribute ("getHeading", "()Lcom/elnonix/iam/info/InAppMessageTextInfo;", "")]
 		get {
 			const string __id = "getHeading.()Lcom/elnonix/iam/info/InAppMessageTextInfo;";
@@ -128,7 +128,7 @@ public sealed partial class Banner : global::Java.Lang.Object, global::ElnoNix.J
 		}
 	}
 
-	public global::Com.Elnonix.Iam.Info.InAppMessageMediaInfo? Media {
+	public unsafe global::Com.Elnonix.Iam.Info.InAppMessageMediaInfo? Media {
 		[global::Android.Runtime.RegisterAttribute ("getMedia", "()Lcom/elnonix/iam/info/InAppMessageMediaInfo;", "")]
 		get {
 			const string __id = "getMedia.()Lcom/elnonix/iam/info/InAppMessageMediaInfo;";

@@ -56,7 +56,7 @@ namespace Com.Elnonix.Iam.Content {
 		public const int MaxButtons = (int)2;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getAllowFullscreenDisplay' and count(parameter)=0]"
-		public bool AllowFullscreenDisplay {
+		public unsafe bool AllowFullscreenDisplay {
 			[Register ("getAllowFullscreenDisplay", "()Z", "")]
 			get {
 				// The id is the Java method name followed by its JNI descriptor. Both must match
@@ -70,7 +70,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getBackgroundColor' and count(parameter)=0]"
-		public global::Com.Elnonix.Iam.Info.InAppMessageColor BackgroundColor {
+		public unsafe global::Com.Elnonix.Iam.Info.InAppMessageColor BackgroundColor {
 			[Register ("getBackgroundColor", "()Lcom/elnonix/iam/info/InAppMessageColor;", "")]
 			get {
 				const string __id = "getBackgroundColor.()Lcom/elnonix/iam/info/InAppMessageColor;";
@@ -82,7 +82,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getBody' and count(parameter)=0]"
-		public global::Com.Elnonix.Iam.Info.InAppMessageTextInfo Body {
+		public unsafe global::Com.Elnonix.Iam.Info.InAppMessageTextInfo Body {
 			[Register ("getBody", "()Lcom/elnonix/iam/info/InAppMessageTextInfo;", "")]
 			get {
 				const string __id = "getBody.()Lcom/elnonix/iam/info/InAppMessageTextInfo;";
@@ -92,7 +92,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getBorderRadius' and count(parameter)=0]"
-		public float BorderRadius {
+		public unsafe float BorderRadius {
 			[Register ("getBorderRadius", "()F", "")]
 			get {
 				const string __id = "getBorderRadius.()F";
@@ -104,7 +104,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getButtonLayoutType' and count(parameter)=0]"
-		public global::Com.Elnonix.Iam.Info.InAppMessageButtonLayoutType ButtonLayoutType {
+		public unsafe global::Com.Elnonix.Iam.Info.InAppMessageButtonLayoutType ButtonLayoutType {
 			[Register ("getButtonLayoutType", "()Lcom/elnonix/iam/info/InAppMessageButtonLayoutType;", "")]
 			get {
 				const string __id = "getButtonLayoutType.()Lcom/elnonix/iam/info/InAppMessageButtonLayoutType;";
@@ -114,7 +114,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getButtons' and count(parameter)=0]"
-		public global::System.Collections.Generic.IList<global::Com.Elnonix.Iam.Info.InAppMessageButtonInfo> Buttons {
+		public unsafe global::System.Collections.Generic.IList<global::Com.Elnonix.Iam.Info.InAppMessageButtonInfo> Buttons {
 			[Register ("getButtons", "()Ljava/util/List;", "")]
 			get {
 				const string __id = "getButtons.()Ljava/util/List;";
@@ -126,7 +126,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getDismissButtonColor' and count(parameter)=0]"
-		public global::Com.Elnonix.Iam.Info.InAppMessageColor DismissButtonColor {
+		public unsafe global::Com.Elnonix.Iam.Info.InAppMessageColor DismissButtonColor {
 			[Register ("getDismissButtonColor", "()Lcom/elnonix/iam/info/InAppMessageColor;", "")]
 			get {
 				const string __id = "getDismissButtonColor.()Lcom/elnonix/iam/info/InAppMessageColor;";
@@ -136,7 +136,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getFooter' and count(parameter)=0]"
-		public global::Com.Elnonix.Iam.Info.InAppMessageButtonInfo Footer {
+		public unsafe global::Com.Elnonix.Iam.Info.InAppMessageButtonInfo Footer {
 			[Register ("getFooter", "()Lcom/elnonix/iam/info/InAppMessageButtonInfo;", "")]
 			get {
 				const string __id = "getFooter.()Lcom/elnonix/iam/info/InAppMessageButtonInfo;";
@@ -146,7 +146,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getHeading' and count(parameter)=0]"
-		public global::Com.Elnonix.Iam.Info.InAppMessageTextInfo Heading {
+		public unsafe global::Com.Elnonix.Iam.Info.InAppMessageTextInfo Heading {
 			[Register ("getHeading", "()Lcom/elnonix/iam/info/InAppMessageTextInfo;", "")]
 			get {
 				const string __id = "getHeading.()Lcom/elnonix/iam/info/InAppMessageTextInfo;";
@@ -156,7 +156,7 @@ namespace Com.Elnonix.Iam.Content {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal']/method[@name='getMedia' and count(parameter)=0]"
-		public global::Com.Elnonix.Iam.Info.InAppMessageMediaInfo Media {
+		public unsafe global::Com.Elnonix.Iam.Info.InAppMessageMediaInfo Media {
 			[Register ("getMedia", "()Lcom/elnonix/iam/info/InAppMessageMediaInfo;", "")]
 			get {
 				const string __id = "getMedia.()Lcom/elnonix/iam/info/InAppMessageMediaInfo;";
@@ -697,7 +697,7 @@ namespace Com.Elnonix.Iam.Content {
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.content']/class[@name='Modal.Template']/method[@name='getEntries' and count(parameter)=0]"
-			public static global::Kotlin.Enums.IEnumEntries? Entries {
+			public static unsafe global::Kotlin.Enums.IEnumEntries? Entries {
 				[Register ("getEntries", "()Lkotlin/enums/EnumEntries;", "")]
 				get {
 					const string __id = "getEntries.()Lkotlin/enums/EnumEntries;";
