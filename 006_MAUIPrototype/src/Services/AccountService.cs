@@ -171,7 +171,7 @@ namespace MAUIPrototype.Services
             }
         }
 
-        public async Task<(MigrateCodeVerifyResponse migrateVerifyResponse, ApiResponse apiResponse)> PostUserVerifiedEmailAsync(int code, string email)
+        public async Task<(MigrateCodeVerifyResponse response, ApiResponse apiResponse)> PostUserVerifiedEmailAsync(int code, string email)
         {
             MigrateCodeVerifyRequest verifyRequest = new MigrateCodeVerifyRequest()
             {
@@ -275,7 +275,7 @@ namespace MAUIPrototype.Services
             return await ProcessUserResponseAsync(apiResp);
         }
         
-        public async Task<(ApiResponse apiResponse, List<KycDocumentResponse> documents)> UpdateKycDocumentStatusAsync()
+        public async Task<(ApiResponse response, List<KycDocumentResponse> kycDocumentResponse)> UpdateKycDocumentStatusAsync()
         {
             var apiResp = await _apiService.GetPartialUriWithAkamaiAuthAsync(GetKycDocumentStatusApi, false);
             if (apiResp.Succeeded)
@@ -313,7 +313,7 @@ namespace MAUIPrototype.Services
                     return null;
                 }
 
-                if (documents.KycVerifyResult == KycVerifyResult.Pass)
+                if (documents.KycVerifyResult == KycVerifyResult.Passed)
                 {
                     SetKycPassedDateAsync(documents.KycVerifyDate);
                 }
@@ -475,7 +475,7 @@ namespace MAUIPrototype.Services
             return apiResponse;
         }
         
-        public async Task<(UserModel user, ApiResponse apiResponse)> GetUserProfileFromServerAsync(bool showConnectivityErrors = false)
+        public async Task<(UserModel userModel, ApiResponse response)> GetUserProfileFromServerAsync(bool showConnectivityErrors = false)
         {
             var apiResp = await _apiService.GetPartialUriWithAkamaiAuthAsync(GetAccountApiEndpoint, showConnectivityErrors);
             var apiResponse = await ProcessUserResponseAsync(apiResp);
@@ -527,7 +527,7 @@ namespace MAUIPrototype.Services
             CurrentUserModel.HomeAddress.Street1 != null &&
             CurrentUserModel.AcceptedSecondChanceTerms;
 
-        public async Task<(bool success, ApiResponse? apiResponse)> UpdateUserProfileAsync(UserModel user)
+        public async Task<(bool accountSettingsChanged, ApiResponse? apiResponse)> UpdateUserProfileAsync(UserModel user)
         {
             // It returns (false, null) when nothing differs from storage. Callers can't treat a
             // null response as a failed request.

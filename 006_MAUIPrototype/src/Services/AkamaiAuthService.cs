@@ -331,7 +331,7 @@ public class AkamaiAuthService : IAkamaiAuthService
         _logger.LogError($"Migration failed: {response.StatusCode}");
 
         // All remaining failures split only on connectivity.
-        return response.FailedOnConnectivity ? MigrateApiUserStatus.MigrationFailedNoNetwork : MigrateApiUserStatus.MigrationFailed;
+        return response.FailedOnConnectivity ? MigrateApiUserStatus.NetworkFailure : MigrateApiUserStatus.UnknownError;
     }
 
     public async Task<bool> IsMigratedSecondChanceUser(string email)
@@ -339,7 +339,7 @@ public class AkamaiAuthService : IAkamaiAuthService
         var userInfo = await GetExistingUserInfoAsync(email);
 
         // True only for a second-chance-migrated user who has no lottery DB account.
-        return (userInfo.AkamaiStatus.IsMigratedSecondChanceUser() && !userInfo.AkamaiStatus.UserHasLotteryDbAcct());
+        return (userInfo.AkamaiStatus.HasFlag(AkamaiUserExistsStatus.IsSecondChanceMigrated) && !userInfo.AkamaiStatus.HasFlag(AkamaiUserExistsStatus.HasLotteryDB));
     }
 
     private static AkamaiUserExistsStatus MapAccountTypeResponseToAkamaiStatus(MyLotteryAccountTypeResponse accountTypeResponse)
@@ -469,9 +469,9 @@ public class AkamaiAuthService : IAkamaiAuthService
             _signupDataService.FlushCurrentSignupUser();
             _migrateDataService.RemoveMigrationAccessCode(); // the signup code may have gotten left in here
 
-            // Success is downgraded to EmailVerificationRequired while the stored token says the
+            // Success is downgraded to EmailNotVerified while the stored token says the
             // email is unverified.
-            return !await _akamaiTokenService.IsEmailVerifiedAsync() ? RegisterStatus.EmailVerificationRequired : RegisterStatus.OK;
+            return !await _akamaiTokenService.IsEmailVerifiedAsync() ? RegisterStatus.EmailNotVerified : RegisterStatus.OK;
         }
 
         _logger.LogError($"register failed: {response.StatusCode}");
@@ -497,9 +497,9 @@ public class AkamaiAuthService : IAkamaiAuthService
         if (response.Succeeded)
         {
             _logger.LogInfo("Login ok");
-            // A login with the right credentials still returns EmailNeedsVerification until the
+            // A login with the right credentials still returns EmailNotVerified until the
             // email is verified.
-            return await _akamaiTokenService.IsEmailVerifiedAsync() ? LoginStatus.OK : LoginStatus.EmailNeedsVerification;
+            return await _akamaiTokenService.IsEmailVerifiedAsync() ? LoginStatus.OK : LoginStatus.EmailNotVerified;
         }
 
         _logger.LogError($"Login failed: {response.StatusCode}");
@@ -735,19 +735,19 @@ public class AkamaiAuthService : IAkamaiAuthService
 
         // Connectivity is tested before 429, so a network failure is never reported as
         // TooManyRequests.
-        return response.Succeeded ? (codeResponse.Response == 0) ? RecheckEmailValidStatus.EmailVerified : RecheckEmailValidStatus.IncorrectCode :
-            response.FailedOnConnectivity ? RecheckEmailValidStatus.NetworkError : response.StatusCode == HttpStatusCode.TooManyRequests ? RecheckEmailValidStatus.TooManyRequests : RecheckEmailValidStatus.UnknownError;
+        return response.Succeeded ? (codeResponse.Response == 0) ? RecheckEmailValidStatus.EmailVerified : RecheckEmailValidStatus.EmailNotVerified :
+            response.FailedOnConnectivity ? RecheckEmailValidStatus.NetworkFailure : response.StatusCode == HttpStatusCode.TooManyRequests ? RecheckEmailValidStatus.TooManyRequests : RecheckEmailValidStatus.UnknownError;
     }
 
     public async Task<RecheckEmailValidStatus> RecheckAkamaiRegistrationEmailValidatedAsync()
     {
         var (user, response) = await _accountService.GetUserProfileFromServerAsync(false);
 
-        // An auth failure or an expired token maps to InvalidCredentials, which tells the caller
+        // An auth failure or an expired token maps to AuthError, which tells the caller
         // to sign in again rather than re-enter a code.
-        return response.Succeeded ? user.EmailVerified ? RecheckEmailValidStatus.EmailVerified : RecheckEmailValidStatus.IncorrectCode :
-            response.FailedOnAuth || response.FailedOnExpiredToken ? RecheckEmailValidStatus.InvalidCredentials :
-            response.FailedOnConnectivity ? RecheckEmailValidStatus.NetworkError : RecheckEmailValidStatus.UnknownError;
+        return response.Succeeded ? user.EmailVerified ? RecheckEmailValidStatus.EmailVerified : RecheckEmailValidStatus.EmailNotVerified :
+            response.FailedOnAuth || response.FailedOnExpiredToken ? RecheckEmailValidStatus.AuthError :
+            response.FailedOnConnectivity ? RecheckEmailValidStatus.NetworkFailure : RecheckEmailValidStatus.UnknownError;
     }
 
     public void SetMigrationEmailAndType(string email, MigrationType migrationType)
@@ -789,17 +789,17 @@ public class AkamaiAuthService : IAkamaiAuthService
         if (accessToken.IsEmpty())
         {
             // A refresh is attempted only when no access token is stored. A refresh already
-            // running elsewhere maps to AttemptedTokenRefresh, not Ok, so the caller does not
+            // running elsewhere maps to InProcess, not Ok, so the caller does not
             // treat the token as present yet.
             var (_, refreshTokenStatus) = await RefreshAndGetAccessTokenAsync();
             switch (refreshTokenStatus)
             {
                 case RefreshTokenStatus.RefreshInProcess:
-                    return AccessTokenStatus.AttemptedTokenRefresh;
+                    return AccessTokenStatus.InProcess;
                 case RefreshTokenStatus.OK:
                     return AccessTokenStatus.Ok;
                 default:
-                    return AccessTokenStatus.Expired;
+                    return AccessTokenStatus.NoToken;
             }
         }
 

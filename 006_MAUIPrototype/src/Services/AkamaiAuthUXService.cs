@@ -143,7 +143,7 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
 
     public void InternalStartMigration(bool isAdb2cUser, string email)
     {
-        var migrationType = isAdb2cUser ? MigrationType.Adb2cLegacy : MigrationType.SecondChance;
+        var migrationType = isAdb2cUser ? MigrationType.Adb2c : MigrationType.SecondChance;
         _akamaiAuthService.SetMigrationEmailAndType(email, migrationType);
 
         _akamaiAuthService.SetMigrateStatus(MigrateStatus.ShowEmailVerify);
@@ -156,7 +156,7 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
     /// hand.
     /// </summary>
     public async Task ProcessRegistrationResponseAsync(RegisterStatus response, Page page) {
-        if (response == RegisterStatus.EmailNotVerified || response == RegisterStatus.Success)
+        if (response == RegisterStatus.EmailNotVerified || response == RegisterStatus.OK)
         {
             await PromptForPermissionsAsync();
         }
@@ -510,7 +510,7 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
         }
 
         var currentMigrateStatus = _akamaiAuthService.MigrateStatus;
-        if (currentMigrateStatus != MigrateStatus.None)
+        if (currentMigrateStatus != MigrateStatus.Uninit)
         {
             await ContinueInProgressMigration(currentMigrateStatus);
         }
@@ -561,7 +561,7 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
             return;
         }
 
-        if (_akamaiAuthService.MigrateStatus != MigrateStatus.None)
+        if (_akamaiAuthService.MigrateStatus != MigrateStatus.Uninit)
         {
             return;
         }

@@ -136,7 +136,7 @@ internal class ApiService : IApiService, IDisposable
                 // We don't have an access token, but we can try to refresh it using the AkamaiAuthService
                 (accessToken, var refreshTokenStatus) = await AkamaiAuthService.RefreshAndGetAccessTokenAsync();
 
-                if (refreshTokenStatus != RefreshTokenStatus.Success
+                if (refreshTokenStatus != RefreshTokenStatus.OK
                     || string.IsNullOrWhiteSpace(accessToken))
                 {
                     // We don't have an access token, and we failed to refresh it

@@ -100,7 +100,7 @@ public class CelebrationVideoService: ICelebrationVideoService
                                     response.DataBytes).GetAwaiter().GetResult();
 
                             // make sure file is created
-                            if (fileCreated == FileStatus.Success)
+                            if (fileCreated == FileStatus.OK)
                             {
                                 // add this one to the list for now and stop
                                 _logger.LogInfo($"Successfully saved: {celebrationVideo.Name}. Stopping for now");

@@ -223,7 +223,7 @@ public class ConfigService: IConfigService
     /// </summary>
     public string OLMobileApiKey => DefaultApiKey;
     public string OLMobileApiUrl => _configuration.OLMobileApiUrl.IsEmpty() ? DefaultApiUrl : _configuration.OLMobileApiUrl!;
-    public string OregonWinsUrl => _configuration.OregonWinsUrl.IsEmpty() ? DefaultOregonWinsUrl : _configuration.OregonWinsUrl!;
+    public string RenberexWinsUrl => _configuration.RenberexWinsUrl.IsEmpty() ? DefaultOregonWinsUrl : _configuration.RenberexWinsUrl!;
     #endregion
     
     #region URLS
@@ -239,7 +239,7 @@ public class ConfigService: IConfigService
     #endregion
     
     #region Maintenance Mode
-    public (DateTime? maintenanceStart, DateTime? maintenanceEnd, string message) MaintenanceInfo =>
+    public (DateTime? startTime, DateTime? endTime, string message) MaintenanceInfo =>
         (_configuration.MaintenanceStartTime, _configuration.MaintenanceEndTime, _configuration.MaintenanceMessage);
     #endregion
 

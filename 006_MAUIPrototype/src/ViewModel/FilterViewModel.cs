@@ -92,10 +92,10 @@ public class FilterViewModel : BaseDisplayModel
     public void SetTab(TabName tabName)
     {
         GameTab = tabName;
-        // Any tab other than Jackpot or Scratchit maps to "Video Lottery".
+        // Any tab other than Jackpot or Scratch maps to "Video Lottery".
         TabString = tabName == TabName.Jackpot
             ? "Jackpot"
-            : tabName == TabName.Scratchit
+            : tabName == TabName.Scratch
                 ? "Scratch-its"
                 : "Video Lottery";
         OnPropertyChanged(nameof(SearchPlaceHolder));

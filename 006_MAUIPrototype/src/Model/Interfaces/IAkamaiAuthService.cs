@@ -47,13 +47,13 @@ public interface IAkamaiAuthService
     /// runs.
     /// </summary>
     void SetSignupDisplayName(string name);
-    (bool valid, string message) IsDisplayNameValid(string name);
+    (bool isValid, string errorMessage) IsDisplayNameValid(string name);
     Task<(string email, string password)> GetSignupEmailPasswordAsync();
     void FlushCurrentSignupUser();
     string SignupDisplayname { get; }
     DateTime SignupBirthDate { get; }
     void SetSignupBirthDate(DateTime birthDate);
-    (bool valid, string message) IsZipValid(string zip);
+    (bool isValid, string errorMessage) IsZipValid(string zip);
     void SetSignupZipcode(string zipcode);
     string SignupZipcode { get; }
     MigrationType CurrentMigrationType { get; }
@@ -78,12 +78,12 @@ public interface IAkamaiAuthService
     CreateUserInProcess CreateUserInProcess { get; }
     MigrateStatus MigrateStatus { get; }
 
-    (bool valid, string message) IsAddressCityValid(string city);
-    (bool valid, string message) IsAddressStreet1Valid(string street1);
-    (bool valid, string message) IsAddressStreet2Valid(string street2);
-    (bool valid, string message) IsFirstNameValid(string name);
-    (bool valid, string message) IsLastNameValid(string name);
-    (bool valid, string message) IsPhoneNumberValid(string phone);
+    (bool isValid, string errorMessage) IsAddressCityValid(string city);
+    (bool isValid, string errorMessage) IsAddressStreet1Valid(string street1);
+    (bool isValid, string errorMessage) IsAddressStreet2Valid(string street2);
+    (bool isValid, string errorMessage) IsFirstNameValid(string name);
+    (bool isValid, string errorMessage) IsLastNameValid(string name);
+    (bool isValid, string errorMessage) IsPhoneNumberValid(string phone);
 
     /// <summary>
     /// Property that returns a Task, so it must be awaited to read the value.

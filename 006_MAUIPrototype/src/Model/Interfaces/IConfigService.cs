@@ -33,8 +33,8 @@ public interface IConfigService
 
     WinnersLandingPageConfig WinnersLandingPageConfig { get; }
 
-    string EvroNexApiKey { get; }
-    string EvroNexApiUrl { get; }
+    string OLMobileApiKey { get; }
+    string OLMobileApiUrl { get; }
 
     string ContactFormUrl { get; }
     string FaqUrl { get; }

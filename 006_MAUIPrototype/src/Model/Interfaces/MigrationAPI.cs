@@ -20,7 +20,8 @@ namespace MAUIPrototype.Model.Interfaces
         UnknownEmail,
         InvalidPassword,
         NetworkFailure,
-        EmailNotVerified
+        EmailNotVerified,
+        FatalFailure
     }
 
     public enum RegisterStatus
@@ -92,6 +93,7 @@ namespace MAUIPrototype.Model.Interfaces
         FoundFacebookSocial,
         NotFound,
         Error,
+        FoundLegacySocial
     }
 
     /// <summary>

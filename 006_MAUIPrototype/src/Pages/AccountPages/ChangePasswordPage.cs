@@ -89,7 +89,7 @@ namespace MAUIPrototype.Pages.AccountPages
             var (password, confirmationPassword) = _createPasswordView.GetPasswords();
             // Only the validity flag is used; the passwords read above are the ones sent to the
             // server.
-            var (valid, _) = _createPasswordView.ValidateAndGetPasswords(password, confirmationPassword);
+            var (valid, _, _) = _createPasswordView.ValidateAndGetPasswords(password, confirmationPassword);
             if (!valid)
             {
                 // An invalid pair stops here with no request and no message from this method.

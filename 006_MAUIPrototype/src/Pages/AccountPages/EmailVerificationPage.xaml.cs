@@ -58,8 +58,8 @@ public partial class EmailVerificationPage : TrackContentPage
             // message to the user.
             if (resendVerifyEmailResponse != null)
             {
-                // Any response value other than Success or AlreadyVerified shows nothing.
-                if (resendVerifyEmailResponse.Response == SendVerifyEmailResponse.Success)
+                // Any response value other than OK or AlreadyVerified shows nothing.
+                if (resendVerifyEmailResponse.Response == SendVerifyEmailResponse.OK)
                 {
                     await DisplayAlert("Success", "The email has been sent", "OK");
                 }

@@ -120,7 +120,7 @@ namespace MAUIPrototype.Pages.AccountPages
 			LoginStatus loginResult = await _authService.DoLoginAsync(email, password);
 			Guid? akamaiAccountId;
 
-			if (loginResult == LoginStatus.LoggedIn)
+			if (loginResult == LoginStatus.OK)
 			{
 				// Settings are loaded before the home page is shown so the first screen reflects
 				// the server values.

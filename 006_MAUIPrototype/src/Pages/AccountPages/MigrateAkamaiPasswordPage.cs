@@ -119,7 +119,7 @@ namespace MAUIPrototype.Pages.AccountPages
 			// Returns early without showing the loading overlay when validation fails, so no
 			// overlay is left open.
 			var (password, confirmPassword) = _createPasswordView.GetPasswords();
-			var (isSuccess, error) = _createPasswordView.ValidateAndGetPasswords(password, confirmPassword);
+			var (isSuccess, _, _) = _createPasswordView.ValidateAndGetPasswords(password, confirmPassword);
 			if (!isSuccess)
 			{
 				return;
@@ -131,7 +131,7 @@ namespace MAUIPrototype.Pages.AccountPages
 
 			var result = await _authService.MigrateUserToAkamaiAsync(password);
 
-			if (result == MigrateApiUserStatus.Success)
+			if (result == MigrateApiUserStatus.OK)
 			{
                 // Only the Adb2c migration type refreshes user settings from the server before the
                 // migration is marked complete.

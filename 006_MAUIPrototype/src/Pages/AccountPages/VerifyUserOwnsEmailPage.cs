@@ -197,10 +197,10 @@ namespace MAUIPrototype.Pages.AccountPages;
 		    var result = await ShowLoadingOverlayAsync("Verifying code...", () =>
 		        _akamaiAuthService.CheckEmailVerifyAsync(codeAsInt, _akamaiAuthService.CurrentMigrateUserEmail));
 		    
-		    // Only EmailHasBeenVerified moves the flow forward, setting
+		    // Only EmailVerified moves the flow forward, setting
 		    // AppCodeVerified_ShowNewPassword before showing the password page. Any value not
 		    // listed below does nothing.
-		    if(result == RecheckEmailValidStatus.EmailHasBeenVerified)
+		    if(result == RecheckEmailValidStatus.EmailVerified)
 		    {
 		    	_akamaiAuthService.SetMigrateStatus(MigrateStatus.AppCodeVerified_ShowNewPassword);
 		    	TheApp.AkamaiAuthUXService.ShowMigratePasswordPage();
@@ -267,12 +267,12 @@ namespace MAUIPrototype.Pages.AccountPages;
 					await ErrorUxHelper.ShowGenericApiFailureAsync(this);
 					return;
 				}
-				if (resp.Response == SendVerifyEmailResponse.ApiSuccess)
+				if (resp.Response == SendVerifyEmailResponse.OK)
 				{
 					await DisplayAlert("Success", "The email has been sent to: "+ _akamaiAuthService.CurrentMigrateUserEmail+". Remember to check your junk/spam folders!",
 						"OK");
 					// The migrate status moves to VerifyEmailCodeRequested only when the body
-					// reports ApiSuccess. An AlreadyVerified reply is logged and leaves the status
+					// reports OK. An AlreadyVerified reply is logged and leaves the status
 					// as it was.
 					_akamaiAuthService.SetMigrateStatus(MigrateStatus.VerifyEmailCodeRequested);
 					return;

@@ -96,7 +96,7 @@ public abstract class GenericPastResultsPage : TrackContentPage
                 startDateLayout,
                 endDateLayout
             },
-            Spacing = EvbedexDeviceInfoHelper.DeviceSize >= DeviceSize.LargeTablet ? 25 : 15,
+            Spacing = EvbedexDeviceInfoHelper.DeviceSize >= DeviceSize.VeryLarge ? 25 : 15,
             Margin = new Thickness(10, 5)
         };
 

@@ -603,7 +603,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages
                         _persistenceService.DeleteFile(TempProfilePhotoFileName);
                         _profilePic.Source = null;
                         var result = await _persistenceService.WriteBinaryStreamToFileAsync(TempProfilePhotoFileName, stream);
-                        if (result == ApiResult.Success)
+                        if (result == FileStatus.OK)
                         {
                             _newProfilePhoto = true;
                             // The preview is updated on the main thread because this code may
@@ -821,7 +821,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages
                 // A null Item2 is treated as success.
                 if (updateResponse.Item2 != null)
                 {
-                    return updateResponse.Item2.Value;
+                    return updateResponse.Item2;
                 }
                 else
                 {

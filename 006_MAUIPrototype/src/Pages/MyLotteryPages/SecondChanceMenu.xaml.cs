@@ -31,12 +31,12 @@ namespace MAUIPrototype.Pages.MyLotteryPages
         private async System.Threading.Tasks.Task HandleSecondChanceInProgress()
         {
             // Pending players only get the stay-tuned notice. Any status other than Pending or
-            // NotRegistered, including values added later, falls through to the resume screen.
+            // NoData, including values added later, falls through to the resume screen.
             if (_secondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.Pending)
             {
                 await _uxService.ShowStayTunedModalAsync(false);
             }
-            else if (_secondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.NotRegistered)
+            else if (_secondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.NoData)
             {
                 // The promo page is reached through a static member on the auth UX type, not
                 // through the injected _authUxService instance.

@@ -76,7 +76,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
 
                 return;
             }
-            else if (secondChanceResult.ResponseCode == Model.SecondChanceModels.SecondChanceResponseCode.Success)
+            else if (secondChanceResult.ResponseCode == Model.SecondChanceModels.EntryResponse.EnteredOk)
             {
                 // The popup is popped before the result screen is shown, so the success screen is
                 // pushed onto the parent's navigation stack rather than above this modal.

@@ -300,7 +300,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
 
         /// <summary>
         /// The status is read from TheApp's registration service, not from the injected
-        /// _secondChanceService. Pending shows the stay-tuned modal and NotRegistered shows the
+        /// _secondChanceService. Pending shows the stay-tuned modal and NoData shows the
         /// promo page. Every other status is passed to the resume screen so registration continues
         /// from that state.
         /// </summary>
@@ -310,7 +310,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
             {
                 await _scUXService.ShowStayTunedModalAsync(false);
             }
-            else if (TheApp.SecondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.NotRegistered)
+            else if (TheApp.SecondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.NoData)
             {
                 await AkamaiAuthUXService.ShowSecondChancePromoPage();
             }

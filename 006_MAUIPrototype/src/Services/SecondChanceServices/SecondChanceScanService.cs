@@ -156,7 +156,7 @@ public class SecondChanceScanService : ISecondChanceScanService
             if (result.Succeeded)
             {
                 var response = JsonHelpers.SafeDeserializeDefaultReturn<SecondChanceResponse>(result.Data, _logger);
-                if (response != null && response.ResponseCode == EntryResponse.SuccessfullyEntered)
+                if (response != null && response.ResponseCode == EntryResponse.EnteredOk)
                 {
                     // Only a successful entry is recorded in ticket tracking, under the barcode
                     // returned by the server rather than the one sent.
@@ -261,7 +261,7 @@ public class SecondChanceScanService : ISecondChanceScanService
             return;
         }
 
-        if (response is { ResponseCode: EntryResponse.SuccessfullyEntered })
+        if (response is { ResponseCode: EntryResponse.EnteredOk })
         {
             await _secondChanceUXService.ShowSecondChanceSuccessScreenAsync(cancelFunc, response, parent);
             return;

@@ -101,7 +101,7 @@ namespace MAUIPrototype.Views.History
             // text.
             switch (template)
             {
-                case TicketHistoryTemplate.DrawWinner:
+                case TicketHistoryTemplate.Winner:
                     detailsStack.Children.Add(
                         new CustomFontLabel(13, false)
                         {

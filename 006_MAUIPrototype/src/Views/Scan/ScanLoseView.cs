@@ -321,7 +321,7 @@ public class ScanLoseView : ContentView, IScanResultView
         }
         else // Not Full second chance registered
         {
-            if (_secondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.NotRegistered)
+            if (_secondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.NoData)
             {
                 return new ()
                 {
@@ -336,9 +336,9 @@ public class ScanLoseView : ContentView, IScanResultView
                 {
                     // Each of these three stages resumes registration at the point the service
                     // picks for that status, using _parent as the host page.
-                    case SecondChanceStatus.MissingAddress:
-                    case SecondChanceStatus.Denied:
-                    case SecondChanceStatus.NeedVerification:
+                    case SecondChanceStatus.SomeData:
+                    case SecondChanceStatus.NeedDocuments:
+                    case SecondChanceStatus.ConfirmInfo:
                         return new ()
                         {
                             SecondChanceStatus = SecondChanceRegistrationService.MoreInformationNeededNotification,

@@ -77,7 +77,7 @@ public partial class ScanNonWinnerView : ContentView, IScanResultView
     
     /// <summary>
     /// Picks the footer status text and action. A fully registered account decides by the ticket's
-    /// entry state. Otherwise the registration status decides, and NotStarted falls through to
+    /// entry state. Otherwise the registration status decides, and NoData falls through to
     /// offering registration.
     /// </summary>
     public SecondChanceFooterDisplayModel ViewModelBasedOnSecondChanceStatus()
@@ -116,15 +116,15 @@ public partial class ScanNonWinnerView : ContentView, IScanResultView
             };
         }
 
-        if (_secondChanceRegistrationService.SecondChanceStatus != SecondChanceStatus.NotStarted)
+        if (_secondChanceRegistrationService.SecondChanceStatus != SecondChanceStatus.NoData)
         {
             switch (_secondChanceRegistrationService.SecondChanceStatus)
             {
                 // These three statuses share one notification and resume registration through a
                 // tap function chosen from the current status and the parent page.
-                case SecondChanceStatus.VerificationInProcess:
-                case SecondChanceStatus.CreditCheckVerificationNeeded:
-                case SecondChanceStatus.MoreInformationNeeded:
+                case SecondChanceStatus.SomeData:
+                case SecondChanceStatus.ConfirmInfo:
+                case SecondChanceStatus.NeedDocuments:
                     
                     var model = new SecondChanceFooterDisplayModel
                     {
