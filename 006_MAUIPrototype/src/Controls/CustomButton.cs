@@ -14,7 +14,7 @@ public class CustomButton : Button
     /// </summary>
     public bool ForceSingleLine { get; set; }
 
-    public CustomButton(string text, Color backColor, int fontSize = 10, float letterSpacing = 1.5f, int radius = 4)
+    public CustomButton(string text, Color backColor, int fontSize = 10, float letterSpacing = 1.5f, int radius = 4, int? borderRadius = null, float borderThickness = 0)
     {
         if (text.IsEmpty() == false)
             Text = text.ToUpper(ConfigurationHelper.CultureInfo);
@@ -24,7 +24,8 @@ public class CustomButton : Button
         FontSize = fontSize;
         TextColor = Colors.White;
         BackgroundColor = backColor;
-        CornerRadius = radius;
+        CornerRadius = borderRadius ?? radius;
+        if (borderThickness > 0) BorderWidth = borderThickness;
         CharacterSpacing = letterSpacing;
     }
 }

@@ -17,11 +17,14 @@ public class CustomFontLabel : Label
         }
     }
 
-    public CustomFontLabel(int fontSize = 12, bool accessible = false)
+    public CustomFontLabel(int fontSize = 12, bool accessible = false, bool useRoboto = false, bool isHeader = false, bool bold = false, bool isBold = false)
     {
         CenterAligned = false;
         TextColor = Colors.Black;
         FontSize = fontSize;
+        if (bold || isBold) FontAttributes = FontAttributes.Bold;
+        if (useRoboto) FontFamily = "Roboto";
+        if (isHeader) SemanticProperties.SetHeadingLevel(this, SemanticHeadingLevel.Level1);
 
         AutomationProperties.SetIsInAccessibleTree(this, accessible);
     }

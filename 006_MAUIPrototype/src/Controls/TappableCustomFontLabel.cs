@@ -30,11 +30,15 @@ public class TappableCustomFontLabel : Label
     /// </summary>
     public TappableCustomFontLabel() { }
 
-    public TappableCustomFontLabel(int fontSize = 12, bool accessible = false, Color textColor = null, Func<Task> onTapAsync = null)
+    public TappableCustomFontLabel(int fontSize = 12, bool accessible = false, Color textColor = null, Func<Task> onTapAsync = null,
+                                   bool bold = false, bool isUnderlined = false, Action onTapped = null)
     {
         // Default color is black; this is the color restored after each tap.
         _textColor = textColor == null ? Colors.Black : textColor;
         _onTapAsync = onTapAsync;
+        _onTapAction = onTapped;
+        if (bold) FontAttributes = FontAttributes.Bold;
+        if (isUnderlined) TextDecorations = TextDecorations.Underline;
 
         CenterAligned = false;
         LetterSpacing = 0;

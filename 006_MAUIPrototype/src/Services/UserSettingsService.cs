@@ -154,12 +154,12 @@ namespace MAUIPrototype.Services
         /// force skips the equality check; the comparison depends on how UserSettings implements
         /// Equals.
         /// </summary>
-        public void UpdateUserSettingsIfChanged(UserSettings newSettings, bool force = false)
+        public void UpdateUserSettingsIfChanged(UserSettings newSettings, bool force = false, bool updateServer = true)
         {
             if (force || !CurrentUserSettings.Equals(newSettings))
             {
                 PersistSettingsAsync(newSettings);
-                InternalUpdateServerSettings(newSettings);
+                if (updateServer) InternalUpdateServerSettings(newSettings);
                 _pushNotificationService.SyncAttributes(newSettings);
             }
         }

@@ -18,7 +18,7 @@ public class HorizontalDivider : BoxView
     /// <summary>
     /// With setMargin true the line is 1 high and indented 20 on the left.
     /// </summary>
-    public HorizontalDivider(bool setMargin = true)
+    public HorizontalDivider(bool setMargin = true, bool withRoundedEdges = false)
     {
         HeightRequest = 1;
         VerticalOptions = LayoutOptions.Fill;
@@ -29,6 +29,8 @@ public class HorizontalDivider : BoxView
         {
             Margin = new Thickness(20, 0, 0, 0);
         }
+
+        if (withRoundedEdges) CornerRadius = new CornerRadius(HeightRequest / 2);
 
         Opacity = 1;
     }

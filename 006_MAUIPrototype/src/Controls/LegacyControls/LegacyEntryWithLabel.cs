@@ -53,10 +53,11 @@ public class LegacyEntryWithLabel : ContentView
         EventHandler completedHandler = null,
         bool isPassword = false,
         ReturnType returnType = ReturnType.Default,
-        bool isReadonly = false,
+        bool isReadOnly = false,
         string entryText = null,
         bool isPhoneNumber = false,
-        int maxLength = 0)
+        int maxLength = 0,
+        bool fieldIsGray = false)
     {
         // Zero means use the device default: 12, 14 or 16.
         if (labelFontSize == 0)
@@ -90,7 +91,7 @@ public class LegacyEntryWithLabel : ContentView
             FontSize = entryFontSize,
             IsPassword = isPassword,
             ReturnType = returnType,
-            IsReadOnly = isReadonly,
+            IsReadOnly = isReadOnly,
         };
 
         if (entryText != null)
@@ -189,7 +190,7 @@ public class LegacyEntryWithLabel : ContentView
             };
 
             // Gray background is applied only without password mode.
-            if (isReadonly)
+            if (isReadOnly || fieldIsGray)
             {
                 _frame.BackgroundColor = Colors.LightGray;
             }

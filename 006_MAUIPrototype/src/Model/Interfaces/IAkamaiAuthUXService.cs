@@ -57,7 +57,7 @@ namespace MAUIPrototype.Model.Interfaces
         /// <summary>
         /// steps is passed on to the display name page.
         /// </summary>
-        Task ShowSignupDisplayNamePage(int steps);
+        Task ShowSignupDisplayNamePage(int stepNumber);
         Task ShowLoginPageAsync();
         void ShowMigratePasswordPage();
         /// <summary>

@@ -13,7 +13,7 @@ namespace MAUIPrototype.Model.Interfaces
         /// <summary>
         /// Saves only when the settings differ, unless force is set.
         /// </summary>
-        void UpdateUserSettingsIfChanged(UserSettings newSettings, bool force = false);
+        void UpdateUserSettingsIfChanged(UserSettings newSettings, bool force = false, bool updateServer = true);
         Task UpdateUserSettingsFromServerAsync();
 
         /// <summary>

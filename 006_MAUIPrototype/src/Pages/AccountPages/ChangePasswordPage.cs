@@ -50,7 +50,7 @@ namespace MAUIPrototype.Pages.AccountPages
             };
 
             // cancel text
-            var cancelLabel = new TappableCustomFontLabel(EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(12, 14, 16), isUnderline: true, Colors.Black, ProcessCancelButtonAsync)
+            var cancelLabel = new TappableCustomFontLabel(EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(12, 14, 16), isUnderlined: true, textColor: Colors.Black, onTapAsync: ProcessCancelButtonAsync)
             {
                 Text = "Cancel",
                 HorizontalOptions = LayoutOptions.Center,

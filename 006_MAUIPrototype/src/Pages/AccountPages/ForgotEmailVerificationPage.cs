@@ -41,7 +41,7 @@ public class ForgotEmailVerificationPage : LegacyBaseOnboardingPage
         _openEmailMainButton = new GeneralLotteryButton("OPEN EMAIL APP", OnOpenEmailAppAsync) { FontSize = EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(12, 14, 16) };
         _resendEmailButton = new SecondaryCustomButton("RESEND EMAIL", OnResendEmailTappedAsync) { FontSize = EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(12, 14, 16) };
 
-        var returnLabel = new TappableCustomFontLabel(EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(12, 14, 16), isUnderlined: true, Colors.Black, OnCancelAsync)
+        var returnLabel = new TappableCustomFontLabel(EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(12, 14, 16), isUnderlined: true, textColor: Colors.Black, onTapAsync: OnCancelAsync)
         {
             Text = "Return to login page",
             HorizontalOptions = LayoutOptions.Center

@@ -147,7 +147,7 @@ public partial class EditRetailerListPage : BaseEditRetailerPage
 
     static async Task ShowLoadingListOverlayAsync()
     {
-        var fontLabel = new CustomFontLabel(18, isHeightFont: false) { Text = "Loading retailer list..." };
+        var fontLabel = new CustomFontLabel(18) { Text = "Loading retailer list..." };
         var activityIndicator = new ActivityIndicator() { IsRunning = true };
         var sl = new StackLayout()
         {

@@ -61,7 +61,7 @@ public class AboutPage : TrackContentPage
     var missionPage = new LocalWebPage(missionUri) { Title = "Mission" };
 
     // Tapping the version line only increments _tapCount, which OnAppearing resets.
-    _versionLabel = new TappableCustomFontLabel(12, bold: true, Colors.Black, VersionLabelTappedAsync)
+    _versionLabel = new TappableCustomFontLabel(12, bold: true, textColor: Colors.Black, onTapAsync: VersionLabelTappedAsync)
     {
       Text = $"{ConfigurationHelper.VersionPrefix}Version {App.AppVersion} Build: {App.AppBuild}",
       HorizontalOptions = LayoutOptions.Center,

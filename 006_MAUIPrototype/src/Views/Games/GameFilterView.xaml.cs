@@ -117,7 +117,6 @@ public class GamesFilterView : TrackContentPage
 
 		TappableCustomFontLabel removeFilters = new TappableCustomFontLabel(
             fontSize: 12,
-            applyBackgroundColor: false,
 			textColor: null,
             onTapped: () => ClearFilters())
         {
@@ -199,7 +198,7 @@ public class GamesFilterView : TrackContentPage
 		};
 
 		labelStack.Add(new CustomFontLabel(30, false) { Text = "GAMES", HorizontalTextAlignment = TextAlignment.Center }, 0, 0);
-		labelStack.Add(new CustomFontLabel(14, applyBackgroundColor: false) { Text = "near " + vm.LocationString, HorizontalTextAlignment = TextAlignment.Center }, 0, 1);
+		labelStack.Add(new CustomFontLabel(14) { Text = "near " + vm.LocationString, HorizontalTextAlignment = TextAlignment.Center }, 0, 1);
 		labelStack.Add(filterToolbar, 0, 2);
 		labelStack.Add(_searchBar, 0, 3);
 
