@@ -50,15 +50,12 @@ public partial class ScratchNonWinnerRegisteredPopup : PartialPopupWindow
 
 		_parent = parent;
 		
-		// The explicit IsChecked initializer repeats the isChecked argument, so the box always
-		// opens unchecked.
+		// The explicit IsChecked initializer makes the box always open unchecked.
 		_autoEnrollCheckbox = new(
 			AutoEnrollLabel,
 			EvbedexDeviceInfoHelper.SizeBasedOnDevice(35, 45, 65),
 			EvbedexDeviceInfoHelper.SizeBasedOnDevice(35, 45, 65),
-			checkedColor: null,
-			fontSize: 15,
-			isChecked: false
+			fontSize: 15
 		)
 		{
 			IsChecked = false

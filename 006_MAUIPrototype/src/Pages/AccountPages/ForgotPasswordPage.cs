@@ -69,7 +69,7 @@ public class ForgotPasswordPage : LegacyBaseOnboardingPage
         {
             VerticalOptions = LayoutOptions.End,
             Orientation = StackOrientation.Vertical,
-            Children = { continueButton, new SupportBottomView(uxService, removePretabEntry:true) },
+            Children = { continueButton, new SupportBottomView(uxService, hideCancel:true) },
             Spacing = 14,
             Margin = new Thickness(40, 5, 40, 20)
         };

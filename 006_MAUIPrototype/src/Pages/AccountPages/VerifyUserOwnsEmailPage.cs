@@ -84,7 +84,7 @@ namespace MAUIPrototype.Pages.AccountPages;
 			row0Stack.Children.Add(new HeaderView());
 			row0Stack.Children.Add(title);
 			row0Stack.Children.Add(subTitle);
-			_logoStack = OnboardPageUtils.LogoTextLayout(_resource, _text, vertical: true, topSpaceHeader: false, addLine: true);
+			_logoStack = OnboardPageUtils.LogoTextLayout(_resource, _text, orientHorizontal: false);
 			headerStack.Children.Add(_logoStack);
 			// This button stays hidden until an email has been sent, because opening the mail app
 			// is only useful after that.

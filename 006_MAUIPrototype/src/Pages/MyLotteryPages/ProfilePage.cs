@@ -281,12 +281,9 @@ namespace MAUIPrototype.Pages.MyLotteryPages
             _homeAddressFormView = new AddressFormView();
             _mailingAddressFormView = new AddressFormView { IsVisible = false };
             _differentAddressCheckbox = new MyCheckBox("My mailing address is different from my home address.",
-                checkedColor: Colors.Black,
-                uncheckedColor: Colors.Black,
                 fontSize: 16,
-                toggledAction: ToggleMailingAddress,
-                fontSpacing: 10,
-                colorFrame: false)
+                onClicked: ToggleMailingAddress,
+                horizSpacing: 10)
             { IsChecked = false };
             // The placeholder shows the phone format. CleanPhone reduces the text before its
             // length is checked.
@@ -758,7 +755,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages
             if (!_accountService.IsFullySecondChanceRegistered)
             {
                 model.Zipcode = _zipcodeEntry.Text;
-                model.BirthDate = _birthDayDatePicker.Date;
+                model.BirthDate = _birthDayDatePicker.Date ?? model.BirthDate;
             }
             else
             {

@@ -45,7 +45,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
             // Rows 5 and 8 are left empty in the XAML grid for these two views.
             popupGrid.Add(_barcodeEntry, 0, 5);
 
-            SupportBottomView supportBottomView = new SupportBottomView(_authUxService, isPopup: true, continueText: "Cancel and continue as a guest");
+            SupportBottomView supportBottomView = new SupportBottomView(_authUxService, isModal: true, cancelText: "Cancel and continue as a guest");
 
             popupGrid.Add(supportBottomView, 0, 8);
         }

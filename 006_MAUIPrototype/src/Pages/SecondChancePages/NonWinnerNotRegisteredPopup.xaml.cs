@@ -35,9 +35,9 @@ public partial class NonWinnerNotRegisteredPopup : PartialPopupWindow
         // Added in code at column 0, row 4 of popupGrid, the Auto row between the Second Chance
         // badge (row 3) and the buttons (row 5).
         _doNotShowAgainCheckbox = new MyCheckBox(DontShowLabel,
-            baseWidth: EvbedexDeviceInfoHelper.SizeBasedOnDevice(25, 35, 45),
-            baseHeight: EvbedexDeviceInfoHelper.SizeBasedOnDevice(25, 35, 65),
-            textSize: 15)
+            width: EvbedexDeviceInfoHelper.SizeBasedOnDevice(25, 35, 45),
+            height: EvbedexDeviceInfoHelper.SizeBasedOnDevice(25, 35, 65),
+            fontSize: 15)
         {
             // unchecked is "don't hide"
             IsChecked = false

@@ -129,7 +129,7 @@ public class ScanLoseView : ContentView, IScanResultView
                 Convert.ToInt32((App.DisplayScreenWidth / 4.5) - 10),
                 Convert.ToInt32(App.DisplayScreenHeight / 4.5))
         };
-        _contactSupportView = new ContactSupportView(_uxService, isButton: false, showsTopLeftContactButton: true, showsTopLeftSupportDisplay: true) { Margin = new(0, 10) };
+        _contactSupportView = new ContactSupportView(_uxService, isScanLose: true) { Margin = new(0, 10) };
         _secondChanceStack = new() { Margin = new(0, 20) };
 
         // The scan button hands back to the scan display page instead of navigating from this
