@@ -8,13 +8,14 @@ namespace MAUIPrototype.Model.SecondChanceModels
     /// </summary>
     public class SecondChanceDrawModel
     {
-        private static readonly CultureInfo UsCulture = CultureInfo.GetCultureInfo("en-US");
-
         public string GameName { get; set; }
 
         public string GameNumber { get; set; }
 
-        public decimal PrizeValue { get; set; }
+        /// <summary>
+        /// Top prize in dollars as the server formats it, e.g. "1,000".
+        /// </summary>
+        public string PrizeValue { get; set; }
 
         public int EntryCount { get; set; }
 
@@ -22,7 +23,7 @@ namespace MAUIPrototype.Model.SecondChanceModels
 
         public DateTime? EndDate { get; set; }
 
-        public string PrizeString => PrizeValue.ToString("C0", UsCulture);
+        public string PrizeString => "$" + PrizeValue;
 
         public string EntryCountString => EntryCount.ToString(CultureInfo.CurrentCulture);
 

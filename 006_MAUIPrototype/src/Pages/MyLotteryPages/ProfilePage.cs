@@ -897,7 +897,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages
             else if (response.FailedOnAuth || response.FailedOnExpiredToken)
             {
                 await DisplayAlert("Access Error", "There's a problem authenticating your account. Please login again.", "OK");
-                await TheApp.SignOutAsync();
+                await TheApp.SignOutAsync(false, true);
             }
             else if (!response.ErrorText.IsEmpty())
             {
