@@ -105,7 +105,7 @@ namespace MAUIPrototype.Pages.AccountPages;
 
 			// The code entry stays hidden until a send succeeds. Its number of slots comes from
 			// CodeLen.
-			_codeEntry = new CodeBoxComponent(slots, Keyboard.Numeric, onChanged: null, onFinished: CheckFinishedAsync)
+			_codeEntry = new CodeBoxComponent(slots, Keyboard.Numeric, completionAction: null, completionTask: CheckFinishedAsync)
 			{
 				IsVisible = false
 			};
