@@ -7,6 +7,7 @@ using MAUIPrototype.Model.AuthModels;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Services;
+using System.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -95,6 +96,39 @@ public class AppModelTests
     {
         Assert.Equal(isPoBox, AddressHelper.ContainsPOBox(street));
     }
+
+    [Fact]
+    public async Task Sign_up_errors_from_the_server_reach_the_player_as_text()
+    {
+        using var server = StubServer.Server.Start();
+        var store = new PropertyStore();
+        store.PersistToProperties("ORL_ApiBase", server.BaseUrl);
+        var logger = new ListLogger();
+        var apiServiceType = typeof(AccountService).Assembly.GetType("MAUIPrototype.Services.ApiService", throwOnError: true)!;
+        var api = (IApiService)Activator.CreateInstance(apiServiceType, logger, new Online(), store, null)!;
+        var accounts = new AccountService(logger, store, null!, api);
+
+        // A model-validation body is flattened to "field: message".
+        var invalid = await accounts.RegisterNewLiteUserAsync(SignUp("not-an-address"));
+        Assert.False(invalid.Succeeded);
+        Assert.Equal(HttpStatusCode.BadRequest, invalid.StatusCode);
+        Assert.Equal("Email: A valid e-mail address is required.", invalid.ErrorText);
+
+        // Any other error body is shown as it came.
+        var taken = await accounts.RegisterNewLiteUserAsync(SignUp("pat.player@mail.example"));
+        Assert.Equal(HttpStatusCode.Conflict, taken.StatusCode);
+        Assert.Equal("An account with this e-mail already exists", taken.ErrorText);
+    }
+
+    private static RegisterNewUserRequest SignUp(string email) => new()
+    {
+        Email = email,
+        Name = "Sunny",
+        NewPassword = "Abcdefg1",
+        Zipcode = "97201",
+        Birthdate = new DateTime(1990, 1, 1),
+        ApplicationType = MAUIPrototype.Enums.ApplicationType.Mobile
+    };
 
     [Fact]
     public void Phone_is_cleaned_to_its_digits()
@@ -271,6 +305,12 @@ public class AppModelTests
         public void FlushAllFiles() => throw new NotSupportedException();
         public string ReadTextFromFile(string filename) => throw new NotSupportedException();
         public void FlushPersonalFiles() => throw new NotSupportedException();
+    }
+
+    private sealed class Online : IInternetConnectivity
+    {
+        public bool DoIHaveInternet => true;
+        public void RegisterConnectedEvent(EventHandler<Microsoft.Maui.Networking.ConnectivityChangedEventArgs> eventHandler) { }
     }
 
     private sealed class ListLogger : ILogger
