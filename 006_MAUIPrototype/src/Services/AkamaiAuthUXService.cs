@@ -142,7 +142,7 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
 
     public void InternalStartMigration(bool isAdb2cUser, string email)
     {
-        var migrationType = isAdb2cUser ? MigrationType.Adb2cLegacy : MigrationType.SecondChance;
+        var migrationType = isAdb2cUser ? MigrationType.Adb2c : MigrationType.SecondChance;
         _akamaiAuthService.SetMigrationEmailAndType(email, migrationType);
 
         _akamaiAuthService.SetMigrateStatus(MigrateStatus.ShowEmailVerify);
@@ -155,7 +155,7 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
     /// hand.
     /// </summary>
     public async Task ProcessRegistrationResponseAsync(RegisterStatus response, Page page) {
-        if (response == RegisterStatus.EmailNotVerified || response == RegisterStatus.Success)
+        if (response == RegisterStatus.EmailNotVerified || response == RegisterStatus.OK)
         {
             await PromptForPermissionsAsync();
         }
@@ -509,7 +509,7 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
         }
 
         var currentMigrateStatus = _akamaiAuthService.MigrateStatus;
-        if (currentMigrateStatus != MigrateStatus.None)
+        if (currentMigrateStatus != MigrateStatus.Uninit)
         {
             await ContinueInProgressMigration(currentMigrateStatus);
         }
@@ -560,7 +560,7 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
             return;
         }
 
-        if (_akamaiAuthService.MigrateStatus != MigrateStatus.None)
+        if (_akamaiAuthService.MigrateStatus != MigrateStatus.Uninit)
         {
             return;
         }

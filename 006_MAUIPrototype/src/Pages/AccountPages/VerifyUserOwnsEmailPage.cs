@@ -83,7 +83,7 @@ namespace MAUIPrototype.Pages.AccountPages;
 			row0Stack.Children.Add(new HeaderView());
 			row0Stack.Children.Add(title);
 			row0Stack.Children.Add(subTitle);
-			_logoStack = OnboardPageUtils.LogoTextLayout(_resource, _text, vertical: true, topSpaceHeader: false, addLine: true);
+			_logoStack = OnboardPageUtils.LogoTextLayout(_resource, _text, orientHorizontal: false);
 			headerStack.Children.Add(_logoStack);
 			// This button stays hidden until an email has been sent, because opening the mail app
 			// is only useful after that.
@@ -104,7 +104,7 @@ namespace MAUIPrototype.Pages.AccountPages;
 
 			// The code entry stays hidden until a send succeeds. Its number of slots comes from
 			// CodeLen.
-			_codeEntry = new CodeBoxComponent(slots, Keyboard.Numeric, onChanged: null, onFinished: CheckFinishedAsync)
+			_codeEntry = new CodeBoxComponent(slots, Keyboard.Numeric, completionAction: null, completionTask: CheckFinishedAsync)
 			{
 				IsVisible = false
 			};
@@ -196,10 +196,10 @@ namespace MAUIPrototype.Pages.AccountPages;
 		    var result = await ShowLoadingOverlayAsync("Verifying code...", () =>
 		        _akamaiAuthService.CheckEmailVerifyAsync(codeAsInt, _akamaiAuthService.CurrentMigrateUserEmail));
 		    
-		    // Only EmailHasBeenVerified moves the flow forward, setting
+		    // Only EmailVerified moves the flow forward, setting
 		    // AppCodeVerified_ShowNewPassword before showing the password page. Any value not
 		    // listed below does nothing.
-		    if(result == RecheckEmailValidStatus.EmailHasBeenVerified)
+		    if(result == RecheckEmailValidStatus.EmailVerified)
 		    {
 		    	_akamaiAuthService.SetMigrateStatus(MigrateStatus.AppCodeVerified_ShowNewPassword);
 		    	TheApp.AkamaiAuthUXService.ShowMigratePasswordPage();
@@ -266,12 +266,12 @@ namespace MAUIPrototype.Pages.AccountPages;
 					await ErrorUxHelper.ShowGenericApiFailureAsync(this);
 					return;
 				}
-				if (resp.Response == SendVerifyEmailResponse.ApiSuccess)
+				if (resp.Response == SendVerifyEmailResponse.OK)
 				{
 					await DisplayAlert("Success", "The email has been sent to: "+ _akamaiAuthService.CurrentMigrateUserEmail+". Remember to check your junk/spam folders!",
 						"OK");
 					// The migrate status moves to VerifyEmailCodeRequested only when the body
-					// reports ApiSuccess. An AlreadyVerified reply is logged and leaves the status
+					// reports OK. An AlreadyVerified reply is logged and leaves the status
 					// as it was.
 					_akamaiAuthService.SetMigrateStatus(MigrateStatus.VerifyEmailCodeRequested);
 					return;

@@ -281,12 +281,9 @@ namespace MAUIPrototype.Pages.MyLotteryPages
             _homeAddressFormView = new AddressFormView();
             _mailingAddressFormView = new AddressFormView { IsVisible = false };
             _differentAddressCheckbox = new MyCheckBox("My mailing address is different from my home address.",
-                checkedColor: Colors.Black,
-                uncheckedColor: Colors.Black,
                 fontSize: 16,
-                toggledAction: ToggleMailingAddress,
-                fontSpacing: 10,
-                colorFrame: false)
+                onClicked: ToggleMailingAddress,
+                horizSpacing: 10)
             { IsChecked = false };
             // The placeholder shows the phone format. CleanPhone reduces the text before its
             // length is checked.
@@ -603,7 +600,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages
                         _persistenceService.DeleteFile(TempProfilePhotoFileName);
                         _profilePic.Source = null;
                         var result = await _persistenceService.WriteBinaryStreamToFileAsync(TempProfilePhotoFileName, stream);
-                        if (result == ApiResult.Success)
+                        if (result == FileStatus.OK)
                         {
                             _newProfilePhoto = true;
                             // The preview is updated on the main thread because this code may
@@ -758,7 +755,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages
             if (!_accountService.IsFullySecondChanceRegistered)
             {
                 model.Zipcode = _zipcodeEntry.Text;
-                model.BirthDate = _birthDayDatePicker.Date;
+                model.BirthDate = _birthDayDatePicker.Date ?? model.BirthDate;
             }
             else
             {
@@ -821,7 +818,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages
                 // A null Item2 is treated as success.
                 if (updateResponse.Item2 != null)
                 {
-                    return updateResponse.Item2.Value;
+                    return updateResponse.Item2;
                 }
                 else
                 {
@@ -900,7 +897,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages
             else if (response.FailedOnAuth || response.FailedOnExpiredToken)
             {
                 await DisplayAlert("Access Error", "There's a problem authenticating your account. Please login again.", "OK");
-                await TheApp.SignOutAsync();
+                await TheApp.SignOutAsync(false, true);
             }
             else if (!response.ErrorText.IsEmpty())
             {
