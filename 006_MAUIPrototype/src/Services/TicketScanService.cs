@@ -11,6 +11,7 @@ using MAUIPrototype.Model.ApiService;
 using MAUIPrototype.Model.DisplayModels;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Model.ScanModels;
+using MAUIPrototype.Services.SecondChanceServices;
 using Newtonsoft.Json;
 
 namespace MAUIPrototype.Services;

@@ -3,6 +3,7 @@ using MAUIPrototype.Model.DisplayModels;
 using MAUIPrototype.Model.ScanModels;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Services;
+using MAUIPrototype.Services.SecondChanceServices;
 
 namespace MAUIPrototype.Model.Interfaces
 {

@@ -1,5 +1,6 @@
 using CoreTracker.Models.Screens;
 using MAUIPrototype.Controls;
+using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.CoreComponents.TapGestureRecognization;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;
@@ -29,7 +30,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
         /// This is static, so every SecondChance page built replaces the one shared instance and
         /// the latest page's view becomes the one referenced.
         /// </summary>
-        protected static StepsProgressView SecondChanceProgressView { get; set; }
+        protected static LegacyStepsProgressView SecondChanceProgressView { get; set; }
 
         protected StackLayout BottomLayout { get; set; }
 
@@ -49,7 +50,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
             // The progress bar is fixed at three steps for every page of this flow.
             int totalSteps = 3;
 
-            SecondChanceProgressView = new StepsProgressView();
+            SecondChanceProgressView = new LegacyStepsProgressView();
             SecondChanceProgressView.SetNumberSteps(totalSteps);
 
             // The button tap goes through ProcessButtonTapAsync, so a subclass can assign or swap

@@ -1,6 +1,7 @@
 using MAUIPrototype.Controls;
 using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.Helpers.ExtensionMethods;
+using MAUIPrototype.Model.GamesModels;
 using Microsoft.Maui.Controls;
 
 namespace MAUIPrototype.Views.Games
@@ -40,20 +41,20 @@ namespace MAUIPrototype.Views.Games
             // Models.Game.
             CustomFontLabel LblGameNumber = new CustomFontLabel(16)
             {
-            }.Bind(Label.TextProperty, nameof(Models.Game.GameNumber));
+            }.Bind(Label.TextProperty, nameof(WinningNumbersData.GameNumber));
             gameGrid.Add(LblGameNumber, 0, 0);
             Grid.SetColumnSpan(LblGameNumber, 2);
 
             CustomFontLabel LblGameTime = new CustomFontLabel(14)
             {
 
-            }.Bind(Label.TextProperty, nameof(Models.Game.GameTime));
+            }.Bind(Label.TextProperty, nameof(WinningNumbersData.GameTime));
             gameGrid.Add(LblGameTime, 0, 1);
 
             CustomFontLabel LblJackpot = new CustomFontLabel(14)
             {
                 HorizontalOptions = LayoutOptions.End
-            }.Bind(Label.TextProperty, nameof(Models.Game.Jackpot));
+            }.Bind(Label.TextProperty, nameof(WinningNumbersData.Jackpot));
             gameGrid.Add(LblJackpot, 1, 1);
 
             HorizontalDivider divider = new HorizontalDivider() { BackgroundColor = Colors.LightGray };
@@ -62,20 +63,20 @@ namespace MAUIPrototype.Views.Games
               // The bubble view takes the numbers as an array, not the display string the other
               // cells use.
               var jackpotBubble = new JackpotBubbleView(isEven)
-                .Bind(JackpotBubbleView.WinningNumbersProperty, nameof(Models.Game.WinningNumbersArray));
+                .Bind(JackpotBubbleView.WinningNumbersProperty, nameof(WinningNumbersData.WinningNumbersArray));
             gameGrid.Add(jackpotBubble, 0, 3);
             Grid.SetColumnSpan(jackpotBubble, 2);
 
             CustomFontLabel LblSpecialNumber = new CustomFontLabel(14)
             {
 
-            }.Bind(Label.TextProperty, nameof(Models.Game.SpecialNumber));
+            }.Bind(Label.TextProperty, nameof(WinningNumbersData.SpecialNumber));
             gameGrid.Add(LblSpecialNumber, 0, 4);
 
             CustomFontLabel LblMultiplier = new CustomFontLabel(14)
             {
                 HorizontalOptions = LayoutOptions.End
-            }.Bind(Label.TextProperty, nameof(Models.Game.Multiplier));
+            }.Bind(Label.TextProperty, nameof(WinningNumbersData.Multiplier));
             gameGrid.Add(LblMultiplier, 1, 4);
 
             // The grid is wrapped in a StackLayout so its Start vertical option sizes it to

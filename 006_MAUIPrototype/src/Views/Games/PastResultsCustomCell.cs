@@ -1,5 +1,6 @@
 using MAUIPrototype.Controls;
 using MAUIPrototype.Helpers.ExtensionMethods;
+using MAUIPrototype.Model.GamesModels;
 #pragma warning disable MEN002 // Line is too long
 #pragma warning disable MEN003 // File is too long
 namespace MAUIPrototype.Views.Games
@@ -25,13 +26,13 @@ namespace MAUIPrototype.Views.Games
             {
                 HorizontalOptions = LayoutOptions.Start,
                 Margin = new Thickness(margin, 0)
-            }.Bind(Label.TextProperty, nameof(Models.Game.GameDate));
+            }.Bind(Label.TextProperty, nameof(WinningNumbersData.GameDate));
 
             JackpotLabel = new CustomFontLabel(fontSize)
             {
                 HorizontalOptions = LayoutOptions.End,
                 Margin = new Thickness(margin, 0)
-            }.Bind(Label.TextProperty, nameof(Models.Game.Jackpot));
+            }.Bind(Label.TextProperty, nameof(WinningNumbersData.Jackpot));
 
             // The constructor size is only a starting value, since the FontSize binding below
             // replaces it once a Game is bound.
@@ -42,12 +43,12 @@ namespace MAUIPrototype.Views.Games
                 CenterAligned = true,
                 LineBreakMode = LineBreakMode.CharacterWrap,
             }
-            .Bind(Label.TextProperty, nameof(Models.Game.WinningNumbers))
-            .Bind(Label.FontSizeProperty, nameof(Models.Game.WinningNumbersFontSize));
+            .Bind(Label.TextProperty, nameof(WinningNumbersData.WinningNumbers))
+            .Bind(Label.FontSizeProperty, nameof(WinningNumbersData.WinningNumbersFontSize));
             MultiplierLabel = new CustomFontLabel(Helpers.EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(16, 26, 26))
             {
                 TextColor = Colors.Black
-            }.Bind(Label.TextProperty, nameof(Models.Game.Multiplier));
+            }.Bind(Label.TextProperty, nameof(WinningNumbersData.Multiplier));
 
             var winningNumbersLayout = new StackLayout
             {

@@ -4,6 +4,7 @@ using MAUIPrototype.Model;
 using MAUIPrototype.Model.DisplayModels.SecondChance;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Pages.SecondChancePages;
+using MAUIPrototype.Views.SecondChance;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using System;
