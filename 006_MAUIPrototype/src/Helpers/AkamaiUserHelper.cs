@@ -1,0 +1,21 @@
+using MAUIPrototype.Model.Interfaces;
+
+namespace MAUIPrototype.Helpers;
+
+/// <summary>
+/// Reads the flags of an account lookup (AkamaiUserExistsStatus). UserExists is the zero value,
+/// so "exists" means none of the not-found or failure flags is set.
+/// </summary>
+public static class AkamaiUserHelper
+{
+    private const AkamaiUserExistsStatus NotFoundOrFailed =
+        AkamaiUserExistsStatus.UserNotExists | AkamaiUserExistsStatus.NetworkError | AkamaiUserExistsStatus.UnknownError;
+
+    public static bool UserExists(AkamaiUserExistsStatus status) => (status & NotFoundOrFailed) == 0;
+
+    public static bool IsMigratedSecondChanceUser(this AkamaiUserExistsStatus status) =>
+        status.HasFlag(AkamaiUserExistsStatus.IsSecondChanceMigrated);
+
+    public static bool UserHasLotteryDbAcct(this AkamaiUserExistsStatus status) =>
+        status.HasFlag(AkamaiUserExistsStatus.HasLotteryDB);
+}
