@@ -4,6 +4,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using MAUIPrototype.Enums;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.GamesModels;
+using MAUIPrototype.Model.GameModels;
 using MAUIPrototype.Model.Interfaces;
 
 
