@@ -1,6 +1,5 @@
 using CoreTracker.Models.Screens;
 using MAUIPrototype.Controls;
-using MAUIPrototype.Controls.LegacyControls;
 using MAUIPrototype.CoreComponents.TapGestureRecognization;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model;
@@ -30,7 +29,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
         /// This is static, so every SecondChance page built replaces the one shared instance and
         /// the latest page's view becomes the one referenced.
         /// </summary>
-        protected static LegacyStepsProgressView SecondChanceProgressView { get; set; }
+        protected static Controls.LegacyControls.LegacyStepsProgressView SecondChanceProgressView { get; set; }
 
         protected StackLayout BottomLayout { get; set; }
 
@@ -50,7 +49,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
             // The progress bar is fixed at three steps for every page of this flow.
             int totalSteps = 3;
 
-            SecondChanceProgressView = new LegacyStepsProgressView();
+            SecondChanceProgressView = new Controls.LegacyControls.LegacyStepsProgressView();
             SecondChanceProgressView.SetNumberSteps(totalSteps);
 
             // The button tap goes through ProcessButtonTapAsync, so a subclass can assign or swap
