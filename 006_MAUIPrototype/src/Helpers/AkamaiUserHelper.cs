@@ -12,10 +12,4 @@ public static class AkamaiUserHelper
         AkamaiUserExistsStatus.UserNotExists | AkamaiUserExistsStatus.NetworkError | AkamaiUserExistsStatus.UnknownError;
 
     public static bool UserExists(AkamaiUserExistsStatus status) => (status & NotFoundOrFailed) == 0;
-
-    public static bool IsMigratedSecondChanceUser(this AkamaiUserExistsStatus status) =>
-        status.HasFlag(AkamaiUserExistsStatus.IsSecondChanceMigrated);
-
-    public static bool UserHasLotteryDbAcct(this AkamaiUserExistsStatus status) =>
-        status.HasFlag(AkamaiUserExistsStatus.HasLotteryDB);
 }
