@@ -10,7 +10,7 @@ public static class CompressionHelper
     private const byte GzipId2 = 0x8b;
 
     /// <summary>
-    /// The UTF-8 text of gzip-compressed bytes. Bytes that are not gzip (or are cut short) give
+    /// The UTF-8 text of gzip-compressed bytes. Bytes that are not gzip (or not valid gzip) give
     /// null, so the caller can use them as plain text instead.
     /// </summary>
     public static string DecompressBytes(byte[] bytes)
