@@ -9,10 +9,10 @@ namespace MAUIPrototype.Helpers;
 /// </summary>
 public static class ConfigurationHelper
 {
-    public const string IosAppCenterIdKey = "AppCenterIosAppId";
-    public const string AndroidAppCenterIdKey = "AppCenterAndroidAppId";
-    public const string KenoToGoUrlKey = "KenoToGoUrl";
-    public const string CacheMetadataMinutesKey = "CacheMetadataTimeInMinutes";
+    private const string IosAppCenterIdKey = "AppCenterIosAppId";
+    private const string AndroidAppCenterIdKey = "AppCenterAndroidAppId";
+    private const string KenoToGoUrlKey = "KenoToGoUrl";
+    private const string CacheMetadataMinutesKey = "CacheMetadataTimeInMinutes";
 
     // The metadata refresh window when no setting overrides it.
     private const int DefaultCacheMetadataMinutes = 60;

@@ -6,10 +6,10 @@ namespace MAUIPrototype.Helpers;
 /// </summary>
 public static class ErrorUxHelper
 {
-    public const string NetworkErrorTitle = "No Connection";
-    public const string NetworkErrorMessage = "Please check your internet connection and try again.";
-    public const string ApiFailureTitle = "Something went wrong";
-    public const string GenericApiFailureMessage = "We could not complete your request. Please try again later.";
+    private const string NetworkErrorTitle = "No Connection";
+    private const string NetworkErrorMessage = "Please check your internet connection and try again.";
+    private const string ApiFailureTitle = "Something went wrong";
+    private const string GenericApiFailureMessage = "We could not complete your request. Please try again later.";
 
     public static Task ShowNetworkErrorAsync(Page page) => ShowAsync(page, NetworkErrorTitle, NetworkErrorMessage);
 

@@ -8,8 +8,8 @@ namespace MAUIPrototype.Helpers;
 /// </summary>
 public static class EventTracker
 {
-    public const string ScreenEventName = "Screen";
-    public const string ErrorEventPrefix = "Error: ";
+    private const string ScreenEventName = "Screen";
+    private const string ErrorEventPrefix = "Error: ";
 
     public static void SendActivityEvent(string name, string key, string value) =>
         Track(name, new Dictionary<string, string> { { key ?? string.Empty, value } });

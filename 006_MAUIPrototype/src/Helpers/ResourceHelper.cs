@@ -6,11 +6,11 @@ namespace MAUIPrototype.Helpers;
 /// </summary>
 public static class ResourceHelper
 {
-    public const string ActionColorKey = "LotteryActionColor";
-    public const string BackgroundColorKey = "LotteryBackgroundColor";
-    public const string GrayColorKey = "LotteryLightGray";
-    public const string FilterButtonStyleKey = "FilterButtonStyle";
-    public const string ActiveFilterButtonStyleKey = "ActiveFilterButtonStyle";
+    private const string ActionColorKey = "LotteryActionColor";
+    private const string BackgroundColorKey = "LotteryBackgroundColor";
+    private const string GrayColorKey = "LotteryLightGray";
+    private const string FilterButtonStyleKey = "FilterButtonStyle";
+    private const string ActiveFilterButtonStyleKey = "ActiveFilterButtonStyle";
 
     /// <summary>
     /// Null while the resources are not loaded or lack the key.

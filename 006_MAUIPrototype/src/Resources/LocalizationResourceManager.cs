@@ -26,7 +26,7 @@ namespace MAUIPrototype.Resources
         {
         }
 
-        public CultureInfo CurrentCulture => CultureInfo.CurrentUICulture;
+        private static CultureInfo CurrentCulture => CultureInfo.CurrentUICulture;
 
         public string this[string key]
         {
