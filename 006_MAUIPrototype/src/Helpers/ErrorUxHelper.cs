@@ -25,6 +25,6 @@ public static class ErrorUxHelper
     {
         // Without a page (a service reporting before any screen shows) the window's page is used.
         var target = page ?? Application.Current?.Windows.FirstOrDefault()?.Page;
-        return target == null ? Task.CompletedTask : MainThread.InvokeOnMainThreadAsync(() => target.DisplayAlert(title, message, "OK"));
+        return target == null ? Task.CompletedTask : target.DisplayAlert(title, message, "OK");
     }
 }
