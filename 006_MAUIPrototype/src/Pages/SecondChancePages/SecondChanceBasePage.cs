@@ -23,7 +23,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
         /// This is static, so every SecondChance page built replaces the one shared instance and
         /// the latest page's view becomes the one referenced.
         /// </summary>
-        protected static StepsProgressView SecondChanceProgressView { get; set; }
+        protected static Controls.LegacyControls.LegacyStepsProgressView SecondChanceProgressView { get; set; }
 
         protected StackLayout BottomLayout { get; set; }
 
@@ -43,7 +43,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
             // The progress bar is fixed at three steps for every page of this flow.
             int totalSteps = 3;
 
-            SecondChanceProgressView = new StepsProgressView();
+            SecondChanceProgressView = new Controls.LegacyControls.LegacyStepsProgressView();
             SecondChanceProgressView.SetNumberSteps(totalSteps);
 
             // The button tap goes through ProcessButtonTapAsync, so a subclass can assign or swap
