@@ -12,11 +12,11 @@ using Newtonsoft.Json;
 namespace MAUIPrototype.Services;
 
 /// <summary>
-/// Loads the draw, scratch and video game configs and the draw results, and keeps the display
-/// lists the games tabs bind to. Configs come from the URLs in the configuration's UrlConfigData,
-/// or from the CDN files of the same name when no URL is configured; each is cached in the
-/// persisted properties under its file name, with the bundled file of that name as the fallback.
-/// Past results come from the UrlConfigData draw results URL, one game and date range per call.
+/// Loads the draw, scratch and video game configs and the current draw results, and keeps the
+/// display lists the games tabs bind to. Configs and results come from the URLs in the
+/// configuration's UrlConfigData, or from the CDN files named below when no URL is configured;
+/// each is cached in the persisted properties under its file name, with the bundled file of that
+/// name as the fallback. Past draws come from the lottery API, one game and date range per call.
 /// </summary>
 public class GameService : IGameService
 {
@@ -24,6 +24,7 @@ public class GameService : IGameService
     private const string VideoLotteryDefaultImage = "vllogo_square.jpg";
     private const string KenoBurstImage = "keno_burst.jpg";
     private const string ApiDateFormat = "yyyy-MM-dd";
+    private const string DrawsApiUri = "api/v1/Draws/";
 
     public static string KenoName => "Keno";
 
@@ -37,7 +38,8 @@ public class GameService : IGameService
     public static int KenoPastResultsDays => 7;
 
     /// <summary>
-    /// The current results of every draw game, a DrawGameResults file on the CDN (not compressed).
+    /// The current results of every draw game (DrawGameResults), fetched from the CDN (not
+    /// compressed) when the configuration names no draw results URL.
     /// </summary>
     public static string ResultsServerFile => "DrawGameResults.json";
 
@@ -344,8 +346,8 @@ public class GameService : IGameService
     #region Results
 
     /// <summary>
-    /// Without force the results file is fetched once per run; later calls rebuild the list from
-    /// the results at hand.
+    /// Without force the results are fetched once per run; later calls rebuild the list from the
+    /// results at hand.
     /// </summary>
     public async Task UpdateDrawGameResultsAsync(bool force = false)
     {
@@ -358,8 +360,7 @@ public class GameService : IGameService
         {
             try
             {
-                var results = await _apiService.GetAndParseFullUriNoAuthNoCompressAsync<DrawGameResults>(
-                    _configService.ConfigFileUrl(ResultsServerFile), _logger);
+                var results = await FetchGameFileAsync<DrawGameResults>(CurrentUrlConfig()?.DrawGameResultsUrl, ResultsServerFile);
                 if (results?.GameResults != null && results.GameResults.Count > 0)
                 {
                     _drawGameResults = results.GameResults;
@@ -422,22 +423,27 @@ public class GameService : IGameService
     /// </summary>
     public async Task<List<WinningNumbersData>> GetGameDataAsync(string game, DateTime startDate, DateTime endDate = default(DateTime))
     {
-        var baseUrl = CurrentUrlConfig()?.DrawGameResultsUrl;
-        if (game.IsEmpty() || baseUrl.IsEmpty())
+        if (game.IsEmpty())
         {
-            _logger.LogWarning($"No past results source for: {game}");
             return new List<WinningNumbersData>();
         }
 
-        var url = $"{baseUrl.TrimEnd('/')}/{GetApiName(game)}?startDate={startDate.ToString(ApiDateFormat, CultureInfo.InvariantCulture)}";
+        var uri = $"{DrawsApiUri}{GetApiName(game)}?startDate={startDate.ToString(ApiDateFormat, CultureInfo.InvariantCulture)}";
         if (endDate != default(DateTime))
         {
-            url += $"&endDate={endDate.ToString(ApiDateFormat, CultureInfo.InvariantCulture)}";
+            uri += $"&endDate={endDate.ToString(ApiDateFormat, CultureInfo.InvariantCulture)}";
         }
 
         try
         {
-            var pastResults = await _apiService.GetAndParseFullUriNoAuthNoCompressAsync<PastResultsModel>(url, _logger);
+            var response = await _apiService.GetPartialUriNoAuthAsync(uri);
+            if (response == null || !response.Succeeded)
+            {
+                _logger.LogWarning($"No past results for: {game}");
+                return new List<WinningNumbersData>();
+            }
+
+            var pastResults = JsonHelpers.SafeDeserializeDefaultReturn<PastResultsModel>(response.Data, _logger);
             return ParsePastResults(game, pastResults, startDate, endDate);
         }
         catch (Exception ex)
@@ -479,13 +485,45 @@ public class GameService : IGameService
     }
 
     /// <summary>
-    /// Cash Pop draws several times a day, so the latest draw is among yesterday's and today's.
+    /// The last closed Cash Pop draw from the game's current draws; null when there is none.
     /// </summary>
     public async Task<WinningNumbersData?> GetLatestCashPopResults()
     {
         var name = DrawGameConfigs?.FirstOrDefault(c => c != null && c.IsCashpop)?.Name ?? DrawGameConfigItem.CashPopName;
-        var results = await GetGameDataAsync(name, DateTime.Today.AddDays(-1));
-        return results.FirstOrDefault();
+        try
+        {
+            var response = await _apiService.GetPartialUriNoAuthAsync($"{DrawsApiUri}{GetApiName(name)}/Current");
+            if (response == null || !response.Succeeded)
+            {
+                return null;
+            }
+
+            var closedDraw = JsonHelpers.SafeDeserializeDefaultReturn<DrawGameApiResponse>(response.Data, _logger)?.ClosedDraw;
+            if (closedDraw?.WinningNumbers == null || closedDraw.WinningNumbers.Length == 0)
+            {
+                return null;
+            }
+
+            return new WinningNumbersData
+            {
+                Name = name,
+                WinningNumbersModel = new PastWinningNumbers
+                {
+                    DrawNumber = closedDraw.DrawNumber,
+                    DrawDateTime = closedDraw.DrawDateTime,
+                    RoundedDrawDateTime = closedDraw.RoundedDrawDateTime,
+                    ActualJackpot = (decimal)closedDraw.ActualJackpot,
+                    EstimatedJackpot = (decimal)closedDraw.EstimatedJackpot,
+                    Multiplier = closedDraw.Multiplier,
+                    WinningNumbers = closedDraw.WinningNumbers
+                }
+            };
+        }
+        catch (Exception ex)
+        {
+            _logger.LogException(ex);
+            return null;
+        }
     }
 
     #endregion Results
