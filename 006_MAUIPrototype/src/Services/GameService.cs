@@ -328,17 +328,9 @@ public class GameService : IGameService
     /// The favourites service depends on this service, so it is looked up when the lists are
     /// built rather than injected; before the app's services exist there is none.
     /// </summary>
-    private IFavoritesService FavoritesService()
+    private static IFavoritesService FavoritesService()
     {
-        try
-        {
-            return ServiceHelper.GetService<IFavoritesService>();
-        }
-        catch (Exception ex)
-        {
-            _logger.LogInfo($"No favourites service yet: {ex.Message}");
-            return null;
-        }
+        return ServiceHelper.GetService<IFavoritesService>();
     }
 
     #endregion Lists
