@@ -1,3 +1,4 @@
+using AirshipDotNet.MessageCenter;
 using MAUIPrototype.Extensions;
 using MAUIPrototype.Model;
 using MAUIPrototype.Model.DisplayModels;
