@@ -1,0 +1,302 @@
+// Stand-in for the phone's screen and touch input: prints what is shown as text and carries out typed
+// commands (tap, type, pick, go, back, answer, push, link, sleep, resume, show, ...).
+using System.Collections;
+using System.Reflection;
+using System.Text;
+
+namespace AndroidHost;
+
+public sealed partial class Phone
+{
+    /// <summary>The page the user sees: the top modal, else the current page inside the shell/navigation.</summary>
+    public Page CurrentPage {
+        get {
+            Page page = Window.Navigation.ModalStack.LastOrDefault () ?? Window.Page!;
+            while (true) {
+                Page? inner = page switch {
+                    Shell shell => shell.CurrentPage,
+                    NavigationPage navigation => navigation.CurrentPage,
+                    TabbedPage tabs => tabs.CurrentPage,
+                    FlyoutPage flyout => flyout.Detail,
+                    _ => null,
+                };
+                if (inner == null || inner == page)
+                    return page;
+                page = inner;
+            }
+        }
+    }
+
+    static IEnumerable<Element> Tree (Element element)
+    {
+        yield return element;
+        if (element is IVisualTreeElement tree)
+            foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
+                foreach (var e in Tree (child))
+                    yield return e;
+    }
+
+    static bool Shown (Element e)
+    {
+        for (var x = e; x != null; x = x.Parent)
+            if (x is VisualElement { IsVisible: false })
+                return false;
+        return true;
+    }
+
+    static string? NameOf (Element e) => string.IsNullOrEmpty (e.StyleId) ? (string.IsNullOrEmpty (e.AutomationId) ? null : e.AutomationId) : e.StyleId;
+
+    static string? TextOf (Element e) => e switch {
+        Button b => b.Text,
+        Label l => l.Text ?? (l.FormattedText == null ? null : string.Concat (l.FormattedText.Spans.Select (s => s.Text))),
+        InputView i => i.Text,
+        Page p => p.Title,
+        _ => null,
+    };
+
+    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text.</summary>
+    public Element Find (string name)
+    {
+        var shown = Tree (CurrentPage).Where (Shown).ToList ();
+        return shown.FirstOrDefault (e => NameOf (e) == name)
+            ?? shown.FirstOrDefault (e => string.Equals (TextOf (e)?.Trim (), name, StringComparison.OrdinalIgnoreCase))
+            ?? shown.FirstOrDefault (e => TextOf (e)?.Contains (name, StringComparison.OrdinalIgnoreCase) == true)
+            ?? throw new InvalidOperationException ($"'{name}' is not on the screen");
+    }
+
+    public void Tap (string name)
+    {
+        var element = Find (name);
+        switch (element) {
+        case Button button: button.SendClicked (); break;
+        case ImageButton image: ((IButtonController) image).SendClicked (); break;
+        case CheckBox check: check.IsChecked = !check.IsChecked; break;
+        case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
+        case RadioButton radio: radio.IsChecked = true; break;
+        default:
+            if (!TapGesture (element) && !SelectItem (element))
+                throw new InvalidOperationException ($"'{name}' does not respond to a tap");
+            break;
+        }
+        Settle ();
+    }
+
+    /// <summary>Fires the first tap gesture on the element or the nearest parent that has one.</summary>
+    static bool TapGesture (Element element)
+    {
+        for (var e = element; e != null; e = e.Parent) {
+            if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer> ().FirstOrDefault () is { } tap) {
+                var send = typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!;
+                var args = send.GetParameters ().Length == 1 ? new object? [] { view } : new object? [] { view, null };
+                send.Invoke (tap, args);
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>Selects the list item that the element stands in (a tapped row).</summary>
+    static bool SelectItem (Element element)
+    {
+        for (var e = element; e?.Parent != null; e = e.Parent) {
+            if (e.Parent is SelectableItemsView list && e.BindingContext != null && e.BindingContext != list.BindingContext) {
+                list.SelectedItem = e.BindingContext;
+                return true;
+            }
+            if (e.Parent is ListView listView && e.BindingContext != null) {
+                listView.SelectedItem = e.BindingContext;
+                return true;
+            }
+        }
+        return false;
+    }
+
+    public void Type (string name, string text)
+    {
+        switch (Find (name)) {
+        case InputView input: input.Text = text; break;
+        case Element e when FirstInput (e) is { } inner: inner.Text = text; break;
+        default: throw new InvalidOperationException ($"'{name}' takes no text");
+        }
+        Settle ();
+    }
+
+    static InputView? FirstInput (Element e) => Tree (e).OfType<InputView> ().FirstOrDefault ();
+
+    public void Pick (string name, string item)
+    {
+        var picker = Find (name) as Picker ?? throw new InvalidOperationException ($"'{name}' is not a picker");
+        var items = picker.ItemsSource?.Cast<object> ().ToList () ?? picker.Items.Cast<object> ().ToList ();
+        int index = items.FindIndex (i => string.Equals (picker.ItemDisplayBinding == null ? i?.ToString () : i?.ToString (), item, StringComparison.OrdinalIgnoreCase));
+        picker.SelectedIndex = index >= 0 ? index : throw new InvalidOperationException ($"'{item}' is not in '{name}'");
+        Settle ();
+    }
+
+    public void Go (string route)
+    {
+        Shell.Current.GoToAsync (route).ContinueWith (t => { if (t.Exception != null) Log ("!! " + t.Exception.InnerException?.Message); });
+        Settle ();
+    }
+
+    public void Back ()
+    {
+        var page = CurrentPage;
+        if (Window.Navigation.ModalStack.Count > 0)
+            _ = Window.Navigation.PopModalAsync ();
+        else if (Shell.Current is { } shell && shell.Navigation.NavigationStack.Count > 1)
+            _ = shell.GoToAsync ("..");
+        else
+            _ = page.Navigation.PopAsync ();
+        Settle ();
+    }
+
+    /// <summary>Answers the dialog that is open: a button's text, or the text typed into a prompt.</summary>
+    public void Answer (string? text)
+    {
+        if (dialogs.Count == 0)
+            throw new InvalidOperationException ("no dialog is open");
+        var dialog = dialogs [0];
+        dialogs.RemoveAt (0);
+        var button = dialog.Buttons.FirstOrDefault (b => string.Equals (b, text, StringComparison.OrdinalIgnoreCase));
+        dialog.Answer.SetResult (dialog.Kind == "prompt" ? text : button ?? text);
+        Settle ();
+    }
+
+    /// <summary>A notification tapped by the user: its intent reaches the activity (OnNewIntent).</summary>
+    public void Push (string title, string message, IDictionary<string, string>? extras = null)
+    {
+        var intent = new Android.Content.Intent ();
+        intent.PutExtra ("title", title);
+        intent.PutExtra ("message", message);
+        foreach (var (key, value) in extras ?? new Dictionary<string, string> ())
+            intent.PutExtra (key, value);
+        Ui.Dispatch (() => ((MauiAppCompatActivity) Activity).PerformNewIntent (intent));
+        Settle ();
+    }
+
+    /// <summary>An app link opened on the phone.</summary>
+    public void Link (string uri)
+    {
+        Ui.Dispatch (() => Application.Current!.SendOnAppLinkRequestReceived (new Uri (uri)));
+        Settle ();
+    }
+
+    public void Sleep ()
+    {
+        Ui.Dispatch (() => { ((IWindow) Window).Deactivated (); ((IWindow) Window).Stopped (); });
+        Settle ();
+    }
+
+    public void Resume ()
+    {
+        Ui.Dispatch (() => { ((IWindow) Window).Resumed (); ((IWindow) Window).Activated (); });
+        Settle ();
+    }
+
+    /// <summary>Carries out one typed command; false for `quit`.</summary>
+    public bool Execute (string line)
+    {
+        var parts = line.Trim ().Split (' ', 2, StringSplitOptions.RemoveEmptyEntries);
+        if (parts.Length == 0)
+            return true;
+        var arg = parts.Length > 1 ? parts [1] : "";
+        try {
+            switch (parts [0].ToLowerInvariant ()) {
+            case "quit": return false;
+            case "show": break;
+            case "tap": Tap (arg); break;
+            case "type": { var p = arg.Split (' ', 2); Type (p [0], p.Length > 1 ? p [1] : ""); break; }
+            case "pick": { var p = arg.Split (' ', 2); Pick (p [0], p.Length > 1 ? p [1] : ""); break; }
+            case "go": Go (arg); break;
+            case "back": Back (); break;
+            case "answer": Answer (arg); break;
+            case "push": { var p = arg.Split ('|'); Push (p [0], p.ElementAtOrDefault (1) ?? "", Extras (p.ElementAtOrDefault (2))); break; }
+            case "link": Link (arg); break;
+            case "photo": NextPhoto = arg; break;
+            case "sleep": Sleep (); break;
+            case "resume": Resume (); break;
+            case "wait": Settle (int.TryParse (arg, out var ms) ? ms : 1000); break;
+            default:
+                if (!Commands.TryGetValue (parts [0], out var command))
+                    throw new InvalidOperationException ($"unknown command '{parts [0]}'");
+                command (arg);
+                Settle ();
+                break;
+            }
+        } catch (Exception e) {
+            Log ($"!! {e.GetType ().Name}: {e.Message}");
+        }
+        Output.Write (Show ());
+        return true;
+    }
+
+    static Dictionary<string, string>? Extras (string? text) => text?.Split (',', StringSplitOptions.RemoveEmptyEntries)
+        .Select (p => p.Split ('=', 2)).ToDictionary (p => p [0], p => p.ElementAtOrDefault (1) ?? "");
+
+    /// <summary>The screen as text: the page, then each shown element with its name, then open dialogs.</summary>
+    public string Show ()
+    {
+        var text = new StringBuilder ();
+        var page = CurrentPage;
+        text.Append ("=== ").Append (page.GetType ().Name).Append (" '").Append (page.Title).Append ('\'');
+        if (Window.Page is Shell shell)
+            text.Append (' ').Append (shell.CurrentState?.Location);
+        text.AppendLine ();
+        Walk (page, 1, text);
+        foreach (var dialog in dialogs)
+            text.AppendLine ("  !! " + dialog);
+        return text.ToString ();
+    }
+
+    static void Walk (Element e, int depth, StringBuilder text)
+    {
+        if (e is VisualElement { IsVisible: false })
+            return;
+        var line = Describe (e);
+        if (line != null)
+            text.Append (' ', depth * 2).AppendLine (line);
+        if (e is ItemsView { ItemsSource: IEnumerable items } view) {
+            foreach (var item in items) {
+                var cell = (view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent ();
+                if (cell is View v) {
+                    v.BindingContext = item;
+                    v.Parent = view;
+                    Walk (v, depth + 1, text);
+                } else {
+                    text.Append (' ', depth * 2 + 2).AppendLine ($"- {item}");
+                }
+            }
+        }
+        if (e is ListView { ItemsSource: IEnumerable rows })
+            foreach (var row in rows)
+                text.Append (' ', depth * 2 + 2).AppendLine ($"- {row}");
+        if (e.GetType ().GetProperty ("Pins")?.GetValue (e) is IEnumerable pins)
+            foreach (var pin in pins)
+                text.Append (' ', depth * 2 + 2).AppendLine ($"pin '{pin.GetType ().GetProperty ("Label")?.GetValue (pin)}' {pin.GetType ().GetProperty ("Address")?.GetValue (pin)}");
+        if (e is IVisualTreeElement tree)
+            foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
+                Walk (child, depth + 1, text);
+    }
+
+    static string? Describe (Element e)
+    {
+        var name = NameOf (e) is { } n ? " #" + n : "";
+        return e switch {
+            Button b => $"[{b.Text}]{name}",
+            Entry x => $"Entry{name} '{(x.IsPassword && !string.IsNullOrEmpty (x.Text) ? new string ('*', x.Text.Length) : x.Text)}' ({x.Placeholder})",
+            Editor x => $"Editor{name} '{x.Text}'",
+            SearchBar x => $"SearchBar{name} '{x.Text}' ({x.Placeholder})",
+            Label l when TextOf (l) is { Length: > 0 } t => $"\"{t}\"{name}",
+            Switch s => $"Switch{name} {(s.IsToggled ? "on" : "off")}",
+            CheckBox c => $"CheckBox{name} {(c.IsChecked ? "checked" : "unchecked")}",
+            RadioButton r => $"Radio{name} '{r.Content}' {(r.IsChecked ? "on" : "off")}",
+            Picker p => $"Picker{name} '{p.SelectedItem}' ({p.Title})",
+            DatePicker d => $"DatePicker{name} {d.Date:yyyy-MM-dd}",
+            ImageButton i => $"[image]{name}",
+            WebView w => $"WebView{name} {(w.Source as UrlWebViewSource)?.Url}",
+            ActivityIndicator { IsRunning: true } => "(busy)",
+            _ when name.Length > 0 && e is not Layout => $"{e.GetType ().Name}{name}",
+            _ => null,
+        };
+    }
+}
