@@ -18,7 +18,7 @@ for (int i = 0; i < args.Length; i++) {
 }
 
 var phone = Phone.Boot (typeof (MAUIPrototype.MainApplication).Assembly, options);
-// Devices.Connect (phone);
+Devices.Connect (phone);
 Console.Write (phone.Show ());
 string? line;
 while ((line = Console.ReadLine ()) != null) {
