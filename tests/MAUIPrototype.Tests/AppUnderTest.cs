@@ -1,0 +1,38 @@
+// Starts the app as the phone stand-in does (MainApplication, MainActivity, the Window's lifecycle), with
+// the server stand-in in-process on a free loopback port and a fresh data folder (a new install).
+using AndroidHost;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+namespace MAUIPrototype.Tests;
+
+public sealed class AppUnderTest : IDisposable
+{
+    readonly StubServer.RunningServer server = StubServer.Server.Start ();
+    readonly string data = Directory.CreateTempSubdirectory ("apptest").FullName;
+
+    public AppUnderTest ()
+    {
+        var options = new PhoneOptions { DataFolder = data, Output = Log };
+        Servers.PointAt (options, server.BaseUrl);
+        Phone = Phone.Boot (typeof (MAUIPrototype.MainApplication).Assembly, options);
+        Devices.Connect (Phone);
+    }
+
+    public Phone Phone { get; }
+    public StringWriter Log { get; } = new ();
+    public Page Page => Phone.CurrentPage;
+
+    /// <summary>Waits until the page shown is a <typeparamref name="T"/>; fails with the screen when it isn't.</summary>
+    public T WaitForPage<T> () where T : Page
+    {
+        Assert.True (Phone.WaitFor (() => Phone.CurrentPage is T), $"expected {typeof (T).Name}, screen:\n{Phone.Show ()}\n{Log}");
+        return (T) Phone.CurrentPage;
+    }
+
+    public void Dispose ()
+    {
+        server.Dispose ();
+        try { Directory.Delete (data, true); } catch (IOException) { }
+    }
+}
