@@ -50,7 +50,6 @@ public sealed partial class Phone
         Button b => b.Text,
         Label l => l.Text ?? (l.FormattedText == null ? null : string.Concat (l.FormattedText.Spans.Select (s => s.Text))),
         InputView i => i.Text,
-        Page p => p.Title,
         _ => null,
     };
 
