@@ -128,7 +128,7 @@ static class Essentials
         public string Name => "MAUIPrototype";
         public string VersionString => "1.0.0";
         public Version Version => new (1, 0, 0);
-        public string BuildString => "1";
+        public string BuildString => "100";
         public AppTheme RequestedTheme => AppTheme.Light;
         public AppPackagingModel PackagingModel => AppPackagingModel.Packaged;
         public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;

@@ -39,7 +39,7 @@ public sealed partial class Phone
     Phone (PhoneOptions options)
     {
         Options = options;
-        Ui = new UiLoop (e => Log ($"!! {e.GetType ().Name}: {e.Message}"));
+        Ui = new UiLoop (e => { Errors.Add (e); Log (Environment.GetEnvironmentVariable ("ANDROIDHOST_TRACE") != null ? "!! " + e : $"!! {e.GetType ().Name}: {e.Message}"); });
         Errors = new List<Exception> ();
     }
 

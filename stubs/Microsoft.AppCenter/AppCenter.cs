@@ -54,6 +54,12 @@ namespace Microsoft.AppCenter.Analytics
     /// <summary>The analytics service, named in AppCenter.Start.</summary>
     public static class Analytics
     {
+        /// <summary>Records an event with its properties, once the service is started.</summary>
+        public static void TrackEvent (string name, IDictionary<string, string>? properties = null)
+        {
+            if (AppCenter.IsStarted (typeof (Analytics)))
+                AppCenter.Log ($"event {name} {string.Join (", ", (properties ?? new Dictionary<string, string> ()).Select (p => p.Key + "=" + p.Value))}");
+        }
     }
 }
 

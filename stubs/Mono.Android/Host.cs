@@ -99,7 +99,6 @@ namespace Android.Content
 
         public Intent (string? action) : this () { Action = action; }
 
-        public string? Action { get; set; }
         public ActivityFlags Flags { get; set; }
         public ICollection<string> Categories => categories;
 
