@@ -5,14 +5,6 @@ using Microsoft.Maui.Platform;
 
 namespace MAUIPrototype.Controls;
 
-public enum SheetStopMeasurement
-{
-    Proportion,
-    Absolute,
-    FromBottom,
-    RemainingContent
-};
-
 /// <summary>
 /// A sheet stop value, whose meaning depends on Measurement.
 /// </summary>

@@ -28,7 +28,7 @@ public partial class MapPage : ContentPage
     private const string NoResultsFilterMsg =
         "No retailers found with the selected game near your current location. Try a different game or search area.";
 
-    private const string GpsFillImage = "locator_active";
+    public const string GpsFillImage = "locator_active";
     private const string GpsOpenImage = "locator";
 
     private MapPageDisplayModel _pageVM { get; set; }

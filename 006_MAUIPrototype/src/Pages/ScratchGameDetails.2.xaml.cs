@@ -4,7 +4,7 @@ namespace MAUIPrototype.Pages;
 [QueryProperty("Id", "id")]
 public partial class ScratchGameDetails : TrackContentPage
 {
-	public ScratchGameDetails()
+	public ScratchGameDetails() : base(nameof(ScratchGameDetails))
 	{
 		// Named elements such as scratchImages and storyTout stay null until this runs.
 		InitializeComponent();

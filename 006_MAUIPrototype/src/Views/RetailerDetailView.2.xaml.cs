@@ -18,11 +18,6 @@ public partial class RetailerDetailView : ContentView
     /// </summary>
     private Grid hoursGrid;
 
-    public RetailerDetailView()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Builds the whole tree in code; every binding resolves against the inherited BindingContext,
     /// expected to be a RetailerDetailDisplayModel.

@@ -56,7 +56,7 @@ public partial class RetailerDetailView : ContentView
 		await browser.OpenPageAsync(model.Retailer.Website);
 	}
 
-	private void RetailerImage_Tapped(object sender, TappedEventArgs e)
+	internal void RetailerImage_Tapped(object sender, TappedEventArgs e)
 	{
 		var image = (Image)sender;
 
@@ -71,7 +71,7 @@ public partial class RetailerDetailView : ContentView
 		// The tapped image shows a thumbnail, so its URI is looked up among the thumbnail URLs;
 		// the position matches the full-size list because both are built from ImageUrls in the
 		// same order. IndexOf gives -1 when no thumbnail matches.
-		int index = [.. selectedRetailer.ImageUrls.Select(x=>x.ThumbnailUrl)].IndexOf(retailerImage.Uri.ToString());
+		int index = selectedRetailer.ImageUrls.Select(x=>x.ThumbnailUrl).ToList().IndexOf(retailerImage.Uri.ToString());
         WeakReferenceMessenger.Default.Send(new CarouselImageMessage(imageUrls, index));
 	}
 }

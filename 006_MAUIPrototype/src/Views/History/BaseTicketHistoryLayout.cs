@@ -1,6 +1,7 @@
 using MAUIPrototype.Controls;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Pages;
+using MAUIPrototype.Pages.SecondChancePages;
 
 namespace MAUIPrototype.Views.History
 {
