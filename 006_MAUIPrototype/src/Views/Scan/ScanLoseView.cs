@@ -1,3 +1,4 @@
+using CommunityToolkit.Maui.Extensions;
 using MAUIPrototype.Controls;
 using MAUIPrototype.Extensions;
 using MAUIPrototype.Helpers;
@@ -222,7 +223,7 @@ public class ScanLoseView : ContentView, IScanResultView
 
     private async Task ShowSecondChanceInfoAsync()
     {
-        await Application.Current.ShowPopupAsync(new SecondChancePopup(_claimPrizesService));
+        await Shell.Current.ShowPopupAsync(new SecondChancePopup(_claimPrizesService));
     }
 
     public async Task UpdateAsync(ScannedTicketResponse scannedTicket)
