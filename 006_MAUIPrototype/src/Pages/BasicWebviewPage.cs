@@ -35,8 +35,7 @@ public class BasicWebviewPage : TrackContentPage
     _myWebView.Navigated += WebViewNavigated;
     var thisPageLayout = new Grid()
     {
-      _myWebView,
-      _activityIndicator,
+      Children = { _myWebView, _activityIndicator },
       HorizontalOptions = LayoutOptions.Fill,
       VerticalOptions = LayoutOptions.Fill,
     };

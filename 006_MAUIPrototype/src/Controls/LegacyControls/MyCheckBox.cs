@@ -122,8 +122,8 @@ namespace MAUIPrototype.Controls.LegacyControls
 
             // Starts with the checked image in place although isChecked is false, so the first
             // IsChecked assignment is what makes the image match the state.
-            Add(_checkedImage, 0, 0);
-            Add(label, 1, 0);
+            this.Add(_checkedImage, 0, 0);
+            this.Add(label, 1, 0);
 
             this.onClicked = onClicked;
             var tappableGestureRecognizer = new TapGestureRecognizer();

@@ -173,6 +173,17 @@ public partial class EditRetailerDetailPage : BaseEditRetailerPage
         return;
     }
 
+    /// <summary>
+    /// Leaving with unsaved changes offers to send them, as Cancel does.
+    /// </summary>
+    public override async Task OnLeavingPageAsync()
+    {
+        if (DidDataChange() && await DisplayAlert("Save Changes", "Your changes will be lost. Do you want to save your changes?", "Save", "Don't Save"))
+        {
+            await PushRetailerDataToServerAsync();
+        }
+    }
+
     async Task PushRetailerDataToServerAsync()
     {
         // A pin coordinate of exactly 0 counts as "not moved", and the current value is sent

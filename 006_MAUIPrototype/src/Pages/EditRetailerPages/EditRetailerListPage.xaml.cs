@@ -175,6 +175,6 @@ public partial class EditRetailerListPage : BaseEditRetailerPage
 
     public override Task OnLeavingPageAsync()
     {
-        return null;
+        return Task.CompletedTask;
     }
 }

@@ -54,6 +54,7 @@ public partial class EditRetailerPhotoPage : BaseEditRetailerPage
             await Navigation.PopAsync();
         };
 
+        Grid.SetRow(_confirmButton, 1);
         Content = new Grid
         {
             VerticalOptions = LayoutOptions.Fill,
@@ -65,8 +66,8 @@ public partial class EditRetailerPhotoPage : BaseEditRetailerPage
             },
             Children =
             {
-                {mainLayout,0,0 },
-                {_confirmButton,0,1 }
+                mainLayout,
+                _confirmButton
             }
         };
 

@@ -200,11 +200,11 @@ public class ScanWinPage : TrackContentPage, IWinDisplay
         // Children[1] is the result-text stack and Children[2] the button stack; these indexes
         // follow the order in the Children initializer above, so reordering it moves the wrong
         // view.
-        AbsoluteLayout.SetLayoutBounds(overlayStackLayout.Children[1], new Rect(0.1, 0.15, 1, 0.50));
-        AbsoluteLayout.SetLayoutFlags(overlayStackLayout.Children[1], AbsoluteLayoutFlags.All);
+        overlayStackLayout.SetLayoutBounds(overlayStackLayout.Children[1], new Rect(0.1, 0.15, 1, 0.50));
+        overlayStackLayout.SetLayoutFlags(overlayStackLayout.Children[1], AbsoluteLayoutFlags.All);
 
-        AbsoluteLayout.SetLayoutBounds(overlayStackLayout.Children[2], new Rect(0.1, 0.80, 1, 1));
-        AbsoluteLayout.SetLayoutFlags(overlayStackLayout.Children[2], AbsoluteLayoutFlags.All);
+        overlayStackLayout.SetLayoutBounds(overlayStackLayout.Children[2], new Rect(0.1, 0.80, 1, 1));
+        overlayStackLayout.SetLayoutFlags(overlayStackLayout.Children[2], AbsoluteLayoutFlags.All);
 
         AbsoluteLayout.SetLayoutBounds(_closeButton, new Rect(0.0, 0.0, 0.95, 0.1));
         AbsoluteLayout.SetLayoutFlags(_closeButton, AbsoluteLayoutFlags.All);

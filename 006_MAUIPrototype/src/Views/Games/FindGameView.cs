@@ -63,11 +63,11 @@ namespace MAUIPrototype.Views.Games
             ColumnSpacing = 10;
             HorizontalOptions = LayoutOptions.Center;
 
-            Add(gameImage, 0, 0);
-            Add(findGameLabel, 0, 1);
-            Add(arrowImage, 1, 1);
+            this.Add(gameImage, 0, 0);
+            this.Add(findGameLabel, 0, 1);
+            this.Add(arrowImage, 1, 1);
             // Spanning both columns lets the image run under the arrow column too.
-            SetColumnSpan(gameImage, 2);
+            Grid.SetColumnSpan(gameImage, 2);
         }
     }
 }

@@ -173,7 +173,7 @@ public class ScannerOverlay : Grid
         mainGrid.Add(bottomStack, 0, 2);
 
         Add(_primaryHeaderView);
-        Add(mainGrid, 0, 1);
+        this.Add(mainGrid, 0, 1);
     }
 
     private async Task ProcessCancelButtonAsync()

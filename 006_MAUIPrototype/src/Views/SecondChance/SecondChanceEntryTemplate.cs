@@ -25,7 +25,7 @@ namespace MAUIPrototype.Views.SecondChance
                 Aspect = Aspect.AspectFit,
                 HorizontalOptions = LayoutOptions.Fill,
             };
-            Add(image, 0, 0);
+            this.Add(image, 0, 0);
             
             // the Jackpot label
             var jackpot = new CustomFontLabel(16)
@@ -89,7 +89,7 @@ namespace MAUIPrototype.Views.SecondChance
 
             // The text stack goes into column 1 so it sits to the right of the image placed in
             // column 0.
-            Add(innerStackLayout, 1, 0);
+            this.Add(innerStackLayout, 1, 0);
 
             Padding = new Thickness(20,10);
 
