@@ -646,7 +646,7 @@ public class AkamaiAuthService : IAkamaiAuthService
         {
             // This is not awaited. Sign-out completes while content metadata is refreshed for the
             // anonymous user.
-            _ = _theApp.DynamicContentService.UpdateContentMetadataFromServer(true);      //update app for anonymous user
+            _theApp.DynamicContentService.UpdateContentMetadataFromServer(true);      //update app for anonymous user
         }
     }
 

@@ -76,7 +76,7 @@ namespace MAUIPrototype.Model.DisplayModels
 
         public string HeartFileName => !IsFavorite ? "heart" : "heart_active";
 
-        public ICommand TapCommand => new Command(action: () => ToggleFavorite());
+        public ICommand TapCommand => new Command(execute: () => ToggleFavorite());
 
         public DrawGameDetailDisplayModel(DrawGameConfigItem drawGameConfigItem, DrawGameResultModel result)
         {

@@ -33,7 +33,7 @@ namespace MAUIPrototype.Model.DisplayModels
 
         public string HeartFileName => !IsFavorite ? "heart.png" : "heart_active.png";
 
-        public ICommand TapCommand => new Command(action: () => ToggleFavorite());
+        public ICommand TapCommand => new Command(execute: () => ToggleFavorite());
 
         public DrawGameListDisplayModel(DrawGameConfigItem drawGameConfigItem, DrawGameResultModel result)
         {

@@ -57,7 +57,7 @@ public partial class BirthdatePage : TrackContentPage
         return;
       }
     }
-    _authService.SetSignupBirthDate(datePicker.Date);
+    _authService.SetSignupBirthDate(datePicker.Date.Value);
     await _uxService.ShowSignupZipPageAsync();
   }
 }

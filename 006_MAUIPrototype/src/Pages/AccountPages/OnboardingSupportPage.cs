@@ -2,6 +2,7 @@ using MAUIPrototype.Controls;
 using MAUIPrototype.Helpers;
 using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Pages.MyLotteryPages;
+using MAUIPrototype.Views;
 
 namespace MAUIPrototype.Pages.AccountPages;
 
@@ -20,6 +21,40 @@ public class OnboardingSupportPage : LegacyBaseOnboardingPage
     private readonly IExternalBrowser _externalBrowser;
     private readonly IConfigService _configService;
     private readonly bool _modalSupport;
+
+    /// <summary>
+    /// Lists the ways to get help (contact and FAQ); showHeader shows the app header above the
+    /// title, isSecondChance adds the Second Chance introduction, showAsModal makes the links
+    /// work from a modal and adds a close link.
+    /// </summary>
+    public OnboardingSupportPage(ILogger logger, IExternalBrowser externalBrowser, IAkamaiAuthService akamaiAuthService, IAccountService accountService,
+        IConfigService configService, bool showHeader, bool isSecondChance, bool showAsModal)
+        : base(nameof(OnboardingSupportPage), logger, akamaiAuthService, accountService, MyTitle, isSecondChance ? SecondChanceSubtitle : Subtitle)
+    {
+        _externalBrowser = externalBrowser;
+        _configService = configService;
+        _modalSupport = showAsModal;
+        _resource = ["onboard_phone.png", "onboard_question.png"];
+        _text = ["Questions about your account or the app?", "Find answers to common questions."];
+        Func<Task>[] actions = [PopAndGoToContact, OpenFAQPageAsync];
+        string[] links = ["Contact Us", "FAQ"];
+
+        HeaderView.IsVisible = showHeader;
+        for (var i = 0; i < _resource.Length; i++)
+        {
+            MainLayout.Children.Add(OnboardPageUtils.LogoTappableLayout(_resource[i], _text[i], links[i], actions[i]));
+        }
+
+        if (showAsModal)
+        {
+            MainLayout.Children.Add(new TappableCustomFontLabel(16, true, Colors.CornflowerBlue, async () => await Navigation.PopModalAsync())
+            {
+                Text = "Close",
+                HorizontalOptions = LayoutOptions.Center,
+                Margin = new Thickness(0, 20)
+            });
+        }
+    }
 
     private async Task PopAndGoToContact()
     {

@@ -235,7 +235,7 @@ public class EditRetailerHoursView : ContentView
 			}
 			// Example: 09:00 and 17:30 give "09:00-17:30", the same shape UpdateTime splits on
 			// '-'.
-			return _startTime.Time.ToString(TimeFormat, ConfigurationHelper.CultureInfo) + "-" + _endTime.Time.ToString(TimeFormat, ConfigurationHelper.CultureInfo);
+			return _startTime.Time.Value.ToString(TimeFormat, ConfigurationHelper.CultureInfo) + "-" + _endTime.Time.Value.ToString(TimeFormat, ConfigurationHelper.CultureInfo);
 		}
 	}
 

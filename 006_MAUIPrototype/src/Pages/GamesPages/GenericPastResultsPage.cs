@@ -162,14 +162,14 @@ public abstract class GenericPastResultsPage : TrackContentPage
     {
         if (e.NewDate <= StartDatePicker.Date)
         {
-            StartDatePicker.Date = e.NewDate.Subtract(TimeSpan.FromDays(MaxDays));
+            StartDatePicker.Date = e.NewDate.Value.Subtract(TimeSpan.FromDays(MaxDays));
         }
 
         // A gap of exactly MaxDays also resets the start to the same date, so this has no effect
         // at the boundary.
-        if (e.NewDate.Subtract(StartDatePicker.Date) >= TimeSpan.FromDays(MaxDays))
+        if (e.NewDate.Value.Subtract(StartDatePicker.Date.Value) >= TimeSpan.FromDays(MaxDays))
         {
-            StartDatePicker.Date = e.NewDate.Subtract(TimeSpan.FromDays(MaxDays));
+            StartDatePicker.Date = e.NewDate.Value.Subtract(TimeSpan.FromDays(MaxDays));
         }
     }
 
@@ -183,12 +183,12 @@ public abstract class GenericPastResultsPage : TrackContentPage
         {
             // The new end may be later than MaximumDate, in which case the picker limits it to
             // now.
-            EndDatePicker.Date = e.NewDate.AddDays(MaxDays);
+            EndDatePicker.Date = e.NewDate.Value.AddDays(MaxDays);
         }
 
-        if (EndDatePicker.Date.Subtract(e.NewDate) >= TimeSpan.FromDays(MaxDays))
+        if (EndDatePicker.Date.Value.Subtract(e.NewDate.Value) >= TimeSpan.FromDays(MaxDays))
         {
-            EndDatePicker.Date = e.NewDate.AddDays(MaxDays);
+            EndDatePicker.Date = e.NewDate.Value.AddDays(MaxDays);
         }
     }
 

@@ -45,7 +45,7 @@ public class NormalPastResultsPage : GenericPastResultsPage
         var startDate = StartDatePicker.Date;
         var endDate = EndDatePicker.Date;
 
-        var res = await PastResults.GetGameDataAsync(DrawGameConfigItem.Name, startDate, endDate);
+        var res = await PastResults.GetGameDataAsync(DrawGameConfigItem.Name, startDate.Value, endDate.Value);
         // The empty-list label is set before the list is bound.
         NoResultsFoundLabel.IsVisible = !res.Any();
         currentPastResultsData = res;

@@ -83,7 +83,7 @@ public class PastResultsWithSpecialNumber : GenericPastResultsPage
         var startDate = StartDatePicker.Date;
         var endDate = EndDatePicker.Date;
         
-        var res = await PastResults.GetGameDataAsync(DrawGameConfigItem.Name, startDate, endDate);
+        var res = await PastResults.GetGameDataAsync(DrawGameConfigItem.Name, startDate.Value, endDate.Value);
 
         // When the results match, the views and the empty label are left as they are.
         if (PastResultsListEqual(_previousResultsList, res))

@@ -143,19 +143,19 @@ public class NotificationSettingsPage : TrackContentPage
     {
         if (gameName.EqualsIgnoreCase(GameService.KenoName))
         {
-            _kenoNotificationView.ShowExpanded();
+            _kenoNotificationView.ShowExpanded(true);
         }
         else if (gameName.EqualsIgnoreCase(DrawGameConfigItem.PowerBallName))
         {
-            _powerBallNotificationView.ShowExpanded();
+            _powerBallNotificationView.ShowExpanded(true);
         }
         else if (gameName.EqualsIgnoreCase(DrawGameConfigItem.MegabucksName))
         {
-            _megaBucksNotificationView.ShowExpanded();
+            _megaBucksNotificationView.ShowExpanded(true);
         }
         else if (gameName.EqualsIgnoreCase(DrawGameConfigItem.MegamillionsName))
         {
-            _megaMillionsNotificationView.ShowExpanded();
+            _megaMillionsNotificationView.ShowExpanded(true);
         }
     }
 

@@ -37,6 +37,48 @@ public class OfficePage : TrackContentPage
     private readonly string _lotteryAddress;
 
     /// <summary>
+    /// One office: its address (tap for directions), opening hours (from the claim-prize offices
+    /// when one has this office's name), phone (tap to call) and fax.
+    /// </summary>
+    public OfficePage(IExternalBrowser externalBrowser, IMapService mapService, List<Office> offices, bool isWilsonvilleOffice = false)
+        : base(nameof(OfficePage))
+    {
+        _mapService = mapService;
+        _lotteryAddress = isWilsonvilleOffice ? WilsonVilleLotteryAddress : MainLotteryAddress;
+        Title = isWilsonvilleOffice ? WilsonvilleOfficeText : MainOfficeText;
+
+        var office = offices?.FirstOrDefault(o => string.Equals(o.Name, Title, StringComparison.OrdinalIgnoreCase));
+        var hours = office != null ? $"{office.BusinessDays}\n{office.BusinessHours}" : isWilsonvilleOffice ? WilsonVilleLotteryHours : MainLotteryHours;
+
+        var addressLabel = CreateContentLabel(_lotteryAddress);
+        var addressTap = new TapGestureRecognizer();
+        addressTap.Tapped += async (s, e) => await _mapService.GoToAddressOnMapAsync(_lotteryAddress.Replace("\n", " "), Title);
+        addressLabel.GestureRecognizers.Add(addressTap);
+
+        var phoneLabel = CreateContentLabel(LotteryPhoneNumber);
+        var phoneTap = new TapGestureRecognizer();
+        phoneTap.Tapped += async (s, e) => await externalBrowser.CallPhoneNumberAsync(LotteryPhoneNumber);
+        phoneLabel.GestureRecognizers.Add(phoneTap);
+
+        Content = new ScrollView
+        {
+            BackgroundColor = Colors.White,
+            Content = new StackLayout
+            {
+                Spacing = 10,
+                Padding = new Thickness(0, 0, 0, 40),
+                Children =
+                {
+                    CreateLayout("ADDRESS", new StackLayout { Children = { addressLabel } }),
+                    CreateLayout("HOURS", new StackLayout { Children = { CreateContentLabel(hours) } }),
+                    CreateLayout("PHONE", new StackLayout { Children = { phoneLabel } }),
+                    CreateLayout("FAX", new StackLayout { Children = { CreateContentLabel(LotteryFaxNumber) } })
+                }
+            }
+        };
+    }
+
+    /// <summary>
     /// Returns a vertical stack with the header label above the given content, spaced 5 apart.
     /// </summary>
     private static StackLayout CreateLayout(string headerText, StackLayout contentLayout)

@@ -75,7 +75,7 @@ public class TrackBudgetAmountPage : GenericBudgetToolPage
         {
             // Date and time come from separate pickers and are joined here; if either value is out
             // of range this throws, and the catch shows the error status.
-            var date = new DateTime(_amountDatePicker.Date.Year, _amountDatePicker.Date.Month, _amountDatePicker.Date.Day, _amountTimePicker.Time.Hours, _amountTimePicker.Time.Minutes, _amountTimePicker.Time.Seconds);
+            var date = new DateTime(_amountDatePicker.Date.Value.Year, _amountDatePicker.Date.Value.Month, _amountDatePicker.Date.Value.Day, _amountTimePicker.Time.Value.Hours, _amountTimePicker.Time.Value.Minutes, _amountTimePicker.Time.Value.Seconds);
             // The game is not captured on this page, so every entry is stored under "Unknown".
             var activity = new BudgetActivity { ActivityTime = date, Amount = amount, Game = "Unknown" };
             _budgetActivityService.AddBudgetActivity(activity);

@@ -24,7 +24,7 @@ namespace MAUIPrototype.Views.Games
         /// today.
         /// </summary>
         protected int MaxDays;
-        public DateTime SelectedDate => DatePicker.Date;
+        public DateTime SelectedDate => DatePicker.Date.Value;
 
         /// <summary>
         /// updateListTask runs each time Apply is tapped; the date is read from SelectedDate, not

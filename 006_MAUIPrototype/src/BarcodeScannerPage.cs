@@ -1,6 +1,9 @@
 using CommunityToolkit.Mvvm.Messaging;
 
-namespace MAUIPrototype.Pages.ScanPages;
+using MAUIPrototype.Pages;
+using MAUIPrototype.Pages.ScanPages;
+
+namespace MAUIPrototype;
 
 /// <summary>
 /// A page that takes decodes from a hardware scanner (ScanHandler hands it each valid scan while
