@@ -15,7 +15,7 @@ public partial class ScratchNonWinnerRegisteredPopup : PartialPopupWindow
 	/// </summary>
 	private readonly MyCheckBox _autoEnrollCheckbox;
 	
-	private const string CTAEnterTicket = "Enter Ticket into Second Chance";
+	public const string CTAEnterTicket = "Enter Ticket into Second Chance";
 	private const string AutoEnrollLabel = "Auto-enroll all my Scratch-its in Second Chance";
 	
 	private readonly IUserSettingsService _userSettingsService;
