@@ -44,6 +44,7 @@ public partial class MapPage : ContentPage
     public MapPage(IMapService mapService, IGameService gameService, MapPageDisplayModel dispayModel,  IExternalBrowser externalBrowser, ILogger logger)
     {
         InitializeComponent();
+        retailerList.ItemTemplate = CreateRetailerItemTemplate();
         _retailerService = ((App)Application.Current).RetailerService;
         _mapService = mapService;
         _gameService = gameService;
