@@ -13,8 +13,8 @@ namespace MAUIPrototype.Pages.ScanPages;
 /// camera, or an ItemScannedMessage from a hardware scanner page) is looked up through
 /// ITicketScanService.CheckTicketAsync and the answer replaces the scanner: the win page as a
 /// modal for winners, the lose or non-winner view otherwise (with the Second Chance offer for
-/// scratch tickets), or an error view. Scanning is off for guests, during the blackout period and
-/// while the ticket system is down.
+/// scratch tickets), or an error view. Scanning is off during the blackout period and while the
+/// ticket system is down; a guest's scan brings the log-in prompt.
 /// </summary>
 public class ScanDisplayInfoPage : BarcodeScannerPage, IScanDisplayUserInterface
 {
@@ -161,18 +161,11 @@ public class ScanDisplayInfoPage : BarcodeScannerPage, IScanDisplayUserInterface
     }
 
     /// <summary>
-    /// Guests are asked to log in (declining goes home); otherwise the scanner opens unless the
-    /// blackout period, the ticket system or the camera permission keeps scanning off.
+    /// Opens the scanner unless the blackout period, the ticket system or the camera permission
+    /// keeps scanning off. (Guests are asked to log in when they scan a ticket.)
     /// </summary>
     public async Task ShowScanPageIfAllowedAsync()
     {
-        if (TheApp?.IsGuestUser == true)
-        {
-            await HideScanPageAsync();
-            await TheApp.ShowLoginPromptAsync(this, "Scan", true);
-            return;
-        }
-
         if (_configService.IsInBlackoutPeriod())
         {
             ShowScanningOff("Scanning is unavailable",
