@@ -27,7 +27,7 @@ public partial class MapPage : ContentPage
     private const string NoResultsFilterMsg =
         "No retailers found with the selected game near your current location. Try a different game or search area.";
 
-    private const string GpsFillImage = "locator_active";
+    public const string GpsFillImage = "locator_active";
     private const string GpsOpenImage = "locator";
 
     private MapPageDisplayModel _pageVM { get; set; }
@@ -43,6 +43,7 @@ public partial class MapPage : ContentPage
     public MapPage(IMapService mapService, IGameService gameService, MapPageDisplayModel dispayModel,  IExternalBrowser externalBrowser, ILogger logger)
     {
         InitializeComponent();
+        retailerList.ItemTemplate = CreateRetailerItemTemplate();
         _retailerService = ((App)Application.Current).RetailerService;
         _mapService = mapService;
         _gameService = gameService;
