@@ -88,7 +88,7 @@ public static class MauiProgram
         services.AddSingleton<CouponHistoryService>();
         services.AddSingleton<IGameService, GameService>();
         services.AddSingleton<IExternalBrowser, ExternalBrowser>();
-        services.AddSingleton<INotificationManager>(_ => AndroidNotificationManager.Instance);
+        services.AddSingleton<INotificationManager>(_ => AndroidNotificationManager.Instance ?? new AndroidNotificationManager());
 
         services.AddSingleton<MessageViewModel>();
         services.AddSingleton<MessageCenterViewController>();

@@ -41,7 +41,11 @@ public class AppStartTests
         app.Phone.Type ("passwordEntry", "Lucky#2024");
         app.Phone.Tap ("LOG IN");
 
+        // Not in Second Chance yet: the app offers it once before home.
+        app.WaitForPage<MAUIPrototype.Pages.SecondChancePages.SecondChancePromoPage> ();
+        app.Phone.Tap ("Continue without Second Chance");
         app.WaitForPage<HomePage> ();
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Powerball jackpot keeps growing")), app.Phone.Show ());
     }
 
     [Fact]

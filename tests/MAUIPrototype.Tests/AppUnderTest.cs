@@ -32,6 +32,8 @@ public sealed class AppUnderTest : IDisposable
 
     public void Dispose ()
     {
+        // The phone's UI loop is this thread's context; the server stops on the pool, not on it.
+        SynchronizationContext.SetSynchronizationContext (null);
         server.Dispose ();
         try { Directory.Delete (data, true); } catch (IOException) { }
     }
