@@ -30,6 +30,9 @@ public sealed partial class Phone
     static IEnumerable<Element> Tree (Element element)
     {
         yield return element;
+        foreach (var row in Rows (element))
+            foreach (var e in Tree (row))
+                yield return e;
         if (element is IVisualTreeElement tree)
             foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
                 foreach (var e in Tree (child))

@@ -112,7 +112,7 @@ public class BudgetActivityService : IBudgetActivityService
             if (_localBudgetActivity.Count == 0)
             {
                 var persistString = _persistenceService.ReadFromProperties(BudgetCacheProperty);
-                _localBudgetActivity = JsonHelpers.SafeDeserialize<List<BudgetActivity>>(persistString, _logger);
+                _localBudgetActivity = JsonHelpers.SafeDeserialize<List<BudgetActivity>>(persistString, _logger) ?? new List<BudgetActivity>();
                 if (_localBudgetActivity.Count == 0)
                 {
                     _logger.LogInfo("Reading budget activity from network");

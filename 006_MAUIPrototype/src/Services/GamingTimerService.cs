@@ -78,7 +78,7 @@ public class GamingTimerService : IGamingTimer
             // treats as "no timer set".
             return !string.IsNullOrWhiteSpace(endTime) && DateTime.TryParse(endTime, ConfigurationHelper.CultureInfo, DateTimeStyles.None, out var result) ? result : DateTime.MinValue;
         }
-        private set => _persistenceService.PersistToProperties(TimerEndTimePersistKey, value.ToString(CultureInfo.CurrentCulture));
+        private set => _persistenceService.PersistToProperties(TimerEndTimePersistKey, value.ToString(ConfigurationHelper.CultureInfo));
     }
 
     public bool IsTimerRunning => TimerEndTime != DateTime.MinValue && _dateBase < TimerEndTime;

@@ -30,7 +30,6 @@ public class AirshipMessage : ObservableObject, INotifyPropertyChanged
         Unread = unread;
         IconUrl = iconUrl;
         Extras = extras;
-        Unread = !unread;
     }
 
     public event PropertyChangedEventHandler? PropertyChanged;
