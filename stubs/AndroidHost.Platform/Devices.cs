@@ -8,6 +8,7 @@ public static class Devices
     {
         phone.Commands ["scan"] = arg => Scan (phone, arg);
         phone.Commands ["swipe"] = phone.Swipe;
+        phone.Commands ["weblink"] = phone.FollowWebLink;
         phone.Commands ["message"] = arg => {
             var parts = arg.Split ('|');
             phone.Ui.Dispatch (() => AirshipDotNet.Airship.Instance.DeliverMessage (parts [0], parts.ElementAtOrDefault (1) ?? parts [0], parts.ElementAtOrDefault (2)));

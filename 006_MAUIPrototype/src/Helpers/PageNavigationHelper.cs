@@ -9,7 +9,7 @@ namespace MAUIPrototype.Helpers;
 /// </summary>
 public static class PageNavigationHelper
 {
-    public static async Task SafePushAsync(this Page page, Page newPage, bool animated = true, bool modal = false)
+    public static async Task SafePushAsync(this Page page, Page newPage, bool modal = false, bool animated = true)
     {
         var navigation = page?.Navigation;
         if (navigation == null || newPage == null)
