@@ -1,3 +1,4 @@
+using AirshipDotNet;
 using AirshipDotNet.MessageCenter;
 using MAUIPrototype.Extensions;
 using MAUIPrototype.Model;
@@ -300,7 +301,9 @@ public class HandleAppEntryHelper
         await Shell.Current.Navigation.PushModalAsync(messageCenter);
         if (!messageId.IsEmpty())
         {
-            await messageCenter.Navigation.PushAsync(new MessagePage { MessageId = messageId });
+            // As a tapped inbox row opens it: marked read, then shown over the inbox.
+            await Airship.Instance.MessageCenter().MarkRead(messageId);
+            await Shell.Current.Navigation.PushModalAsync(new MessagePage { MessageId = messageId });
         }
     }
 }

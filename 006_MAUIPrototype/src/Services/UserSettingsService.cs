@@ -70,7 +70,7 @@ namespace MAUIPrototype.Services
         /// Deserializes from preferences on every access, so each read returns a fresh copy;
         /// changing it does nothing until it is saved.
         /// </summary>
-        public UserSettings CurrentUserSettings => JsonHelpers.SafeDeserialize<UserSettings>(_persistenceService.ReadFromProperties(UserSettingsPersistKey), _logger);
+        public UserSettings CurrentUserSettings => JsonHelpers.SafeDeserialize<UserSettings>(_persistenceService.ReadFromProperties(UserSettingsPersistKey), _logger) ?? new UserSettings();
 
         public async Task UpdateUserSettingsFromServerAsync()
         {
