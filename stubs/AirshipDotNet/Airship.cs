@@ -13,7 +13,11 @@ namespace AirshipDotNet
     {
         readonly AirshipMessageCenter messageCenter = new ();
 
-        public static Airship Instance { get; } = new ();
+        public static Airship Instance { get; private set; } = new ();
+
+        /// <summary>Used by the tests' phone, which starts the app many times in one process: each start
+        /// gets the fresh plugin (inbox and listeners) that a new app process has.</summary>
+        public static void Restart () => Instance = new ();
         public static AirshipPush Push { get; } = new ();
         public static AirshipChannel Channel { get; } = new ();
         public static AirshipContact Contact { get; } = new ();

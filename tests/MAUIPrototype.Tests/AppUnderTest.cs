@@ -15,6 +15,7 @@ public sealed class AppUnderTest : IDisposable
     {
         var options = new PhoneOptions { DataFolder = data, Output = Log };
         Servers.PointAt (options, server.BaseUrl);
+        AirshipDotNet.Airship.Restart ();
         Phone = Phone.Boot (typeof (MAUIPrototype.MainApplication).Assembly, options);
         Devices.Connect (Phone);
     }
