@@ -35,6 +35,9 @@ public sealed class AppUnderTest : IDisposable
     {
         // The phone's UI loop is this thread's context; the server stops on the pool, not on it.
         SynchronizationContext.SetSynchronizationContext (null);
+        // The app's process ends with its phone: its notification manager (and the timer services
+        // listening to it) no longer get the alarms that later tests set.
+        typeof (MAUIPrototype.AndroidNotificationManager).GetProperty ("Instance")!.SetValue (null, null);
         server.Dispose ();
         try { Directory.Delete (data, true); } catch (IOException) { }
     }
