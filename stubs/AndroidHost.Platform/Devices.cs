@@ -1,5 +1,6 @@
 // Stand-in for what reaches the phone from outside: the push service delivering an inbox message, and the
-// camera scanner decoding a barcode. Adds the `message ID|TITLE[|BODY]` and `scan BARCODE[ SYMBOLOGY]` commands.
+// camera scanner decoding a barcode. Adds the `message ID|TITLE[|BODY]` and `scan BARCODE[ SYMBOLOGY]` commands
+// (and the touch commands `swipe NAME` and `weblink URL`, Lists.cs and WebPages.cs).
 namespace AndroidHost;
 
 public static class Devices
