@@ -91,6 +91,11 @@ public class ScanDisplayInfoPage : BarcodeScannerPage, IScanDisplayUserInterface
         _scannerView = new BarkoderView { StyleId = "scannerCamera" };
         _scannerView.BarcodeDecoded += async (s, e) =>
         {
+            // The camera reads only while the scanner is showing.
+            if (_state != ScanState.Scanning)
+            {
+                return;
+            }
             var barcode = new OLBarcodeResult(e.Content?.Trim(), OLBarcodeResult.FormatFromName(e.Symbology));
             await MainThread.InvokeOnMainThreadAsync(async () => await SetBarCodeAsync(barcode, DateTime.Now - _scanStartTime));
         };
