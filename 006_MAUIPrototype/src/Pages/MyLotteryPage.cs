@@ -64,7 +64,7 @@ public class MyLotteryPage : TrackContentPage
                     CreateTab("secondChanceTab", "Second Chance", "Entries, drawings and registration", () => ForMembersAsync("MyLottery-SecondChance", ShowSecondChanceAsync)),
                     CreateTab("couponHistoryTab", "Promotion History", "Coupons and free plays", ShowCouponHistoryAsync),
                     CreateTab("claimPrizesTab", "Claim Prizes", "How and where to claim", () => PushAsync(new ClaimPrizesPage(_claimPrizesService, _internetConnectivity))),
-                    CreateTab("responsibleGamingTab", "Responsible Gaming", "Budget, gaming timer, tips and resources", () => PushAsync(Create<ResponsibleGamingPage>())),
+                    CreateTab("responsibleGamingTab", "Responsible Gaming", "Budget, gaming timer, tips and resources", ShowResponsibleGamingAsync),
                     CreateTab("helpTab", "Help", "Claim a Prize, FAQ, Contact Lottery", () => PushAsync(Create<HelpPage>())),
                     _editRetailerTab,
                     _signOutTab
@@ -125,7 +125,16 @@ public class MyLotteryPage : TrackContentPage
 
     private async Task ShowSecondChanceAsync()
     {
-        await PushAsync(Create<SecondChancePreferencePage>((Page)this));
+        var page = Create<SecondChancePreferencePage>((Page)this);
+        page.PreloadUx();
+        await PushAsync(page);
+    }
+
+    private async Task ShowResponsibleGamingAsync()
+    {
+        var page = Create<ResponsibleGamingPage>();
+        await page.PreloadInterface();
+        await PushAsync(page);
     }
 
     private async Task ShowCouponHistoryAsync()
