@@ -15,8 +15,7 @@ public partial class DocumentUploadView : ContentView
     public bool HasUploadedImage { get; set; } = false;
     public Action CompletionAction { get; set; }
     /// <summary>
-    /// These labels are plain getters with no change notification, so a binding reads them when it
-    /// is set up; changing IsFront later does not update the label text on its own.
+    /// These labels follow IsFront: setting it raises their change notification.
     /// </summary>
     public string ImageLabel { get { return IsFront ? "FRONT" : "BACK"; } }
     public string DefaultImageLabel { get { return !IsFront ? "UPLOAD BACK" : "UPLOAD FRONT"; } }
@@ -112,5 +111,6 @@ public partial class DocumentUploadView : ContentView
             declaringType: typeof(DocumentUploadView),
             defaultValue: null,
             defaultBindingMode: BindingMode.OneWay);
-    public static readonly BindableProperty IsFrontProperty = BindableProperty.Create(nameof(IsFront), typeof(bool), typeof(DocumentUploadView), false, BindingMode.OneWay);
+    public static readonly BindableProperty IsFrontProperty = BindableProperty.Create(nameof(IsFront), typeof(bool), typeof(DocumentUploadView), false, BindingMode.OneWay,
+        propertyChanged: (b, o, n) => { ((DocumentUploadView)b).OnPropertyChanged(nameof(ImageLabel)); ((DocumentUploadView)b).OnPropertyChanged(nameof(DefaultImageLabel)); });
 }

@@ -165,7 +165,8 @@ public class SecondChanceDocumentUpload : SecondChanceBasePage
     /// </summary>
     private async Task<Model.ApiService.ApiResponse> UploadSideAsync(FileResult photo, bool isFront)
     {
-        using var stream = await photo.OpenReadAsync();
+        // The picker hands back a file in the app's cache; it is read from its path.
+        using var stream = File.OpenRead(photo.FullPath);
         var response = await _registrationService.UploadKYCDocumentImageAsync(stream, isFront, _document.Name);
         return response?.Succeeded == true ? null : response ?? new Model.ApiService.ApiResponse { ErrorText = "No response" };
     }
