@@ -115,7 +115,6 @@ public class GamesFilterView : TrackContentPage
 
 		TappableCustomFontLabel removeFilters = new TappableCustomFontLabel(
             fontSize: 12,
-            applyBackgroundColor: false,
 			textColor: null,
             onTapped: () => ClearFilters())
         {
@@ -197,7 +196,7 @@ public class GamesFilterView : TrackContentPage
 		};
 
 		labelStack.Add(new CustomFontLabel(30, false) { Text = "GAMES", HorizontalTextAlignment = TextAlignment.Center }, 0, 0);
-		labelStack.Add(new CustomFontLabel(14, applyBackgroundColor: false) { Text = "near " + vm.LocationString, HorizontalTextAlignment = TextAlignment.Center }, 0, 1);
+		labelStack.Add(new CustomFontLabel(14) { Text = "near " + vm.LocationString, HorizontalTextAlignment = TextAlignment.Center }, 0, 1);
 		labelStack.Add(filterToolbar, 0, 2);
 		labelStack.Add(_searchBar, 0, 3);
 

@@ -127,7 +127,7 @@ public class ScanLoseView : ContentView, IScanResultView
                 Convert.ToInt32((App.DisplayScreenWidth / 4.5) - 10),
                 Convert.ToInt32(App.DisplayScreenHeight / 4.5))
         };
-        _contactSupportView = new ContactSupportView(_uxService, isButton: false, showsTopLeftContactButton: true, showsTopLeftSupportDisplay: true) { Margin = new(0, 10) };
+        _contactSupportView = new ContactSupportView(_uxService, isScanLose: true) { Margin = new(0, 10) };
         _secondChanceStack = new() { Margin = new(0, 20) };
 
         // The scan button hands back to the scan display page instead of navigating from this
@@ -319,7 +319,7 @@ public class ScanLoseView : ContentView, IScanResultView
         }
         else // Not Full second chance registered
         {
-            if (_secondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.NotRegistered)
+            if (_secondChanceRegistrationService.SecondChanceStatus == SecondChanceStatus.NoData)
             {
                 return new ()
                 {
@@ -334,9 +334,9 @@ public class ScanLoseView : ContentView, IScanResultView
                 {
                     // Each of these three stages resumes registration at the point the service
                     // picks for that status, using _parent as the host page.
-                    case SecondChanceStatus.MissingAddress:
-                    case SecondChanceStatus.Denied:
-                    case SecondChanceStatus.NeedVerification:
+                    case SecondChanceStatus.SomeData:
+                    case SecondChanceStatus.NeedDocuments:
+                    case SecondChanceStatus.ConfirmInfo:
                         return new ()
                         {
                             SecondChanceStatus = SecondChanceRegistrationService.MoreInformationNeededNotification,
