@@ -43,7 +43,7 @@ public class MonthlyBudgetPage : ContentView
         var trackAmountButton = new GeneralLotteryButton("TRACK AMOUNT", async () =>
             await PageNavigationHelper.SafePushAsync(_parent, new TrackBudgetAmountPage(_budgetActivityService, this)))
         { AutomationId = "trackAmountButton" };
-        var timerButton = new GeneralLotteryButton("GAMING TIMER", async () =>
+        var timerButton = new GeneralLotteryButton("SET A TIMER", async () =>
             await PageNavigationHelper.SafePushAsync(_parent, new ConfigureGamingTimerPage(_gamingTimer)))
         { AutomationId = "gamingTimerButton" };
 
