@@ -4,8 +4,8 @@ namespace MAUIPrototype.Pages.ScanPages;
 
 /// <summary>
 /// A scanner screen pushed over the current tab (route "scanpage"): the camera preview, or a
-/// hardware scanner through ScanHandler. The first decode is handed on like any scan and the app
-/// goes to the Scan tab, where the ticket's result shows.
+/// hardware scanner through ScanHandler. The first decode is handed on like any scan, this page
+/// closes and the app goes to the Scan tab, where the ticket's result shows.
 /// </summary>
 public class ScanPage : BarcodeScannerPage
 {
@@ -51,6 +51,8 @@ public class ScanPage : BarcodeScannerPage
         }
         _handled = true;
         HandleScanResult(new ScanResult { Content = content, Type = symbology });
+        // This scanner closes; the result shows on the Scan tab.
+        await Shell.Current.GoToAsync("..");
         await Shell.Current.GoToAsync("///scan");
     }
 }
