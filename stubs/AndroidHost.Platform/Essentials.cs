@@ -30,6 +30,8 @@ static class Essentials
         Set (typeof (Geolocation), new Gps (phone.Options));
         Set (typeof (Geocoding), new Gps (phone.Options));
         Set (typeof (MediaPicker), new Photos (phone));
+        // A new boot is a new process: version tracking reads this phone's preferences again.
+        Set (typeof (VersionTracking), null!);
         typeof (MainThread).GetMethod ("SetCustomImplementation", BindingFlags.NonPublic | BindingFlags.Static)!
             .Invoke (null, new object [] { (Func<bool>) (() => !phone.Ui.IsDispatchRequired), (Action<Action>) (a => phone.Ui.Dispatch (a)) });
         PermissionAnswers.Denied = phone.Options.DeniedPermissions;

@@ -152,6 +152,7 @@ public sealed partial class Phone
             content.GetOrCreateContent ();
         if (element is IView { Handler: null } view)
             view.ToHandler (windowContext!);
+        RunPendingActions (element);
         if (element is IVisualTreeElement tree)
             foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
                 Attach (child);

@@ -13,13 +13,20 @@ public sealed class AppUnderTest : IDisposable
 
     public AppUnderTest ()
     {
+        Boot ();
+    }
+
+    /// <summary>Closes the app and opens it again on the same phone data (a new process).</summary>
+    public void Boot ()
+    {
         var options = new PhoneOptions { DataFolder = data, Output = Log };
         Servers.PointAt (options, server.BaseUrl);
         Phone = Phone.Boot (typeof (MAUIPrototype.MainApplication).Assembly, options);
         Devices.Connect (Phone);
     }
 
-    public Phone Phone { get; }
+    public Phone Phone { get; private set; } = null!;
+    public StubServer.RunningServer Server => server;
     public StringWriter Log { get; } = new ();
     public Page Page => Phone.CurrentPage;
 

@@ -68,9 +68,9 @@ namespace MAUIPrototype.Services
 
         /// <summary>
         /// Deserializes from preferences on every access, so each read returns a fresh copy;
-        /// changing it does nothing until it is saved.
+        /// changing it does nothing until it is saved. Nothing stored yet gives the default settings.
         /// </summary>
-        public UserSettings CurrentUserSettings => JsonHelpers.SafeDeserialize<UserSettings>(_persistenceService.ReadFromProperties(UserSettingsPersistKey), _logger);
+        public UserSettings CurrentUserSettings => JsonHelpers.SafeDeserialize<UserSettings>(_persistenceService.ReadFromProperties(UserSettingsPersistKey), _logger) ?? new UserSettings();
 
         public async Task UpdateUserSettingsFromServerAsync()
         {
