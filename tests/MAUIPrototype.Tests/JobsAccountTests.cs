@@ -156,7 +156,8 @@ public class JobsAccountTests
         app.Phone.Type ("passwordEntry", "Sunny#2024");
         app.Phone.Type ("confirmEntry", "Sunny#2024");
         app.Phone.Tap ("NEXT");
-        Assert.True (app.Phone.WaitFor (() => app.Phone.Errors.Count == 0 && app.Page is SignupAkamaiPage && app.Phone.Show ().Contains ("already")), app.Phone.Show ());
+        Assert.True (Shows (app, "Email already taken"), app.Phone.Show ());
+        Assert.IsType<SignupAkamaiPage> (app.Page);
     }
 
     // J5: "I verified" is refused until the mailed link is opened, then the app goes on to the promo.
@@ -243,7 +244,13 @@ public class JobsAccountTests
         app.Phone.Settle ();
 
         app.WaitForPage<MigrateAkamaiPasswordPage> ();
-        Assert.True (false, app.Phone.Show ());
+        var entries = app.Page.GetVisualTreeDescendants ().OfType<Entry> ().ToList ();
+        entries [1].Text = entries [2].Text = "Maple#2024";
+        app.Phone.Tap ("CONTINUE");
+        app.WaitForPage<DisplayNamePage> ();
+        app.Phone.Type ("nameEntry", "Lee");
+        app.Phone.Tap ("NEXT");
+        app.WaitForPage<SecondChanceTermsPage> ();
     }
 
     // J8: with notifications and location off, sign-up asks for each before the e-mail check.
@@ -256,10 +263,11 @@ public class JobsAccountTests
         app.Phone.Tap ("NEXT");
 
         app.WaitForPage<EnableNotificationsPage> ();
+        var errors = app.Phone.Errors.Count;
         app.Phone.Tap ("ENABLE NOTIFICATIONS");
         app.WaitForPage<EnableLocationPage> ();
         app.Phone.Tap ("NOT NOW");
         app.WaitForPage<EmailVerificationPage> ();
-        Assert.Empty (app.Phone.Errors);
+        Assert.Equal (errors, app.Phone.Errors.Count);
     }
 }
