@@ -30,6 +30,8 @@ public sealed partial class Phone
     static IEnumerable<Element> Tree (Element element)
     {
         yield return element;
+        foreach (var e in Rows (element).SelectMany (Tree))
+            yield return e;
         if (element is IVisualTreeElement tree)
             foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
                 foreach (var e in Tree (child))

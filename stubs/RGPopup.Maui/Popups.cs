@@ -74,8 +74,17 @@ namespace RGPopup.Maui.Services
             while (navigation.ModalStack [navigation.ModalStack.Count - 1] != page)
                 above.Push (await navigation.PopModalAsync (false));
             await navigation.PopModalAsync (animate && page.IsAnimationEnabled && above.Count == 0);
-            while (above.Count > 0)
-                await navigation.PushModalAsync (above.Pop (), false);
+            while (above.Count > 0) {
+                // A page the shell navigated to by route while the popup showed was put above it; on
+                // the phone the popup is an overlay, so that page goes on the shell's own stack.
+                var next = above.Pop ();
+                if (Shell.Current is { } shell && Routing.GetRoute (next) is { } route && !route.StartsWith ("D_FAULT_")) {
+                    next.ClearValue (Routing.RouteProperty); // pushed as this page, not made anew from its route
+                    await shell.Navigation.PushAsync (next, false);
+                }
+                else
+                    await navigation.PushModalAsync (next, false);
+            }
         }
     }
 }

@@ -16,6 +16,13 @@ internal static class Content
     private static readonly string[] PhotoSlots = ["Approaching", "StoreFront", "Interior1", "Interior2"];
     private static readonly string[] Days = ["Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday"];
 
+    // data/draws.json keys each game by the short name the app asks the draws API for (DrawGameConfigItem's *ApiName).
+    private static readonly Dictionary<string, string> ApiNames = new(StringComparer.OrdinalIgnoreCase)
+    {
+        ["pick4"] = "p4", ["powerball"] = "pb", ["megamillions"] = "mm", ["megabucks"] = "mb",
+        ["luckylines"] = "ll", ["winforlife"] = "wf", ["cashpop"] = "cp"
+    };
+
     public static void Map(WebApplication app, Store store)
     {
         app.MapGet("{file}", (HttpContext c, string file) =>
@@ -152,7 +159,7 @@ internal static class Content
         foreach (var game in store.Read(Path.Combine("files", "DrawGameConfig.json"))!["GamesList"]!.AsArray())
         {
             var name = Http.Str(game, "Name")!;
-            if (!Http.Bool(game, "IsVisible") || Draws(store, name) is not { } draws)
+            if (!Http.Bool(game, "IsVisible") || Draws(store, ApiNames.GetValueOrDefault(name, name)) is not { } draws)
             {
                 continue;
             }
@@ -164,7 +171,8 @@ internal static class Content
             var numbers = closed["WinningNumbers"]!.AsArray().Select(n => (int)n!).ToList();
             var special = Http.Bool(game, "HasSpecialNumber") && numbers.Count > 1;
             var multiplier = Http.Int(closed, "Multiplier");
-            var drawn = Http.Date(closed, "DrawDateTime")!.Value;
+            // The cards show the next draw's date and time (the app's NextDrawText), the last one when none is set.
+            var drawn = Http.Date(open, "DrawDateTime") ?? Http.Date(closed, "DrawDateTime")!.Value;
             var jackpot = decimal.Parse(Http.Str(open, "EstimatedJackpot") ?? "0", CultureInfo.InvariantCulture);
             results.Add(new JsonObject
             {

@@ -1,7 +1,6 @@
 using MAUIPrototype.Model.DisplayModels;
 
 namespace MAUIPrototype.Pages;
-[QueryProperty("Id", "id")]
 public partial class ScratchGameDetails : TrackContentPage
 {
 	public ScratchGameDetails() : base(nameof(ScratchGameDetails))

@@ -4,7 +4,6 @@ using MAUIPrototype.Services;
 
 namespace MAUIPrototype.Pages;
 
-[QueryProperty("Id", "id")]
 public partial class ScratchGameDetails : TrackContentPage
 {
     /// <summary>

@@ -8,7 +8,7 @@ using MAUIPrototype.Views;
 
 namespace MAUIPrototype.Pages;
 
-[QueryProperty(nameof(Id), "id")]
+[QueryProperty(nameof(GameId), "id")]
 public partial class ScratchGameDetails : TrackContentPage
 {
     ScratchListDisplayModel _gameModel;
@@ -67,7 +67,8 @@ public partial class ScratchGameDetails : TrackContentPage
         // does not replace it.
         storyCarouselView.BindingContext = storyCarouselViewModel;
     }
-    public string Id
+    // Not "Id": Element.Id (a Guid) would make Shell's lookup of the query property ambiguous.
+    public string GameId
     {
         // Shell sets this query property after the constructor has run, so the named controls
         // already exist when the game details load.
