@@ -256,6 +256,8 @@ public sealed partial class Phone
         var line = Describe (e);
         if (line != null)
             text.Append (' ', depth * 2).AppendLine (line);
+        if (e is StructuredItemsView { Header: View header })
+            Walk (header, depth + 1, text);
         if (e is ItemsView { ItemsSource: IEnumerable items } view) {
             foreach (var item in items) {
                 var cell = (view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent ();

@@ -40,6 +40,7 @@ namespace RGPopup.Maui.Services
 
         public async Task PushAsync (PopupPage page, bool animate = true)
         {
+            Watch ();
             popupStack.Add (page);
             await Navigation.PushModalAsync (page, animate && page.IsAnimationEnabled);
         }
@@ -58,6 +59,33 @@ namespace RGPopup.Maui.Services
                 await RemoveAsync (popupStack [popupStack.Count - 1], animate);
         }
 
+        Shell? watched;
+        bool leaving;
+
+        void Watch ()
+        {
+            if (Shell.Current is { } shell && shell != watched) {
+                watched = shell;
+                shell.Navigating += OnShellNavigating;
+            }
+        }
+
+        /// <summary>On the phone a popup is an overlay above the pages: the shell navigates underneath it,
+        /// so the popups on top leave the modal stack before the shell goes elsewhere (they stay in
+        /// PopupStack until closed).</summary>
+        async void OnShellNavigating (object? sender, ShellNavigatingEventArgs e)
+        {
+            var navigation = Navigation;
+            if (leaving || !(navigation.ModalStack.LastOrDefault () is PopupPage top && popupStack.Contains (top)))
+                return;
+            leaving = true;
+            var deferral = e.GetDeferral ();
+            while (navigation.ModalStack.LastOrDefault () is PopupPage shown && popupStack.Contains (shown))
+                await navigation.PopModalAsync (false);
+            leaving = false;
+            deferral.Complete ();
+        }
+
         static INavigation Navigation
             => Application.Current?.Windows.FirstOrDefault ()?.Page?.Navigation
                ?? throw new InvalidOperationException ("The app has no window to show a popup in.");
@@ -74,17 +102,8 @@ namespace RGPopup.Maui.Services
             while (navigation.ModalStack [navigation.ModalStack.Count - 1] != page)
                 above.Push (await navigation.PopModalAsync (false));
             await navigation.PopModalAsync (animate && page.IsAnimationEnabled && above.Count == 0);
-            while (above.Count > 0) {
-                // A page the shell navigated to by route while the popup showed was put above it; on
-                // the phone the popup is an overlay, so that page goes on the shell's own stack.
-                var next = above.Pop ();
-                if (Shell.Current is { } shell && Routing.GetRoute (next) is { } route && !route.StartsWith ("D_FAULT_")) {
-                    next.ClearValue (Routing.RouteProperty); // pushed as this page, not made anew from its route
-                    await shell.Navigation.PushAsync (next, false);
-                }
-                else
-                    await navigation.PushModalAsync (next, false);
-            }
+            while (above.Count > 0)
+                await navigation.PushModalAsync (above.Pop (), false);
         }
     }
 }
