@@ -69,6 +69,9 @@ static class Essentials
 
         protected void Save ()
         {
+            // An app removed with its data folder (a test's phone, disposed) keeps no more writes from its leftover tasks.
+            if (!Directory.Exists (Path.GetDirectoryName (path)))
+                return;
             lock (this) File.WriteAllText (path, JsonSerializer.Serialize (values.ToDictionary (p => p.Key, p => p.Value)));
         }
     }
