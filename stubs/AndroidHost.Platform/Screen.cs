@@ -52,6 +52,8 @@ public sealed partial class Phone
         Button b => b.Text,
         Label l => l.Text ?? (l.FormattedText == null ? null : string.Concat (l.FormattedText.Spans.Select (s => s.Text))),
         InputView i => i.Text,
+        Picker p => p.SelectedItem?.ToString () ?? p.Title,
+        Image { Source: FileImageSource f } => f.File,
         _ => null,
     };
 

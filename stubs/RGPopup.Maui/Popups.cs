@@ -1,5 +1,5 @@
-// Stand-in for RGPopup.Maui (PopupPage, PopupNavigation, PaddingSide): popup pages are pushed on the
-// modal stack of the app's window and PopupNavigation keeps the list of those it pushed.
+// Stand-in for RGPopup.Maui (PopupPage, PopupNavigation, PaddingSide): popup pages are an overlay above the
+// app's window, outside its navigation; PopupNavigation keeps the list of those shown.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,11 +38,15 @@ namespace RGPopup.Maui.Services
         /// <summary>The popups now shown, the last one on top.</summary>
         public IReadOnlyList<PopupPage> PopupStack => popupStack;
 
-        public async Task PushAsync (PopupPage page, bool animate = true)
+        /// <summary>Shows the popup as an overlay above the app's pages: it is no page of the app's
+        /// navigation, so the pages below neither disappear nor appear again, and the shell navigates
+        /// underneath it.</summary>
+        public Task PushAsync (PopupPage page, bool animate = true)
         {
-            Watch ();
+            page.Parent = Application.Current;
             popupStack.Add (page);
-            await Navigation.PushModalAsync (page, animate && page.IsAnimationEnabled);
+            page.SendAppearing ();
+            return Task.CompletedTask;
         }
 
         /// <summary>Closes the top popup.</summary>
@@ -59,51 +63,12 @@ namespace RGPopup.Maui.Services
                 await RemoveAsync (popupStack [popupStack.Count - 1], animate);
         }
 
-        Shell? watched;
-        bool leaving;
-
-        void Watch ()
-        {
-            if (Shell.Current is { } shell && shell != watched) {
-                watched = shell;
-                shell.Navigating += OnShellNavigating;
-            }
-        }
-
-        /// <summary>On the phone a popup is an overlay above the pages: the shell navigates underneath it,
-        /// so the popups on top leave the modal stack before the shell goes elsewhere (they stay in
-        /// PopupStack until closed).</summary>
-        async void OnShellNavigating (object? sender, ShellNavigatingEventArgs e)
-        {
-            var navigation = Navigation;
-            if (leaving || !(navigation.ModalStack.LastOrDefault () is PopupPage top && popupStack.Contains (top)))
-                return;
-            leaving = true;
-            var deferral = e.GetDeferral ();
-            while (navigation.ModalStack.LastOrDefault () is PopupPage shown && popupStack.Contains (shown))
-                await navigation.PopModalAsync (false);
-            leaving = false;
-            deferral.Complete ();
-        }
-
-        static INavigation Navigation
-            => Application.Current?.Windows.FirstOrDefault ()?.Page?.Navigation
-               ?? throw new InvalidOperationException ("The app has no window to show a popup in.");
-
-        /// <summary>Takes the popup off the modal stack, even when other modal pages were pushed over
-        /// it since: those are pushed back in their order.</summary>
-        async Task RemoveAsync (PopupPage page, bool animate)
+        Task RemoveAsync (PopupPage page, bool animate)
         {
             popupStack.Remove (page);
-            var navigation = Navigation;
-            if (!navigation.ModalStack.Contains (page))
-                return;
-            var above = new Stack<Page> ();
-            while (navigation.ModalStack [navigation.ModalStack.Count - 1] != page)
-                above.Push (await navigation.PopModalAsync (false));
-            await navigation.PopModalAsync (animate && page.IsAnimationEnabled && above.Count == 0);
-            while (above.Count > 0)
-                await navigation.PushModalAsync (above.Pop (), false);
+            page.SendDisappearing ();
+            page.Parent = null;
+            return Task.CompletedTask;
         }
     }
 }

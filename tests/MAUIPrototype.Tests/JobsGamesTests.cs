@@ -91,11 +91,16 @@ public class JobsGamesTests
     }
 
     [Fact]
-    public void J15_VideoGameDetails ()
+    public void J15_VideoSortThenDetails ()
     {
         using var app = Guest ();
         OpenGamesTab (app, "VIDEO");
         SeeText (app, "Deuces Wild");
+
+        // Sorted by denomination the 25-cent game comes before the dollar game (by payout it comes after).
+        app.Phone.Pick ("Payout Percentage", "Denominations");
+        var screen = app.Phone.Show ();
+        Assert.True (screen.IndexOf ("Triple Diamonds") < screen.IndexOf ("Deuces Wild"), screen);
 
         app.Phone.Tap ("Deuces Wild");
 
