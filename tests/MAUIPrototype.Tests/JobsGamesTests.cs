@@ -136,5 +136,11 @@ public class JobsGamesTests
 
         // Marked changed: the next start queues the whole list for api/v2/Favorites/Games.
         Assert.Equal ("True", Preferences.Get ("ORL_PersistFavoriteGamesChanged", ""));
+
+        app.Phone.Go ("//mylottery");
+        app.WaitForPage<MyLotteryPage> ();
+        app.Phone.Tap ("favoritesTab");
+        app.WaitForPage<MAUIPrototype.Pages.MyLotteryPages.FavoritesPage> ();
+        SeeText (app, "Megabucks");
     }
 }
