@@ -30,6 +30,8 @@ public sealed partial class Phone
     static IEnumerable<Element> Tree (Element element)
     {
         yield return element;
+        foreach (var e in Rows (element).SelectMany (Tree))
+            yield return e;
         if (element is IVisualTreeElement tree)
             foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
                 foreach (var e in Tree (child))
@@ -50,6 +52,8 @@ public sealed partial class Phone
         Button b => b.Text,
         Label l => l.Text ?? (l.FormattedText == null ? null : string.Concat (l.FormattedText.Spans.Select (s => s.Text))),
         InputView i => i.Text,
+        Picker p => p.SelectedItem?.ToString () ?? p.Title,
+        Image { Source: FileImageSource f } => f.File,
         _ => null,
     };
 
@@ -254,6 +258,8 @@ public sealed partial class Phone
         var line = Describe (e);
         if (line != null)
             text.Append (' ', depth * 2).AppendLine (line);
+        if (e is StructuredItemsView { Header: View header })
+            Walk (header, depth + 1, text);
         if (e is ItemsView { ItemsSource: IEnumerable items } view) {
             foreach (var item in items) {
                 var cell = (view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent ();
