@@ -38,7 +38,7 @@ public class LoginShell : Shell
     /// </summary>
     private static readonly string[] PushedRoutes =
     [
-        "loginpage", "signuppage", "secondchancepromo", "secondchancebirthdaypage", "secondchanceaddresspage", "secondchancemoreinfopage"
+        "loginpage", "signuppage", "secondchancepromo", "secondchanceaddresspage"
     ];
 
     public LoginShell()

@@ -37,6 +37,7 @@ static class Essentials
         var answer = new HarmonyLib.HarmonyMethod (typeof (PermissionAnswers).GetMethod (nameof (PermissionAnswers.Answer)));
         foreach (var name in new [] { "CheckStatusAsync", "RequestAsync" })
             harmony.Patch (typeof (Permissions.BasePlatformPermission).GetMethod (name), prefix: answer);
+        PickedFiles.Install (harmony);
     }
 
     /// <summary>The user's answer to a permission: granted, unless the options say it is refused.</summary>

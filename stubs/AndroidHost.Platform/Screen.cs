@@ -53,13 +53,14 @@ public sealed partial class Phone
         _ => null,
     };
 
-    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text.</summary>
+    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text (a picker by its title).</summary>
     public Element Find (string name)
     {
         var shown = Tree (CurrentPage).Where (Shown).ToList ();
         return shown.FirstOrDefault (e => NameOf (e) == name)
             ?? shown.FirstOrDefault (e => string.Equals (TextOf (e)?.Trim (), name, StringComparison.OrdinalIgnoreCase))
             ?? shown.FirstOrDefault (e => TextOf (e)?.Contains (name, StringComparison.OrdinalIgnoreCase) == true)
+            ?? shown.OfType<Picker> ().FirstOrDefault (p => string.Equals (p.Title, name, StringComparison.OrdinalIgnoreCase))
             ?? throw new InvalidOperationException ($"'{name}' is not on the screen");
     }
 
