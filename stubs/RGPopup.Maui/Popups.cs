@@ -41,7 +41,31 @@ namespace RGPopup.Maui.Services
         public async Task PushAsync (PopupPage page, bool animate = true)
         {
             popupStack.Add (page);
+            var shown = ShownPages ();
+            Appeared (shown, false);
             await Navigation.PushModalAsync (page, animate && page.IsAnimationEnabled);
+            Appeared (shown, true);
+        }
+
+        /// <summary>A popup lies over the screen: the pages under it neither disappear when it opens nor
+        /// appear again when it closes. The modal stack would send both, so they are held off here.</summary>
+        static List<Page> ShownPages ()
+        {
+            var pages = new List<Page> ();
+            var window = Application.Current?.Windows.FirstOrDefault ();
+            for (Page? p = window?.Navigation.ModalStack.LastOrDefault () ?? window?.Page; p != null && !pages.Contains (p);
+                 p = p is Shell shell ? shell.CurrentPage : (p as IPageContainer<Page>)?.CurrentPage)
+                pages.Add (p);
+            return pages;
+        }
+
+        static readonly System.Reflection.FieldInfo HasAppeared =
+            typeof (Page).GetField ("_hasAppeared", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!;
+
+        static void Appeared (List<Page> pages, bool appeared)
+        {
+            foreach (var p in pages)
+                HasAppeared.SetValue (p, appeared);
         }
 
         /// <summary>Closes the top popup.</summary>

@@ -125,7 +125,9 @@ public class MyLotteryPage : TrackContentPage
 
     private async Task ShowSecondChanceAsync()
     {
-        await PushAsync(Create<SecondChancePreferencePage>((Page)this));
+        var page = Create<SecondChancePreferencePage>((Page)this);
+        page.PreloadUx(null);
+        await PushAsync(page);
     }
 
     private async Task ShowCouponHistoryAsync()
