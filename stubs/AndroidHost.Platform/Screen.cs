@@ -74,7 +74,7 @@ public sealed partial class Phone
         case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
         case RadioButton radio: radio.IsChecked = true; break;
         default:
-            if (!TapGesture (element) && !SelectItem (element))
+            if (!TapGesture (element) && !SelectItem (element) && !ToggleBeside (element))
                 throw new InvalidOperationException ($"'{name}' does not respond to a tap");
             break;
         }
@@ -116,6 +116,7 @@ public sealed partial class Phone
         switch (Find (name)) {
         case InputView input: input.Text = text; break;
         case Element e when FirstInput (e) is { } inner: inner.Text = text; break;
+        case Label label when label.Parent is Layout row && row.Children.OfType<Element> ().SelectMany (Tree).OfType<InputView> ().ToList () is [var field]: field.Text = text; break;
         default: throw new InvalidOperationException ($"'{name}' takes no text");
         }
         Settle ();
@@ -205,8 +206,8 @@ public sealed partial class Phone
             case "quit": return false;
             case "show": break;
             case "tap": Tap (arg); break;
-            case "type": { var p = arg.Split (' ', 2); Type (p [0], p.Length > 1 ? p [1] : ""); break; }
-            case "pick": { var p = arg.Split (' ', 2); Pick (p [0], p.Length > 1 ? p [1] : ""); break; }
+            case "type": { var p = SplitName (arg); Type (p [0], p.Length > 1 ? p [1] : ""); break; }
+            case "pick": { var p = SplitName (arg); Pick (p [0], p.Length > 1 ? p [1] : ""); break; }
             case "go": Go (arg); break;
             case "back": Back (); break;
             case "answer": Answer (arg); break;
