@@ -4,8 +4,8 @@ namespace MAUIPrototype.Helpers;
 
 /// <summary>
 /// Push and pop that tolerate repeated taps: a page already on a stack is not pushed again, a
-/// modal is popped only while it is the top one, and a failed navigation is logged instead of
-/// thrown into the tap handler.
+/// modal (shown in a navigation page of its own) is popped only while it is the top one, and a
+/// failed navigation is logged instead of thrown into the tap handler.
 /// </summary>
 public static class PageNavigationHelper
 {
@@ -15,13 +15,14 @@ public static class PageNavigationHelper
         if (navigation == null || newPage == null)
             return;
 
-        if (navigation.NavigationStack.Contains(newPage) || navigation.ModalStack.Contains(newPage))
+        if (navigation.NavigationStack.Contains(newPage) || navigation.ModalStack.Any(m => m == newPage || (m as NavigationPage)?.RootPage == newPage))
             return;
 
         try
         {
+            // A modal gets its own navigation stack, so the pages it opens are pushed within it.
             if (modal)
-                await navigation.PushModalAsync(newPage, animated);
+                await navigation.PushModalAsync(new NavigationPage(newPage), animated);
             else
                 await navigation.PushAsync(newPage, animated);
         }
@@ -37,7 +38,7 @@ public static class PageNavigationHelper
             return;
 
         var modalStack = navigation.ModalStack;
-        if (modalStack.Count == 0 || modalStack[^1] != page)
+        if (modalStack.Count == 0 || (modalStack[^1] != page && (modalStack[^1] as NavigationPage)?.RootPage != page))
             return;
 
         try
