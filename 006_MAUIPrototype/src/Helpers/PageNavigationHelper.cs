@@ -4,25 +4,24 @@ namespace MAUIPrototype.Helpers;
 
 /// <summary>
 /// Push and pop that tolerate repeated taps: a page already on a stack is not pushed again, a
-/// modal (shown in a navigation page of its own) is popped only while it is the top one, and a
-/// failed navigation is logged instead of thrown into the tap handler.
+/// modal is popped only while it is the top one, and a failed navigation is logged instead of
+/// thrown into the tap handler.
 /// </summary>
 public static class PageNavigationHelper
 {
-    public static async Task SafePushAsync(this Page page, Page newPage, bool animated = true, bool modal = false)
+    public static async Task SafePushAsync(this Page page, Page newPage, bool modal = false, bool animated = true)
     {
         var navigation = page?.Navigation;
         if (navigation == null || newPage == null)
             return;
 
-        if (navigation.NavigationStack.Contains(newPage) || navigation.ModalStack.Any(m => m == newPage || (m as NavigationPage)?.RootPage == newPage))
+        if (navigation.NavigationStack.Contains(newPage) || navigation.ModalStack.Contains(newPage))
             return;
 
         try
         {
-            // A modal gets its own navigation stack, so the pages it opens are pushed within it.
             if (modal)
-                await navigation.PushModalAsync(new NavigationPage(newPage), animated);
+                await navigation.PushModalAsync(newPage, animated);
             else
                 await navigation.PushAsync(newPage, animated);
         }
@@ -38,7 +37,7 @@ public static class PageNavigationHelper
             return;
 
         var modalStack = navigation.ModalStack;
-        if (modalStack.Count == 0 || (modalStack[^1] != page && (modalStack[^1] as NavigationPage)?.RootPage != page))
+        if (modalStack.Count == 0 || modalStack[^1] != page)
             return;
 
         try

@@ -1,0 +1,289 @@
+// Jobs J22-J31 from the app's own start: Second Chance registration and hub, claim prizes, settings,
+// notification preferences, profile, password, account deletion, sign-out and coupon history.
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
+using MAUIPrototype.Pages;
+using MAUIPrototype.Pages.AccountPages;
+using MAUIPrototype.Pages.MyLotteryPages;
+using MAUIPrototype.Pages.SecondChancePages;
+
+namespace MAUIPrototype.Tests;
+
+public class JobsAccountManagementTests
+{
+    const string Pat = "pat.player@mail.example", PatPassword = "Lucky#2024";
+    const string Sam = "sam.second@mail.example", SamPassword = "Clover#2024";
+
+    static AppUnderTest LoggedIn (string email, string password)
+    {
+        var app = new AppUnderTest ();
+        app.WaitForPage<WelcomePage> ();
+        app.Phone.Tap ("LOG IN");
+        app.WaitForPage<LoginPage> ();
+        app.Phone.Type ("emailEntry", email);
+        app.Phone.Type ("passwordEntry", password);
+        app.Phone.Tap ("LOG IN");
+        Assert.True (app.Phone.WaitFor (() => app.Page is HomePage or SecondChancePromoPage), app.Phone.Show ());
+        // What went wrong before the job (a new install's start, the log-in) is other jobs' business.
+        app.Phone.Errors.Clear ();
+        return app;
+    }
+
+    static void OpenPreferences (AppUnderTest app)
+    {
+        if (app.Page is SecondChancePromoPage)
+            app.Phone.Tap ("Continue without Second Chance");
+        app.WaitForPage<HomePage> ();
+        app.Phone.Go ("//mylottery");
+        app.Phone.Tap ("preferencesTab");
+        app.WaitForPage<PreferencesPage> ();
+    }
+
+    /// <summary>What the server now holds for the account: GET path with a fresh sign-in.</summary>
+    static JsonNode? ServerGet (string email, string password, string path)
+    {
+        using var http = new HttpClient { BaseAddress = new Uri (Preferences.Default.Get ("ORL_ApiBase", "")) };
+        var login = http.PostAsJsonAsync ("api/v2/Account/Login", new { Email = email, Password = password }).Result;
+        if (!login.IsSuccessStatusCode)
+            return null;
+        var request = new HttpRequestMessage (HttpMethod.Get, path);
+        request.Headers.Add ("Access", JsonNode.Parse (login.Content.ReadAsStringAsync ().Result)! ["AkamaiAccessToken"]!.ToString ());
+        return JsonNode.Parse (http.Send (request).Content.ReadAsStringAsync ().Result);
+    }
+
+    static void FillPersonalInfo (AppUnderTest app, int year, int month, int day)
+    {
+        app.Phone.Tap ("GET STARTED");
+        app.WaitForPage<SecondChanceNameBirthdatePage> ();
+        app.Phone.Type ("firstNameEntry", "Pat");
+        app.Phone.Type ("lastNameEntry", "Player");
+        app.Phone.Type ("phoneEntry", "5035550100");
+        app.Phone.Pick ("Month", month.ToString ());
+        app.Phone.Pick ("Day", day.ToString ());
+        app.Phone.Pick ("Year", year.ToString ());
+        app.Phone.Tap ("actionButton");
+        app.WaitForPage<SecondChanceAddressPage> ();
+        app.Phone.Type ("homeAddressEntry", "12 Elm St");
+        app.Phone.Type ("cityEntry", "Salem");
+        app.Phone.Type ("zipCodeEntry", "97301");
+        app.Phone.Tap ("actionButton");
+        app.WaitForPage<SecondChanceTermsPage> ();
+        app.Phone.Tap ("I have read");
+        app.Phone.Tap ("SIGN UP");
+    }
+
+    [Fact]
+    public void J22_SecondChanceRegistrationPassesIdentityCheck ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        app.WaitForPage<SecondChancePromoPage> ();
+        FillPersonalInfo (app, 1985, 4, 12);
+
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("You're all set!")), app.Phone.Show () + app.Log);
+        Assert.NotNull (ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0")! ["KycVerifiedDate"]);
+        Assert.Empty (app.Phone.Errors);
+    }
+
+    [Fact]
+    public void J22_FailedIdentityCheckLeadsToDocumentUpload ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        app.WaitForPage<SecondChancePromoPage> ();
+        // Born on the last day of the youngest year the picker offers: not 18 yet, the server refuses.
+        FillPersonalInfo (app, DateTime.Today.Year - 18, 12, 31);
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Count > 0), app.Phone.Show ());
+        app.Phone.Answer ("Yes");
+        app.WaitForPage<SecondChanceMoreInfoPage> ();
+        app.Phone.Tap ("THIS INFORMATION IS CORRECT");
+        app.WaitForPage<SecondChanceDocumentSelectPage> ();
+
+        app.Phone.Pick ("docPicker", "Passport");
+        app.Phone.Tap ("CONTINUE");
+        app.WaitForPage<SecondChanceDocumentUpload> ();
+        var photo = Path.GetTempFileName ();
+        File.WriteAllBytes (photo, new byte [] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
+        app.Phone.NextPhoto = photo;
+        app.Phone.Tap ("frontUpload");
+        app.Phone.Answer ("Choose Photo");
+        app.Phone.Tap ("CONTINUE");
+
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Stay Tuned!")), app.Phone.Show () + app.Log);
+        var documents = ServerGet (Pat, PatPassword, "api/v2/Account/KYC/Documents?ApplicationType=0")!.AsArray ();
+        Assert.Equal ("Passport", Assert.Single (documents)! ["DocType"]!.ToString ());
+    }
+
+    [Fact]
+    public void J23_SecondChanceHubShowsEntriesAndDraws ()
+    {
+        using var app = LoggedIn (Sam, SamPassword);
+        app.WaitForPage<HomePage> ();
+        app.Phone.Go ("//mylottery");
+        app.Phone.Tap ("secondChanceTab");
+        app.WaitForPage<SecondChancePreferencePage> ();
+        // Sam is registered: the menu offers his entries, not the registration.
+        Assert.DoesNotContain ("Register for Second Chance", app.Phone.Show ());
+
+        app.Phone.Tap ("Prizes & Drawing Info");
+        app.WaitForPage<SecondChanceDrawListPage> ();
+        Assert.Contains ("Gold Rush", app.Phone.Show ());
+        app.Phone.Back ();
+        app.Phone.Tap ("My Entries");
+        app.WaitForPage<SecondChanceHistoryPage> ();
+        Assert.Contains ("YOUR ENTRIES", app.Phone.Show ());
+        Assert.Empty (app.Phone.Errors);
+    }
+
+    [Fact]
+    public void J24_ClaimPrizesShowsTheClaimPage ()
+    {
+        using var app = new AppUnderTest ();
+        app.WaitForPage<WelcomePage> ();
+        app.Phone.Tap ("Continue as guest");
+        app.WaitForPage<HomePage> ();
+        app.Phone.Go ("//mylottery");
+        app.Phone.Tap ("claimPrizesTab");
+
+        app.WaitForPage<ClaimPrizesPage> ();
+        Assert.Contains ("claim-a-prize", app.Phone.Show ());
+    }
+
+    [Fact]
+    public void J25_NewsletterSwitchUpdatesTheProfileOnTheServer ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        OpenPreferences (app);
+        app.Phone.Tap ("communicationTab");
+        app.WaitForPage<SettingsPage> ();
+
+        app.Phone.Tap ("Receive Lottery Newsletters");
+
+        Assert.Equal (false, (bool?) ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0")! ["EmailOptIn"]);
+    }
+
+    [Fact]
+    public void J25_SecondChanceSwitchesStayLockedUntilRegistered ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        OpenPreferences (app);
+        app.Phone.Tap ("communicationTab");
+        app.WaitForPage<SettingsPage> ();
+
+        Assert.Throws<InvalidOperationException> (() => app.Phone.Tap ("Auto-enroll Scanned Tickets in Second Chance Drawing"));
+        Assert.Contains ("Switch off", app.Phone.Show ().Split ('\n').SkipWhile (l => !l.Contains ("Auto-enroll")).ElementAt (1));
+    }
+
+    [Fact]
+    public void J26_JackpotNotificationChoiceReachesTheServer ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        OpenPreferences (app);
+        app.Phone.Tap ("notificationTab");
+        app.WaitForPage<NotificationSettingsPage> ();
+        app.Phone.Tap ("megamillions");
+        app.Phone.Tap ("Jackpot Notifications");
+        app.Phone.Back ();
+
+        // Settings go through the app's request queue, which it drains every 15 s.
+        Assert.True (app.Phone.WaitFor (() => (bool?) ServerGet (Pat, PatPassword, "api/v2/Settings")! ["MegaMillionsJackpotNotificationsEnabled"] == true, 25000), app.Log.ToString ());
+    }
+
+    [Fact]
+    public void J27_ProfileEditSavesNameAndPhoto ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        OpenPreferences (app);
+        app.Phone.Tap ("editProfileTab");
+        app.WaitForPage<ProfilePage> ();
+        app.Phone.Type ("Display Name", "Patty");
+        var photo = Path.GetTempFileName ();
+        File.WriteAllBytes (photo, new byte [] { 0xFF, 0xD8, 0xFF, 0xE0, 4, 5, 6 });
+        app.Phone.NextPhoto = photo;
+        app.Phone.Tap ("Upload a photo");
+        app.Phone.Tap ("SAVE");
+
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Any (d => d.Message == "Settings updated")), app.Phone.Show () + app.Log);
+        Assert.Equal ("Patty", ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0")! ["Name"]!.ToString ());
+        Assert.False (string.IsNullOrEmpty (ServerGet (Pat, PatPassword, "api/v2/Account/ProfilePhoto")? ["Image"]?.ToString ()));
+    }
+
+    static AppUnderTest OnChangePassword ()
+    {
+        var app = LoggedIn (Pat, PatPassword);
+        OpenPreferences (app);
+        app.Phone.Tap ("editProfileTab");
+        app.WaitForPage<ProfilePage> ();
+        app.Phone.Tap ("CHANGE YOUR PASSWORD");
+        app.WaitForPage<ChangePasswordPage> ();
+        return app;
+    }
+
+    [Fact]
+    public void J28_ChangedPasswordSignsIn ()
+    {
+        using var app = OnChangePassword ();
+        app.Phone.Type ("New Password", "Sunny#2025");
+        app.Phone.Type ("Confirm New Password", "Sunny#2025");
+        app.Phone.Tap ("CHANGE PASSWORD");
+
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Any (d => d.Title == "Success")), app.Phone.Show () + app.Log);
+        Assert.NotNull (ServerGet (Pat, "Sunny#2025", "api/v2/Account?ApplicationType=0"));
+        Assert.Null (ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0"));
+    }
+
+    [Fact]
+    public void J28_PasswordWithTwoCharacterKindsIsRefused ()
+    {
+        using var app = OnChangePassword ();
+        app.Phone.Type ("New Password", "sunnyday2025");
+        app.Phone.Type ("Confirm New Password", "sunnyday2025");
+        app.Phone.Tap ("CHANGE PASSWORD");
+
+        Assert.NotNull (ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0"));
+        Assert.IsType<ChangePasswordPage> (app.Page);
+    }
+
+    [Fact]
+    public void J29_DeleteAccountSendsTheRequestAndSignsOut ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        OpenPreferences (app);
+        app.Phone.Tap ("privacyTab");
+        app.WaitForPage<PrivacyPage> ();
+        app.Phone.Tap ("Delete My Account");
+        app.WaitForPage<DeleteAccountPage> ();
+        app.Phone.Tap ("SEND EMAIL TO DELETE ACCOUNT");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Any (d => d.Message == "Success- Email Sent")), app.Phone.Show () + app.Log);
+        app.Phone.Answer ("OK");
+
+        app.WaitForPage<WelcomePage> ();
+        Assert.Contains (app.Server.Outbox, m => m.To == Pat && m.Subject.Contains ("deleting"));
+    }
+
+    [Fact]
+    public void J30_SignOutFlushesThePlayerButKeepsTheServers ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        OpenPreferences (app);
+        var apiBase = Preferences.Default.Get ("ORL_ApiBase", "");
+        app.Phone.Back ();
+        app.Phone.Tap ("signOutTab");
+        app.Phone.Answer ("Yes");
+
+        app.WaitForPage<WelcomePage> ();
+        Assert.Null (SecureStorage.Default.GetAsync ("refreshToken").Result);
+        Assert.False (Preferences.Default.ContainsKey ("ORL_PersistAccountSettings_3"));
+        Assert.Equal (apiBase, Preferences.Default.Get ("ORL_ApiBase", ""));
+    }
+
+    [Fact]
+    public void J31_CouponHistoryListsThePlayersPromotions ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        OpenPreferences (app);
+        app.Phone.Back ();
+        app.Phone.Tap ("couponHistoryTab");
+
+        app.WaitForPage<CouponHistoryPage> ();
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Spring Free Play")), app.Phone.Show ());
+    }
+}
