@@ -113,6 +113,33 @@ public class JobsAccountManagementTests
     }
 
     [Fact]
+    public void J22_CancelledRegistrationResumesWithWhatWasEntered ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        app.Phone.Tap ("GET STARTED");
+        app.WaitForPage<SecondChanceNameBirthdatePage> ();
+        app.Phone.Type ("firstNameEntry", "Pat");
+        app.Phone.Type ("lastNameEntry", "Player");
+        app.Phone.Type ("phoneEntry", "5035550100");
+        app.Phone.Pick ("Year", "1985");
+        app.Phone.Tap ("actionButton");
+        app.WaitForPage<SecondChanceAddressPage> ();
+        app.Phone.Tap ("cancelButton");
+        app.Phone.Tap ("CANCEL");
+        app.WaitForPage<HomePage> ();
+
+        app.Phone.Go ("//mylottery");
+        app.Phone.Tap ("secondChanceTab");
+        app.Phone.Tap ("Register for Second Chance");
+        app.WaitForPage<SecondChanceResumePage> ();
+        app.Phone.Tap ("Keep Registering");
+
+        app.WaitForPage<SecondChanceNameBirthdatePage> ();
+        Assert.Contains ("Entry '(503) 555-0100'", app.Phone.Show ());
+        Assert.Contains ("Picker '1985' (Year)", app.Phone.Show ());
+    }
+
+    [Fact]
     public void J23_SecondChanceHubShowsEntriesAndDraws ()
     {
         using var app = LoggedIn (Sam, SamPassword);
