@@ -34,11 +34,12 @@ public class LoginShell : Shell
     ];
 
     /// <summary>
-    /// The steps that callers push with a relative route.
+    /// The steps that callers push with a relative route. A step also shown as the root ("///")
+    /// is not among them: Shell would then match its location two ways and refuse it as ambiguous.
     /// </summary>
     private static readonly string[] PushedRoutes =
     [
-        "loginpage", "signuppage", "secondchancepromo", "secondchancebirthdaypage", "secondchanceaddresspage", "secondchancemoreinfopage"
+        "loginpage", "signuppage", "secondchancepromo", "secondchanceaddresspage"
     ];
 
     public LoginShell()
