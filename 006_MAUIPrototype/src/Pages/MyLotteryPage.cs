@@ -137,6 +137,13 @@ public class MyLotteryPage : TrackContentPage
         await PushAsync(page);
     }
 
+    private async Task ShowResponsibleGamingAsync()
+    {
+        var page = Create<ResponsibleGamingPage>();
+        await PushAsync(page);
+        await page.PreloadInterface();
+    }
+
     private async Task ShowCouponHistoryAsync()
     {
         var page = new CouponHistoryPage();
