@@ -133,13 +133,6 @@ public class MyLotteryPage : TrackContentPage
     private async Task ShowResponsibleGamingAsync()
     {
         var page = Create<ResponsibleGamingPage>();
-        await page.PreloadInterface();
-        await PushAsync(page);
-    }
-
-    private async Task ShowResponsibleGamingAsync()
-    {
-        var page = Create<ResponsibleGamingPage>();
         await PushAsync(page);
         await page.PreloadInterface();
     }
