@@ -30,6 +30,8 @@ static class Essentials
         Set (typeof (Geolocation), new Gps (phone.Options));
         Set (typeof (Geocoding), new Gps (phone.Options));
         Set (typeof (MediaPicker), new Photos (phone));
+        // A new boot is a new process: version tracking reads this phone's preferences again.
+        Set (typeof (VersionTracking), null!);
         typeof (MainThread).GetMethod ("SetCustomImplementation", BindingFlags.NonPublic | BindingFlags.Static)!
             .Invoke (null, new object [] { (Func<bool>) (() => !phone.Ui.IsDispatchRequired), (Action<Action>) (a => phone.Ui.Dispatch (a)) });
         PermissionAnswers.Denied = phone.Options.DeniedPermissions;
@@ -37,6 +39,7 @@ static class Essentials
         var answer = new HarmonyLib.HarmonyMethod (typeof (PermissionAnswers).GetMethod (nameof (PermissionAnswers.Answer)));
         foreach (var name in new [] { "CheckStatusAsync", "RequestAsync" })
             harmony.Patch (typeof (Permissions.BasePlatformPermission).GetMethod (name), prefix: answer);
+        PickedFiles.Install (harmony);
     }
 
     /// <summary>The user's answer to a permission: granted, unless the options say it is refused.</summary>
@@ -69,6 +72,9 @@ static class Essentials
 
         protected void Save ()
         {
+            // An app removed with its data folder (a test's phone, disposed) keeps no more writes from its leftover tasks.
+            if (!Directory.Exists (Path.GetDirectoryName (path)))
+                return;
             lock (this) File.WriteAllText (path, JsonSerializer.Serialize (values.ToDictionary (p => p.Key, p => p.Value)));
         }
     }

@@ -1,18 +1,22 @@
-// Stand-in for the phone's touch input on lists: the rows a list shows (its template's cell for each item,
-// which the platform would realize on screen) and swiping a row open to its first swipe item (`swipe NAME`).
+// Stand-in for the phone's list rendering as touch input sees it: a CollectionView/CarouselView row is built
+// from the list's item template for its item (as the screen dump prints it), so a row can be found and tapped;
+// a list's header view is shown above its rows; swiping a row open to its first swipe item (`swipe NAME`).
 using System.Collections;
 
 namespace AndroidHost;
 
 public sealed partial class Phone
 {
-    /// <summary>The rows a list shows: its template's cell for each item, bound to the item.</summary>
-    static IEnumerable<View> Rows (Element e)
+    /// <summary>The rows of an items view, each built from its template and bound to its item.</summary>
+    static IEnumerable<Element> Rows (Element e)
     {
+        if (e is StructuredItemsView { Header: View header })
+            yield return header;
         if (e is not ItemsView { ItemsSource: IEnumerable items } view)
             yield break;
-        foreach (var item in items.Cast<object> ().ToList ()) {
-            if ((view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent () is View v) {
+        foreach (var item in items) {
+            var cell = (view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent ();
+            if (cell is View v) {
                 v.BindingContext = item;
                 v.Parent = view;
                 yield return v;

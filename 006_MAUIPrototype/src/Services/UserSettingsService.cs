@@ -68,7 +68,7 @@ namespace MAUIPrototype.Services
 
         /// <summary>
         /// Deserializes from preferences on every access, so each read returns a fresh copy;
-        /// changing it does nothing until it is saved.
+        /// changing it does nothing until it is saved. Nothing stored yet gives the default settings.
         /// </summary>
         public UserSettings CurrentUserSettings => JsonHelpers.SafeDeserialize<UserSettings>(_persistenceService.ReadFromProperties(UserSettingsPersistKey), _logger) ?? new UserSettings();
 
