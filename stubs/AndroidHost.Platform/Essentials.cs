@@ -71,6 +71,9 @@ static class Essentials
 
         protected void Save ()
         {
+            // A phone whose data folder was wiped (a finished test) keeps nothing an old app still writes.
+            if (!Directory.Exists (Path.GetDirectoryName (path)))
+                return;
             lock (this) File.WriteAllText (path, JsonSerializer.Serialize (values.ToDictionary (p => p.Key, p => p.Value)));
         }
     }

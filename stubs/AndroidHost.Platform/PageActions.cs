@@ -1,6 +1,6 @@
 // Part of the phone stand-in: what the platform does once a page is on screen. An alert asked for on a page
 // that had no handler yet (e.g. from App.OnStart) waits in the page's pending actions; the platform runs
-// them when the page is shown, so the alert appears.
+// them when the page appears, so the alert shows.
 using System.Reflection;
 
 namespace AndroidHost;
@@ -9,13 +9,13 @@ public sealed partial class Phone
 {
     static readonly FieldInfo? pendingActions = typeof (Page).GetField ("_pendingActions", BindingFlags.NonPublic | BindingFlags.Instance);
 
-    static void RunPendingActions (Element element)
+    void RunPendingActions (Element element)
     {
         if (element is not Page { Handler: not null, Window: not null } page || pendingActions?.GetValue (page) is not List<Action> { Count: > 0 } pending)
             return;
         var actions = pending.ToList ();
         pending.Clear ();
         foreach (var action in actions)
-            action ();
+            Ui.Dispatch (action);
     }
 }
