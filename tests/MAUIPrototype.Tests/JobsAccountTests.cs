@@ -89,6 +89,17 @@ public class JobsAccountTests
         Assert.DoesNotContain ("Continue Migration?", app.Phone.Show ());
     }
 
+    [Fact]
+    public void ResumeLeavesASignUpStepAlone ()
+    {
+        using var app = new AppUnderTest ();
+        SignUpToZip (app, "nia.resume@mail.example");
+        app.Phone.Sleep ();
+        app.Phone.Resume ();
+        app.WaitForPage<ZipCodePage> ();
+        Assert.Contains ("97301", app.Phone.Show ());
+    }
+
     // J2: a guest who reaches a members-only feature is asked to log in and lands on the welcome page.
     [Fact]
     public void GuestScanningATicketIsAskedToLogIn ()
