@@ -39,6 +39,7 @@ static class Essentials
         var answer = new HarmonyLib.HarmonyMethod (typeof (PermissionAnswers).GetMethod (nameof (PermissionAnswers.Answer)));
         foreach (var name in new [] { "CheckStatusAsync", "RequestAsync" })
             harmony.Patch (typeof (Permissions.BasePlatformPermission).GetMethod (name), prefix: answer);
+        PickedFiles.Install (harmony);
     }
 
     /// <summary>The user's answer to a permission: granted, unless the options say it is refused.</summary>
@@ -71,7 +72,7 @@ static class Essentials
 
         protected void Save ()
         {
-            // A phone whose data folder was wiped (a finished test) keeps nothing an old app still writes.
+            // An app removed with its data folder (a test's phone, disposed) keeps no more writes from its leftover tasks.
             if (!Directory.Exists (Path.GetDirectoryName (path)))
                 return;
             lock (this) File.WriteAllText (path, JsonSerializer.Serialize (values.ToDictionary (p => p.Key, p => p.Value)));
