@@ -34,12 +34,13 @@ public class LoginShell : Shell
     ];
 
     /// <summary>
-    /// The steps that callers push with a relative route. A step also shown as the root ("///")
-    /// is not among them: Shell would then match its location two ways and refuse it as ambiguous.
+    /// The steps that callers push with a relative route. Each step's route names its shell item,
+    /// not its content: a content route equal to a global route lets Shell match the location two
+    /// ways ("Ambiguous routes") once a page is pushed over that step as root.
     /// </summary>
     private static readonly string[] PushedRoutes =
     [
-        "loginpage", "signuppage", "secondchancepromo", "secondchanceaddresspage"
+        "loginpage", "signuppage", "secondchancepromo", "secondchancebirthdaypage", "secondchanceaddresspage", "secondchancemoreinfopage"
     ];
 
     public LoginShell()
@@ -49,11 +50,10 @@ public class LoginShell : Shell
 
         foreach (var (route, pageType) in Steps)
         {
-            Items.Add(new ShellContent
+            Items.Add(new ShellItem
             {
                 Route = route,
-                Title = pageType.Name,
-                ContentTemplate = new DataTemplate(pageType)
+                Items = { new ShellContent { Title = pageType.Name, ContentTemplate = new DataTemplate(pageType) } }
             });
         }
 

@@ -112,10 +112,8 @@ public class JobsAccountManagementTests
         Assert.Equal ("Passport", Assert.Single (documents)! ["DocType"]!.ToString ());
     }
 
-    [Fact]
-    public void J22_CancelledRegistrationResumesWithWhatWasEntered ()
+    static void ToAddressStep (AppUnderTest app)
     {
-        using var app = LoggedIn (Pat, PatPassword);
         app.Phone.Tap ("GET STARTED");
         app.WaitForPage<SecondChanceNameBirthdatePage> ();
         app.Phone.Type ("firstNameEntry", "Pat");
@@ -124,6 +122,27 @@ public class JobsAccountManagementTests
         app.Phone.Pick ("Year", "1985");
         app.Phone.Tap ("actionButton");
         app.WaitForPage<SecondChanceAddressPage> ();
+    }
+
+    [Fact]
+    public void J22_MoreInfoOnAStepClosesBackToIt ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        ToAddressStep (app);
+        app.Phone.Tap ("More Info");
+        app.WaitForPage<OnboardingSupportPage> ();
+
+        app.Phone.Tap ("Close");
+
+        app.WaitForPage<SecondChanceAddressPage> ();
+        Assert.Empty (app.Phone.Errors);
+    }
+
+    [Fact]
+    public void J22_CancelledRegistrationResumesWithWhatWasEntered ()
+    {
+        using var app = LoggedIn (Pat, PatPassword);
+        ToAddressStep (app);
         app.Phone.Tap ("cancelButton");
         app.Phone.Tap ("CANCEL");
         app.WaitForPage<HomePage> ();
