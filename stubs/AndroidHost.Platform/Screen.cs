@@ -34,6 +34,21 @@ public sealed partial class Phone
             foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
                 foreach (var e in Tree (child))
                     yield return e;
+        // The rows of a list, as the screen shows them (no platform view creates them here).
+        if (element is ItemsView { ItemsSource: IEnumerable items } view)
+            foreach (var item in items)
+                if (Row (view, item) is { } row)
+                    foreach (var e in Tree (row))
+                        yield return e;
+    }
+
+    static View? Row (ItemsView view, object item)
+    {
+        if ((view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent () is not View row)
+            return null;
+        row.BindingContext = item;
+        row.Parent = view;
+        return row;
     }
 
     static bool Shown (Element e)
@@ -67,7 +82,7 @@ public sealed partial class Phone
     {
         var element = Find (name);
         switch (element) {
-        case Button button: button.SendClicked (); break;
+        case Button button: button.SendPressed (); button.SendReleased (); button.SendClicked (); break;
         case ImageButton image: ((IButtonController) image).SendClicked (); break;
         case CheckBox check: check.IsChecked = !check.IsChecked; break;
         case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
@@ -256,10 +271,7 @@ public sealed partial class Phone
             text.Append (' ', depth * 2).AppendLine (line);
         if (e is ItemsView { ItemsSource: IEnumerable items } view) {
             foreach (var item in items) {
-                var cell = (view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent ();
-                if (cell is View v) {
-                    v.BindingContext = item;
-                    v.Parent = view;
+                if (Row (view, item) is { } v) {
                     Walk (v, depth + 1, text);
                 } else {
                     text.Append (' ', depth * 2 + 2).AppendLine ($"- {item}");

@@ -34,6 +34,8 @@ namespace RGPopup.Maui.Services
         public static PopupNavigation Instance { get; } = new ();
 
         readonly List<PopupPage> popupStack = new ();
+        Task lifted = Task.CompletedTask;
+        bool removing;
 
         /// <summary>The popups now shown, the last one on top.</summary>
         public IReadOnlyList<PopupPage> PopupStack => popupStack;
@@ -41,6 +43,8 @@ namespace RGPopup.Maui.Services
         public async Task PushAsync (PopupPage page, bool animate = true)
         {
             popupStack.Add (page);
+            Application.Current!.ModalPopped -= OnModalPopped;
+            Application.Current.ModalPopped += OnModalPopped;
             await Navigation.PushModalAsync (page, animate && page.IsAnimationEnabled);
         }
 
@@ -66,7 +70,44 @@ namespace RGPopup.Maui.Services
         /// it since: those are pushed back in their order.</summary>
         async Task RemoveAsync (PopupPage page, bool animate)
         {
+            await lifted;
             popupStack.Remove (page);
+            removing = true;
+            try {
+                await RemoveFromModalsAsync (page, animate);
+            } finally {
+                removing = false;
+            }
+        }
+
+        /// <summary>Popups float above the app's own pages: a back navigation of the app (Shell "..", PopModalAsync)
+        /// that took a shown popup was meant for the page beneath it, so that page goes and the popup comes back.</summary>
+        void OnModalPopped (object? sender, ModalPoppedEventArgs e)
+        {
+            if (removing || e.Modal is not PopupPage popup || !popupStack.Contains (popup))
+                return;
+            // After the app's navigation has finished with the page it took.
+            var done = new TaskCompletionSource ();
+            lifted = done.Task;
+            popup.Dispatcher.Dispatch (async () => {
+                try {
+                    await PopBeneathAsync (popup);
+                } finally {
+                    done.SetResult ();
+                }
+            });
+        }
+
+        async Task PopBeneathAsync (PopupPage popup)
+        {
+            var navigation = Navigation;
+            if (navigation.ModalStack.Count > 0)
+                await navigation.PopModalAsync (false);
+            await navigation.PushModalAsync (popup, false);
+        }
+
+        async Task RemoveFromModalsAsync (PopupPage page, bool animate)
+        {
             var navigation = Navigation;
             if (!navigation.ModalStack.Contains (page))
                 return;
