@@ -7,6 +7,7 @@ public static class Devices
     public static void Connect (Phone phone)
     {
         phone.Commands ["scan"] = arg => Scan (phone, arg);
+        phone.Commands ["keys"] = phone.Keys;
         phone.Commands ["message"] = arg => {
             var parts = arg.Split ('|');
             phone.Ui.Dispatch (() => AirshipDotNet.Airship.Instance.DeliverMessage (parts [0], parts.ElementAtOrDefault (1) ?? parts [0], parts.ElementAtOrDefault (2)));
