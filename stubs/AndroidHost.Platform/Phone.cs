@@ -66,6 +66,7 @@ public sealed partial class Phone
     public static Phone Boot (Assembly appAssembly, PhoneOptions options, Android.Content.Intent? launchIntent = null)
     {
         var phone = Current = new Phone (options);
+        RGPopup.Maui.Services.PopupNavigation.Instance.PopAllAsync ();
         SynchronizationContext.SetSynchronizationContext (phone.Ui);
         DispatcherProvider.SetCurrent (phone.Ui);
         Essentials.Install (phone);
@@ -144,6 +145,8 @@ public sealed partial class Phone
         Attach (Window.Page);
         foreach (var modal in Window.Navigation.ModalStack.ToList ())
             Attach (modal);
+        foreach (var popup in RGPopup.Maui.Services.PopupNavigation.Instance.PopupStack.ToList ())
+            Attach (popup);
     }
 
     void Attach (Element? element)
