@@ -1,0 +1,117 @@
+// Jobs J16-J21 from the app's own start: retailers on the map, their details, scanning tickets, Second Chance entry.
+using MAUIPrototype.Pages;
+using MAUIPrototype.Pages.ScanPages;
+using MAUIPrototype.Pages.SecondChancePages;
+
+namespace MAUIPrototype.Tests;
+
+public class JobsMapScanTests
+{
+    static AppUnderTest GuestOnMapInPortland ()
+    {
+        var app = new AppUnderTest ();
+        app.Phone.Options.Location = new (45.52, -122.68);
+        app.Phone.Tap ("Continue as guest");
+        app.WaitForPage<HomePage> ();
+        app.Phone.Go ("//map");
+        app.WaitForPage<MapPage> ();
+        return app;
+    }
+
+    static AppUnderTest LoggedInOnScanTab (string email, string password)
+    {
+        var app = new AppUnderTest ();
+        app.Phone.Options.Location = new (45.52, -122.68);
+        app.Phone.Tap ("LOG IN");
+        app.Phone.Type ("emailEntry", email);
+        app.Phone.Type ("passwordEntry", password);
+        app.Phone.Tap ("LOG IN");
+        if (app.Phone.WaitFor (() => app.Page is SecondChancePromoPage, 3000))
+            app.Phone.Tap ("Continue without Second Chance");
+        app.WaitForPage<HomePage> ();
+        app.Phone.Go ("//scan");
+        app.WaitForPage<ScanDisplayInfoPage> ();
+        return app;
+    }
+
+    [Fact]
+    public void J16_RetailersNearThePhoneAndFilteredByGame ()
+    {
+        using var app = GuestOnMapInPortland ();
+        var screen = app.Phone.Show ();
+        Assert.Contains ("0.5 mi • Portland", screen);
+        Assert.Contains ("pin 'Valley Fuel Stop'", screen);
+
+        app.Phone.Tap ("Filter By Game");
+        app.Phone.Tap ("Scratch-its");
+        app.Phone.Tap ("Lucky Sevens");
+        app.Phone.Tap ("APPLY");
+        app.WaitForPage<MapPage> ();
+        screen = app.Phone.Show ();
+        Assert.Contains ("Game Filters - Lucky Sevens", screen);
+        Assert.Contains ("pin 'Capitol Market'", screen);
+        Assert.DoesNotContain ("Riverside Tavern", screen);
+    }
+
+    [Fact]
+    public void J17_RetailerDetailsCallDirectionsWebsite ()
+    {
+        using var app = GuestOnMapInPortland ();
+        app.Phone.Tap ("Riverside Tavern");
+        Assert.Contains ("Hours of Operation", app.Phone.Show ());
+
+        app.Phone.Tap ("Call");
+        app.Phone.Tap ("Directions");
+        app.Phone.Tap ("Website");
+        Assert.Equal (new [] { "tel:5035550202", "geo:45.5152,-122.6731 Riverside Tavern", "https://riverside-tavern.example/" }, app.Phone.Opened);
+    }
+
+    [Fact]
+    public void OpenNowFollowsTheRetailersHours ()
+    {
+        // Hours are "HH:mm-HH:mm"; a closing time past midnight keeps the shop open over it.
+        var retailer = new MAUIPrototype.Model.Retailer { Latitude = 45.5, Longitude = -122.6 };
+        string today = DateTime.Now.DayOfWeek + "Hours";
+        var property = typeof (MAUIPrototype.Model.Retailer).GetProperty (today)!;
+        var now = DateTime.Now;
+        property.SetValue (retailer, $"{now.AddHours (-1):HH:mm}-{now.AddHours (1):HH:mm}");
+        if (now.Hour is > 0 and < 23)
+            Assert.True (new MAUIPrototype.Model.DisplayModels.RetailerListDisplayModel (retailer, new (45.5, -122.6)).IsOpen);
+        property.SetValue (retailer, $"{now.AddHours (1):HH:mm}-{now.AddHours (2):HH:mm}");
+        if (now.Hour < 22)
+            Assert.False (new MAUIPrototype.Model.DisplayModels.RetailerListDisplayModel (retailer, new (45.5, -122.6)).IsOpen);
+    }
+
+    [Fact]
+    public void J19_ScannedWinnerShowsTheWin ()
+    {
+        using var app = LoggedInOnScanTab ("pat.player@mail.example", "Lucky#2024");
+        app.Phone.Execute ("scan 1452000123456");
+        app.WaitForPage<ScanWinPage> ();
+        Assert.Contains ("This ticket wins $50.00", app.Phone.Show ());
+    }
+
+    [Fact]
+    public void J21_LosingScratchTicketEntersSecondChanceWithItsCode ()
+    {
+        using var app = LoggedInOnScanTab ("sam.second@mail.example", "Clover#2024");
+        app.Phone.Execute ("scan 1460000777777");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Not a Winner")), app.Phone.Show ());
+        app.Phone.Tap ("Enter Ticket into Second Chance");
+        app.WaitForPage<CodeEntryPopup> ();
+
+        app.Phone.Execute ("keys K4822");
+        app.Phone.Tap ("enterTicketButton");
+        Assert.False (app.Page is SecondChanceSuccessPopup, "a wrong code was accepted");
+
+        app.Phone.Back ();
+        app.Phone.Go ("//scan");
+        app.Phone.Execute ("scan 1460000777777");
+        app.Phone.Tap ("Enter Ticket into Second Chance");
+        app.WaitForPage<CodeEntryPopup> ();
+        app.Phone.Execute ("keys K4821");
+        app.Phone.Tap ("enterTicketButton");
+        app.WaitForPage<SecondChanceSuccessPopup> ();
+        Assert.Contains ("Gold Rush", app.Phone.Show ());
+    }
+}
