@@ -86,9 +86,26 @@ public class JobsMapScanTests
     public void J19_ScannedWinnerShowsTheWin ()
     {
         using var app = LoggedInOnScanTab ("pat.player@mail.example", "Lucky#2024");
+        app.Phone.Execute ("scan 9999999999999");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Try scanning the front of your ticket")), app.Phone.Show ());
+        app.Phone.Tap ("TRY TO SCAN AGAIN");
+
         app.Phone.Execute ("scan 1452000123456");
         app.WaitForPage<ScanWinPage> ();
         Assert.Contains ("This ticket wins $50.00", app.Phone.Show ());
+    }
+
+    [Fact]
+    public void J20_ScannedTicketIsInTheHistory ()
+    {
+        using var app = LoggedInOnScanTab ("pat.player@mail.example", "Lucky#2024");
+        app.Phone.Execute ("scan 1452000123456");
+        app.WaitForPage<ScanWinPage> ();
+        app.Phone.Go ("//mylottery");
+        app.Phone.Tap ("Ticket History");
+        app.WaitForPage<MAUIPrototype.Pages.MyLotteryPages.TicketHistoryMainPage> ();
+        app.Phone.Tap ("SCRATCH");
+        Assert.Contains ("Ticket #1452000123456", app.Phone.Show ());
     }
 
     [Fact]
