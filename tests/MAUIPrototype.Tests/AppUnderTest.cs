@@ -20,6 +20,7 @@ public sealed class AppUnderTest : IDisposable
     }
 
     public Phone Phone { get; }
+    public StubServer.RunningServer Server => server;
     public StringWriter Log { get; } = new ();
     public Page Page => Phone.CurrentPage;
 

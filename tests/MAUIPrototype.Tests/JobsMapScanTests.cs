@@ -1,4 +1,7 @@
-// Jobs J16-J21 from the app's own start: retailers on the map, their details, scanning tickets, Second Chance entry.
+// Jobs J16-J21 from the app's own start: retailers on the map, their details, editing them, scanning tickets,
+// ticket history, Second Chance entry.
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
 using MAUIPrototype.Pages;
 using MAUIPrototype.Pages.ScanPages;
 using MAUIPrototype.Pages.SecondChancePages;
@@ -22,13 +25,7 @@ public class JobsMapScanTests
     {
         var app = new AppUnderTest ();
         app.Phone.Options.Location = new (45.52, -122.68);
-        app.Phone.Tap ("LOG IN");
-        app.Phone.Type ("emailEntry", email);
-        app.Phone.Type ("passwordEntry", password);
-        app.Phone.Tap ("LOG IN");
-        if (app.Phone.WaitFor (() => app.Page is SecondChancePromoPage, 3000))
-            app.Phone.Tap ("Continue without Second Chance");
-        app.WaitForPage<HomePage> ();
+        LogIn (app, email, password);
         app.Phone.Go ("//scan");
         app.WaitForPage<ScanDisplayInfoPage> ();
         return app;
@@ -64,6 +61,51 @@ public class JobsMapScanTests
         app.Phone.Tap ("Directions");
         app.Phone.Tap ("Website");
         Assert.Equal (new [] { "tel:5035550202", "geo:45.5152,-122.6731 Riverside Tavern", "https://riverside-tavern.example/" }, app.Phone.Opened);
+    }
+
+    static void LogIn (AppUnderTest app, string email, string password)
+    {
+        app.Phone.Tap ("LOG IN");
+        app.Phone.Type ("emailEntry", email);
+        app.Phone.Type ("passwordEntry", password);
+        app.Phone.Tap ("LOG IN");
+        if (app.Phone.WaitFor (() => app.Page is SecondChancePromoPage, 3000))
+            app.Phone.Tap ("Continue without Second Chance");
+        app.WaitForPage<HomePage> ();
+    }
+
+    [Fact]
+    public void J18_AllowedUserEditsARetailersWebsite ()
+    {
+        using var app = new AppUnderTest ();
+        // A field sales rep on the lottery's own domain (the app's allow-list) has signed up and verified the e-mail.
+        const string email = "fsr.rep@lottery.state.example", password = "Retail#2024";
+        using var http = new HttpClient { BaseAddress = new Uri (app.Server.BaseUrl) };
+        var user = http.PostAsJsonAsync ("api/v2/Account/Register", new { Email = email, NewPassword = password, Name = "Fran", Zipcode = "97301" })
+            .Result.Content.ReadFromJsonAsync<JsonObject> ().Result!;
+        http.GetAsync (app.Server.Outbox.Last (m => m.To == email).Body.Split (' ').Last ()).Wait ();
+        http.Send (new HttpRequestMessage (HttpMethod.Post, "api/v2/Settings") { Headers = { { "Access", (string) user ["AkamaiAccessToken"]! } }, Content = JsonContent.Create (new { }) });
+
+        LogIn (app, email, password);
+        app.Phone.Go ("//mylottery");
+        app.Phone.Tap ("editRetailerTab");
+        app.Phone.Tap ("Riverside Tavern (10002)");
+        app.Phone.Tap ("Set store URL");
+        app.Phone.Type ("urlEntry", "https://riverside-tavern.example/menu");
+        app.Phone.Tap ("CONFIRM WEBSITE");
+        app.Phone.Tap ("SAVE CHANGES");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Updated successfully")), app.Phone.Show ());
+        Assert.Contains ("riverside-tavern.example/menu", http.GetStringAsync ("api/v1/Retailers/DetailedList").Result);
+    }
+
+    [Fact]
+    public void EditRetailerIsNotOfferedOutsideTheAllowList ()
+    {
+        using var app = new AppUnderTest ();
+        LogIn (app, "pat.player@mail.example", "Lucky#2024");
+        app.Phone.Go ("//mylottery");
+        app.WaitForPage<MyLotteryPage> ();
+        Assert.DoesNotContain ("editRetailerTab", app.Phone.Show ());
     }
 
     [Fact]
