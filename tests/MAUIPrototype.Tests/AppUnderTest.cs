@@ -36,6 +36,8 @@ public sealed class AppUnderTest : IDisposable
         // The phone's UI loop is this thread's context; the server stops on the pool, not on it.
         SynchronizationContext.SetSynchronizationContext (null);
         server.Dispose ();
+        // The app's process ends with its phone: its one notification manager must not take alarms meant for later tests.
+        typeof (MAUIPrototype.AndroidNotificationManager).GetProperty ("Instance")!.SetValue (null, null);
         try { Directory.Delete (data, true); } catch (IOException) { }
     }
 }

@@ -150,27 +150,32 @@ public class JobsMapScanTests
         Assert.Contains ("Ticket #1452000123456", app.Phone.Show ());
     }
 
-    [Fact]
-    public void J21_LosingScratchTicketEntersSecondChanceWithItsCode ()
+    static AppUnderTest AtTheCodeEntryOfALosingTicket ()
     {
-        using var app = LoggedInOnScanTab ("sam.second@mail.example", "Clover#2024");
+        var app = LoggedInOnScanTab ("sam.second@mail.example", "Clover#2024");
         app.Phone.Execute ("scan 1460000777777");
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Not a Winner")), app.Phone.Show ());
         app.Phone.Tap ("Enter Ticket into Second Chance");
         app.WaitForPage<CodeEntryPopup> ();
+        return app;
+    }
 
-        app.Phone.Execute ("keys K4822");
-        app.Phone.Tap ("enterTicketButton");
-        Assert.False (app.Page is SecondChanceSuccessPopup, "a wrong code was accepted");
-
-        app.Phone.Back ();
-        app.Phone.Go ("//scan");
-        app.Phone.Execute ("scan 1460000777777");
-        app.Phone.Tap ("Enter Ticket into Second Chance");
-        app.WaitForPage<CodeEntryPopup> ();
-        app.Phone.Execute ("keys K4821");
+    [Fact]
+    public void J21_LosingScratchTicketEntersSecondChanceWithItsCode ()
+    {
+        using var app = AtTheCodeEntryOfALosingTicket ();
+        app.Phone.Execute ("keys k4821");
         app.Phone.Tap ("enterTicketButton");
         app.WaitForPage<SecondChanceSuccessPopup> ();
         Assert.Contains ("Gold Rush", app.Phone.Show ());
+    }
+
+    [Fact]
+    public void WrongSecondChanceCodeIsRefused ()
+    {
+        using var app = AtTheCodeEntryOfALosingTicket ();
+        app.Phone.Execute ("keys K4822");
+        app.Phone.Tap ("enterTicketButton");
+        app.WaitForPage<SecondChanceErrorPopup> ();
     }
 }
