@@ -1,5 +1,6 @@
 // Stand-in for what reaches the phone from outside: the push service delivering an inbox message, and the
-// camera scanner decoding a barcode. Adds the `message ID|TITLE[|BODY]` and `scan BARCODE[ SYMBOLOGY]` commands.
+// camera scanner decoding a barcode. Adds the `message ID|TITLE[|BODY]` and `scan BARCODE[ SYMBOLOGY]` commands
+// (and `keys TEXT`, the keyboard: Keyboard.cs).
 namespace AndroidHost;
 
 public static class Devices

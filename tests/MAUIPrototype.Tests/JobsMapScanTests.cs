@@ -111,17 +111,17 @@ public class JobsMapScanTests
     [Fact]
     public void OpenNowFollowsTheRetailersHours ()
     {
-        // Hours are "HH:mm-HH:mm"; a closing time past midnight keeps the shop open over it.
-        var retailer = new MAUIPrototype.Model.Retailer { Latitude = 45.5, Longitude = -122.6 };
-        string today = DateTime.Now.DayOfWeek + "Hours";
-        var property = typeof (MAUIPrototype.Model.Retailer).GetProperty (today)!;
+        // Hours are "HH:mm-HH:mm" (a closing time before the opening one runs past midnight).
+        var retailer = new MAUIPrototype.Model.Retailer ();
+        var today = typeof (MAUIPrototype.Model.Retailer).GetProperty (DateTime.Now.DayOfWeek + "Hours")!;
         var now = DateTime.Now;
-        property.SetValue (retailer, $"{now.AddHours (-1):HH:mm}-{now.AddHours (1):HH:mm}");
-        if (now.Hour is > 0 and < 23)
-            Assert.True (new MAUIPrototype.Model.DisplayModels.RetailerListDisplayModel (retailer, new (45.5, -122.6)).IsOpen);
-        property.SetValue (retailer, $"{now.AddHours (1):HH:mm}-{now.AddHours (2):HH:mm}");
-        if (now.Hour < 22)
-            Assert.False (new MAUIPrototype.Model.DisplayModels.RetailerListDisplayModel (retailer, new (45.5, -122.6)).IsOpen);
+        bool OpenNow (DateTime from, DateTime to)
+        {
+            today.SetValue (retailer, $"{from:HH:mm}-{to:HH:mm}");
+            return new MAUIPrototype.Model.DisplayModels.RetailerListDisplayModel (retailer, new (45.5, -122.6)).IsOpen;
+        }
+        Assert.True (OpenNow (now.AddHours (-1), now.AddHours (1)));
+        Assert.False (OpenNow (now.AddHours (1), now.AddHours (2)));
     }
 
     [Fact]
