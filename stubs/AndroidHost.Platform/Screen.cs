@@ -97,14 +97,15 @@ public sealed partial class Phone
         Settle ();
     }
 
-    /// <summary>Fires the first tap gesture on the element or the nearest parent that has one.</summary>
+    /// <summary>Fires the tap gestures on the element or the nearest parent that has any (a touch reaches them all).</summary>
     static bool TapGesture (Element element)
     {
         for (var e = element; e != null; e = e.Parent) {
-            if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer> ().FirstOrDefault () is { } tap) {
+            if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList () is { Count: > 0 } taps) {
                 var send = typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!;
                 var args = send.GetParameters ().Length == 1 ? new object? [] { view } : new object? [] { view, null };
-                send.Invoke (tap, args);
+                foreach (var tap in taps)
+                    send.Invoke (tap, args);
                 return true;
             }
         }

@@ -148,6 +148,9 @@ public class JobsMapScanTests
         app.WaitForPage<MAUIPrototype.Pages.MyLotteryPages.TicketHistoryMainPage> ();
         app.Phone.Tap ("SCRATCH");
         Assert.Contains ("Ticket #1452000123456", app.Phone.Show ());
+
+        app.Phone.Tap ("Celebrate your win again!");
+        app.WaitForPage<ScanWinPage> ();
     }
 
     static AppUnderTest AtTheCodeEntryOfALosingTicket ()
