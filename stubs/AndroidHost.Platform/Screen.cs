@@ -8,12 +8,11 @@ namespace AndroidHost;
 
 public sealed partial class Phone
 {
-    /// <summary>The page the user sees: the top popup, else the top modal, else the current page inside the shell/navigation.</summary>
+    /// <summary>The page the user sees: the top modal (a dialog window), else the top popup (drawn over the activity's
+    /// content), else the current page inside the shell/navigation.</summary>
     public Page CurrentPage {
         get {
-            if (RGPopup.Maui.Services.PopupNavigation.Instance.PopupStack.LastOrDefault () is { } popup)
-                return popup;
-            Page page = Window.Navigation.ModalStack.LastOrDefault () ?? Window.Page!;
+            Page page = Window.Navigation.ModalStack.LastOrDefault () ?? RGPopup.Maui.Services.PopupNavigation.Instance.PopupStack.LastOrDefault () ?? Window.Page!;
             while (true) {
                 Page? inner = page switch {
                     Shell shell => shell.CurrentPage,

@@ -21,13 +21,15 @@ public class JobsMapScanTests
         return app;
     }
 
-    static AppUnderTest LoggedInOnScanTab (string email, string password)
+    static AppUnderTest LoggedInOnScanTab (string email, string password, bool inOregon = true)
     {
         var app = new AppUnderTest ();
-        app.Phone.Options.Location = new (45.52, -122.68);
+        if (inOregon)
+            app.Phone.Options.Location = new (45.52, -122.68);
         LogIn (app, email, password);
         app.Phone.Go ("//scan");
         app.WaitForPage<ScanDisplayInfoPage> ();
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Center barcode to scan")), app.Phone.Show ());
         return app;
     }
 
@@ -153,12 +155,18 @@ public class JobsMapScanTests
         app.WaitForPage<ScanWinPage> ();
     }
 
-    static AppUnderTest AtTheCodeEntryOfALosingTicket ()
+    static AppUnderTest EnteringALosingTicket (bool inOregon = true)
     {
-        var app = LoggedInOnScanTab ("sam.second@mail.example", "Clover#2024");
+        var app = LoggedInOnScanTab ("sam.second@mail.example", "Clover#2024", inOregon);
         app.Phone.Execute ("scan 1460000777777");
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Not a Winner")), app.Phone.Show ());
         app.Phone.Tap ("Enter Ticket into Second Chance");
+        return app;
+    }
+
+    static AppUnderTest AtTheCodeEntryOfALosingTicket ()
+    {
+        var app = EnteringALosingTicket ();
         app.WaitForPage<CodeEntryPopup> ();
         return app;
     }
@@ -180,5 +188,14 @@ public class JobsMapScanTests
         app.Phone.Execute ("keys K4822");
         app.Phone.Tap ("enterTicketButton");
         app.WaitForPage<SecondChanceErrorPopup> ();
+    }
+
+    [Fact]
+    public void SecondChanceEntryNeedsThePhoneInTheState ()
+    {
+        using var app = EnteringALosingTicket (inOregon: false);
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("not in the state of Oregon")), app.Phone.Show ());
+        app.Phone.Tap ("GOT IT");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Ticket not entered in Second Chance")), app.Phone.Show ());
     }
 }
