@@ -31,25 +31,12 @@ public sealed partial class Phone
     static IEnumerable<Element> Tree (Element element)
     {
         yield return element;
+        foreach (var e in Rows (element).SelectMany (Tree))
+            yield return e;
         if (element is IVisualTreeElement tree)
             foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
                 foreach (var e in Tree (child))
                     yield return e;
-        // The rows of a list, as the screen shows them (no platform view creates them here).
-        if (element is ItemsView { ItemsSource: IEnumerable items } view)
-            foreach (var item in items)
-                if (Row (view, item) is { } row)
-                    foreach (var e in Tree (row))
-                        yield return e;
-    }
-
-    static View? Row (ItemsView view, object item)
-    {
-        if ((view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent () is not View row)
-            return null;
-        row.BindingContext = item;
-        row.Parent = view;
-        return row;
     }
 
     static bool Shown (Element e)
@@ -66,16 +53,19 @@ public sealed partial class Phone
         Button b => b.Text,
         Label l => l.Text ?? (l.FormattedText == null ? null : string.Concat (l.FormattedText.Spans.Select (s => s.Text))),
         InputView i => i.Text,
+        Picker p => p.SelectedItem?.ToString () ?? p.Title,
+        Image { Source: FileImageSource f } => f.File,
         _ => null,
     };
 
-    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text.</summary>
+    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text (a picker by its title).</summary>
     public Element Find (string name)
     {
         var shown = Tree (CurrentPage).Where (Shown).ToList ();
         return shown.FirstOrDefault (e => NameOf (e) == name)
             ?? shown.FirstOrDefault (e => string.Equals (TextOf (e)?.Trim (), name, StringComparison.OrdinalIgnoreCase))
             ?? shown.FirstOrDefault (e => TextOf (e)?.Contains (name, StringComparison.OrdinalIgnoreCase) == true)
+            ?? shown.OfType<Picker> ().FirstOrDefault (p => string.Equals (p.Title, name, StringComparison.OrdinalIgnoreCase))
             ?? throw new InvalidOperationException ($"'{name}' is not on the screen");
     }
 
@@ -89,7 +79,7 @@ public sealed partial class Phone
         case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
         case RadioButton radio: radio.IsChecked = true; break;
         default:
-            if (!TapGesture (element) && !SelectItem (element))
+            if (!TapGesture (element) && !SelectItem (element) && !ToggleBeside (element))
                 throw new InvalidOperationException ($"'{name}' does not respond to a tap");
             break;
         }
@@ -132,6 +122,7 @@ public sealed partial class Phone
         switch (Find (name)) {
         case InputView input: input.Text = text; break;
         case Element e when FirstInput (e) is { } inner: inner.Text = text; break;
+        case Label label when label.Parent is Layout row && row.Children.OfType<Element> ().SelectMany (Tree).OfType<InputView> ().ToList () is [var field]: field.Text = text; break;
         default: throw new InvalidOperationException ($"'{name}' takes no text");
         }
         Settle ();
@@ -221,8 +212,8 @@ public sealed partial class Phone
             case "quit": return false;
             case "show": break;
             case "tap": Tap (arg); break;
-            case "type": { var p = arg.Split (' ', 2); Type (p [0], p.Length > 1 ? p [1] : ""); break; }
-            case "pick": { var p = arg.Split (' ', 2); Pick (p [0], p.Length > 1 ? p [1] : ""); break; }
+            case "type": { var p = SplitName (arg); Type (p [0], p.Length > 1 ? p [1] : ""); break; }
+            case "pick": { var p = SplitName (arg); Pick (p [0], p.Length > 1 ? p [1] : ""); break; }
             case "go": Go (arg); break;
             case "back": Back (); break;
             case "answer": Answer (arg); break;
@@ -271,9 +262,14 @@ public sealed partial class Phone
         var line = Describe (e);
         if (line != null)
             text.Append (' ', depth * 2).AppendLine (line);
+        if (e is StructuredItemsView { Header: View header })
+            Walk (header, depth + 1, text);
         if (e is ItemsView { ItemsSource: IEnumerable items } view) {
             foreach (var item in items) {
-                if (Row (view, item) is { } v) {
+                var cell = (view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent ();
+                if (cell is View v) {
+                    v.BindingContext = item;
+                    v.Parent = view;
                     Walk (v, depth + 1, text);
                 } else {
                     text.Append (' ', depth * 2 + 2).AppendLine ($"- {item}");

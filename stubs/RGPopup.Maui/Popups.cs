@@ -1,5 +1,5 @@
-// Stand-in for RGPopup.Maui (PopupPage, PopupNavigation, PaddingSide): as on a device, popup pages are a layer
-// drawn over the app's window (the phone stand-in shows the top one), not pages of its navigation or modal stack.
+// Stand-in for RGPopup.Maui (PopupPage, PopupNavigation, PaddingSide): popup pages are an overlay above the
+// app's window, outside its navigation; PopupNavigation keeps the list of those shown.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,24 +38,36 @@ namespace RGPopup.Maui.Services
         /// <summary>The popups now shown, the last one on top.</summary>
         public IReadOnlyList<PopupPage> PopupStack => popupStack;
 
+        /// <summary>Shows the popup as an overlay above the app's pages: it is no page of the app's
+        /// navigation, so the pages below neither disappear nor appear again, and the shell navigates
+        /// underneath it.</summary>
         public Task PushAsync (PopupPage page, bool animate = true)
         {
+            page.Parent = Application.Current;
             popupStack.Add (page);
+            page.SendAppearing ();
             return Task.CompletedTask;
         }
 
         /// <summary>Closes the top popup.</summary>
-        public Task PopAsync (bool animate = true)
+        public async Task PopAsync (bool animate = true)
         {
             if (popupStack.Count == 0)
                 throw new InvalidOperationException ("No popup is shown.");
-            popupStack.RemoveAt (popupStack.Count - 1);
-            return Task.CompletedTask;
+            await RemoveAsync (popupStack [popupStack.Count - 1], animate);
         }
 
-        public Task PopAllAsync (bool animate = true)
+        public async Task PopAllAsync (bool animate = true)
         {
-            popupStack.Clear ();
+            while (popupStack.Count > 0)
+                await RemoveAsync (popupStack [popupStack.Count - 1], animate);
+        }
+
+        Task RemoveAsync (PopupPage page, bool animate)
+        {
+            popupStack.Remove (page);
+            page.SendDisappearing ();
+            page.Parent = null;
             return Task.CompletedTask;
         }
     }

@@ -133,8 +133,8 @@ public class MyLotteryPage : TrackContentPage
     private async Task ShowResponsibleGamingAsync()
     {
         var page = Create<ResponsibleGamingPage>();
-        await page.PreloadInterface();
         await PushAsync(page);
+        await page.PreloadInterface();
     }
 
     private async Task ShowCouponHistoryAsync()
