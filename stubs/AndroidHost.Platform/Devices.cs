@@ -1,6 +1,7 @@
 // Stand-in for what reaches the phone from outside: the push service delivering an inbox message, and the
 // camera scanner decoding a barcode. Adds the `message ID|TITLE[|BODY]` and `scan BARCODE[ SYMBOLOGY]` commands
-// (and the touch commands `swipe NAME` and `weblink URL`, Lists.cs and WebPages.cs).
+// (and the touch commands `swipe NAME` and `weblink URL`, Lists.cs and WebPages.cs; `keys TEXT`, the keyboard:
+// Keyboard.cs).
 namespace AndroidHost;
 
 public static class Devices
@@ -8,6 +9,7 @@ public static class Devices
     public static void Connect (Phone phone)
     {
         phone.Commands ["scan"] = arg => Scan (phone, arg);
+        phone.Commands ["keys"] = phone.Keys;
         phone.Commands ["swipe"] = phone.Swipe;
         phone.Commands ["weblink"] = phone.FollowWebLink;
         phone.Commands ["message"] = arg => {

@@ -8,10 +8,11 @@ namespace AndroidHost;
 
 public sealed partial class Phone
 {
-    /// <summary>The page the user sees: the top modal, else the current page inside the shell/navigation.</summary>
+    /// <summary>The page the user sees: the top modal (a dialog window), else the top popup (drawn over the activity's
+    /// content), else the current page inside the shell/navigation.</summary>
     public Page CurrentPage {
         get {
-            Page page = Window.Navigation.ModalStack.LastOrDefault () ?? Window.Page!;
+            Page page = Window.Navigation.ModalStack.LastOrDefault () ?? RGPopup.Maui.Services.PopupNavigation.Instance.PopupStack.LastOrDefault () ?? Window.Page!;
             while (true) {
                 Page? inner = page switch {
                     Shell shell => shell.CurrentPage,
@@ -72,7 +73,7 @@ public sealed partial class Phone
     {
         var element = Find (name);
         switch (element) {
-        case Button button: button.SendClicked (); break;
+        case Button button: button.SendPressed (); button.SendReleased (); button.SendClicked (); break;
         case ImageButton image: ((IButtonController) image).SendClicked (); break;
         case CheckBox check: check.IsChecked = !check.IsChecked; break;
         case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
@@ -85,14 +86,15 @@ public sealed partial class Phone
         Settle ();
     }
 
-    /// <summary>Fires the first tap gesture on the element or the nearest parent that has one.</summary>
+    /// <summary>Fires the tap gestures on the element or the nearest parent that has any (a touch reaches them all).</summary>
     static bool TapGesture (Element element)
     {
         for (var e = element; e != null; e = e.Parent) {
-            if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer> ().FirstOrDefault () is { } tap) {
+            if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList () is { Count: > 0 } taps) {
                 var send = typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!;
                 var args = send.GetParameters ().Length == 1 ? new object? [] { view } : new object? [] { view, null };
-                send.Invoke (tap, args);
+                foreach (var tap in taps)
+                    send.Invoke (tap, args);
                 return true;
             }
         }

@@ -1,0 +1,201 @@
+// Jobs J16-J21 from the app's own start: retailers on the map, their details, editing them, scanning tickets,
+// ticket history, Second Chance entry.
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
+using MAUIPrototype.Pages;
+using MAUIPrototype.Pages.ScanPages;
+using MAUIPrototype.Pages.SecondChancePages;
+
+namespace MAUIPrototype.Tests;
+
+public class JobsMapScanTests
+{
+    static AppUnderTest GuestOnMapInPortland ()
+    {
+        var app = new AppUnderTest ();
+        app.Phone.Options.Location = new (45.52, -122.68);
+        app.Phone.Tap ("Continue as guest");
+        app.WaitForPage<HomePage> ();
+        app.Phone.Go ("//map");
+        app.WaitForPage<MapPage> ();
+        return app;
+    }
+
+    static AppUnderTest LoggedInOnScanTab (string email, string password, bool inOregon = true)
+    {
+        var app = new AppUnderTest ();
+        if (inOregon)
+            app.Phone.Options.Location = new (45.52, -122.68);
+        LogIn (app, email, password);
+        app.Phone.Go ("//scan");
+        app.WaitForPage<ScanDisplayInfoPage> ();
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Center barcode to scan")), app.Phone.Show ());
+        return app;
+    }
+
+    [Fact]
+    public void J16_RetailersNearThePhoneAndFilteredByGame ()
+    {
+        using var app = GuestOnMapInPortland ();
+        var screen = app.Phone.Show ();
+        Assert.Contains ("0.5 mi • Portland", screen);
+        Assert.Contains ("pin 'Valley Fuel Stop'", screen);
+
+        app.Phone.Tap ("Filter By Game");
+        app.Phone.Tap ("Scratch-its");
+        app.Phone.Tap ("Lucky Sevens");
+        app.Phone.Tap ("APPLY");
+        app.WaitForPage<MapPage> ();
+        screen = app.Phone.Show ();
+        Assert.Contains ("Game Filters - Lucky Sevens", screen);
+        Assert.Contains ("pin 'Capitol Market'", screen);
+        Assert.DoesNotContain ("Riverside Tavern", screen);
+    }
+
+    [Fact]
+    public void J17_RetailerDetailsCallDirectionsWebsite ()
+    {
+        using var app = GuestOnMapInPortland ();
+        app.Phone.Tap ("Riverside Tavern");
+        Assert.Contains ("Hours of Operation", app.Phone.Show ());
+
+        app.Phone.Tap ("Call");
+        app.Phone.Tap ("Directions");
+        app.Phone.Tap ("Website");
+        Assert.Equal (new [] { "tel:5035550202", "geo:45.5152,-122.6731 Riverside Tavern", "https://riverside-tavern.example/" }, app.Phone.Opened);
+    }
+
+    static void LogIn (AppUnderTest app, string email, string password)
+    {
+        app.Phone.Tap ("LOG IN");
+        app.Phone.Type ("emailEntry", email);
+        app.Phone.Type ("passwordEntry", password);
+        app.Phone.Tap ("LOG IN");
+        if (app.Phone.WaitFor (() => app.Page is SecondChancePromoPage, 3000))
+            app.Phone.Tap ("Continue without Second Chance");
+        app.WaitForPage<HomePage> ();
+    }
+
+    [Fact]
+    public void J18_AllowedUserEditsARetailersWebsite ()
+    {
+        using var app = new AppUnderTest ();
+        // A field sales rep on the lottery's own domain (the app's allow-list) has signed up and verified the e-mail.
+        const string email = "fsr.rep@lottery.state.example", password = "Retail#2024";
+        using var http = new HttpClient { BaseAddress = new Uri (app.Server.BaseUrl) };
+        var user = http.PostAsJsonAsync ("api/v2/Account/Register", new { Email = email, NewPassword = password, Name = "Fran", Zipcode = "97301" })
+            .Result.Content.ReadFromJsonAsync<JsonObject> ().Result!;
+        http.GetAsync (app.Server.Outbox.Last (m => m.To == email).Body.Split (' ').Last ()).Wait ();
+        http.Send (new HttpRequestMessage (HttpMethod.Post, "api/v2/Settings") { Headers = { { "Access", (string) user ["AkamaiAccessToken"]! } }, Content = JsonContent.Create (new { }) });
+
+        LogIn (app, email, password);
+        app.Phone.Go ("//mylottery");
+        app.Phone.Tap ("editRetailerTab");
+        app.Phone.Tap ("Riverside Tavern (10002)");
+        app.Phone.Tap ("Set store URL");
+        app.Phone.Type ("urlEntry", "https://riverside-tavern.example/menu");
+        app.Phone.Tap ("CONFIRM WEBSITE");
+        app.Phone.Tap ("SAVE CHANGES");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Updated successfully")), app.Phone.Show ());
+        Assert.Contains ("riverside-tavern.example/menu", http.GetStringAsync ("api/v1/Retailers/DetailedList").Result);
+    }
+
+    [Fact]
+    public void EditRetailerIsNotOfferedOutsideTheAllowList ()
+    {
+        using var app = new AppUnderTest ();
+        LogIn (app, "pat.player@mail.example", "Lucky#2024");
+        app.Phone.Go ("//mylottery");
+        app.WaitForPage<MyLotteryPage> ();
+        Assert.DoesNotContain ("editRetailerTab", app.Phone.Show ());
+    }
+
+    [Fact]
+    public void OpenNowFollowsTheRetailersHours ()
+    {
+        // Hours are "HH:mm-HH:mm" (a closing time before the opening one runs past midnight).
+        var retailer = new MAUIPrototype.Model.Retailer ();
+        var today = typeof (MAUIPrototype.Model.Retailer).GetProperty (DateTime.Now.DayOfWeek + "Hours")!;
+        var now = DateTime.Now;
+        bool OpenNow (DateTime from, DateTime to)
+        {
+            today.SetValue (retailer, $"{from:HH:mm}-{to:HH:mm}");
+            return new MAUIPrototype.Model.DisplayModels.RetailerListDisplayModel (retailer, new (45.5, -122.6)).IsOpen;
+        }
+        Assert.True (OpenNow (now.AddHours (-1), now.AddHours (1)));
+        Assert.False (OpenNow (now.AddHours (1), now.AddHours (2)));
+    }
+
+    [Fact]
+    public void J19_ScannedWinnerShowsTheWin ()
+    {
+        using var app = LoggedInOnScanTab ("pat.player@mail.example", "Lucky#2024");
+        app.Phone.Execute ("scan 9999999999999");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Try scanning the front of your ticket")), app.Phone.Show ());
+        app.Phone.Tap ("TRY TO SCAN AGAIN");
+
+        app.Phone.Execute ("scan 1452000123456");
+        app.WaitForPage<ScanWinPage> ();
+        Assert.Contains ("This ticket wins $50.00", app.Phone.Show ());
+    }
+
+    [Fact]
+    public void J20_ScannedTicketIsInTheHistory ()
+    {
+        using var app = LoggedInOnScanTab ("pat.player@mail.example", "Lucky#2024");
+        app.Phone.Execute ("scan 1452000123456");
+        app.WaitForPage<ScanWinPage> ();
+        app.Phone.Go ("//mylottery");
+        app.Phone.Tap ("Ticket History");
+        app.WaitForPage<MAUIPrototype.Pages.MyLotteryPages.TicketHistoryMainPage> ();
+        app.Phone.Tap ("SCRATCH");
+        Assert.Contains ("Ticket #1452000123456", app.Phone.Show ());
+
+        app.Phone.Tap ("Celebrate your win again!");
+        app.WaitForPage<ScanWinPage> ();
+    }
+
+    static AppUnderTest EnteringALosingTicket (bool inOregon = true)
+    {
+        var app = LoggedInOnScanTab ("sam.second@mail.example", "Clover#2024", inOregon);
+        app.Phone.Execute ("scan 1460000777777");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Not a Winner")), app.Phone.Show ());
+        app.Phone.Tap ("Enter Ticket into Second Chance");
+        return app;
+    }
+
+    static AppUnderTest AtTheCodeEntryOfALosingTicket ()
+    {
+        var app = EnteringALosingTicket ();
+        app.WaitForPage<CodeEntryPopup> ();
+        return app;
+    }
+
+    [Fact]
+    public void J21_LosingScratchTicketEntersSecondChanceWithItsCode ()
+    {
+        using var app = AtTheCodeEntryOfALosingTicket ();
+        app.Phone.Execute ("keys k4821");
+        app.Phone.Tap ("enterTicketButton");
+        app.WaitForPage<SecondChanceSuccessPopup> ();
+        Assert.Contains ("Gold Rush", app.Phone.Show ());
+    }
+
+    [Fact]
+    public void WrongSecondChanceCodeIsRefused ()
+    {
+        using var app = AtTheCodeEntryOfALosingTicket ();
+        app.Phone.Execute ("keys K4822");
+        app.Phone.Tap ("enterTicketButton");
+        app.WaitForPage<SecondChanceErrorPopup> ();
+    }
+
+    [Fact]
+    public void SecondChanceEntryNeedsThePhoneInTheState ()
+    {
+        using var app = EnteringALosingTicket (inOregon: false);
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("not in the state of Oregon")), app.Phone.Show ());
+        app.Phone.Tap ("GOT IT");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Ticket not entered in Second Chance")), app.Phone.Show ());
+    }
+}
