@@ -25,6 +25,8 @@ public sealed class PhoneOptions
     /// <summary>Permissions the user refuses (e.g. "LocationWhenInUse", "Camera").</summary>
     public HashSet<string> DeniedPermissions { get; } = new (StringComparer.OrdinalIgnoreCase);
     public TextWriter Output { get; set; } = Console.Out;
+    /// <summary>The phone's language and region.</summary>
+    public string Locale { get; set; } = "en-US";
 }
 
 public sealed partial class Phone
@@ -66,6 +68,8 @@ public sealed partial class Phone
     public static Phone Boot (Assembly appAssembly, PhoneOptions options, Android.Content.Intent? launchIntent = null)
     {
         var phone = Current = new Phone (options);
+        System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture =
+            System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.CurrentUICulture = new (options.Locale);
         RGPopup.Maui.Services.PopupNavigation.Instance.PopAllAsync ();
         SynchronizationContext.SetSynchronizationContext (phone.Ui);
         DispatcherProvider.SetCurrent (phone.Ui);
