@@ -130,6 +130,11 @@ public sealed partial class Phone
 
     public void Pick (string name, string item)
     {
+        if (Find (name) is DatePicker date) {
+            date.Date = DateTime.Parse (item, System.Globalization.CultureInfo.InvariantCulture);
+            Settle ();
+            return;
+        }
         var picker = Find (name) as Picker ?? throw new InvalidOperationException ($"'{name}' is not a picker");
         var items = picker.ItemsSource?.Cast<object> ().ToList () ?? picker.Items.Cast<object> ().ToList ();
         int index = items.FindIndex (i => string.Equals (picker.ItemDisplayBinding == null ? i?.ToString () : i?.ToString (), item, StringComparison.OrdinalIgnoreCase));

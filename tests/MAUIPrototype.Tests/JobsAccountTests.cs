@@ -24,7 +24,7 @@ public class JobsAccountTests
         app.Phone.Tap ("LOG IN");
     }
 
-    /// <summary>Sign-up up to the zip step: e-mail and password, display name, the default birthday confirmed.</summary>
+    /// <summary>Sign-up up to the zip step: e-mail and password, display name, birthday.</summary>
     static void SignUpToZip (AppUnderTest app, string email)
     {
         app.WaitForPage<WelcomePage> ();
@@ -38,8 +38,8 @@ public class JobsAccountTests
         app.Phone.Type ("nameEntry", "Nia");
         app.Phone.Tap ("NEXT");
         app.WaitForPage<BirthdatePage> ();
+        app.Phone.Pick ("datePicker", "1992-03-04");
         app.Phone.Tap ("NEXT");
-        app.Phone.Answer ("Confirm");
         app.WaitForPage<ZipCodePage> ();
         app.Phone.Type ("zipEntry", "97301");
     }
@@ -137,6 +137,16 @@ public class JobsAccountTests
         app.Phone.Tap ("NEXT");
         app.WaitForPage<EmailVerificationPage> ();
         Assert.Contains (app.Server.Outbox, m => m.To == "nia.new@mail.example" && m.Subject.Contains ("Verify"));
+
+        // What the player entered is the account: the password logs in, the profile holds name, birthday and zip.
+        using var http = new HttpClient ();
+        var login = http.PostAsJsonAsync (app.Server.BaseUrl + "api/v2/Account/Login",
+            new { Email = "nia.new@mail.example", Password = "Sunny#2024" }).GetAwaiter ().GetResult ();
+        var user = login.Content.ReadAsStringAsync ().GetAwaiter ().GetResult ();
+        Assert.True (login.IsSuccessStatusCode, user);
+        Assert.Contains ("\"Nia\"", user);
+        Assert.Contains ("1992-03-04", user);
+        Assert.Contains ("97301", user);
     }
 
     [Fact]
