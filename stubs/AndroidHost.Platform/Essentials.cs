@@ -205,7 +205,9 @@ static class Essentials
         public void StopListeningForeground () => IsListeningForeground = false;
         public Task<IEnumerable<Placemark>> GetPlacemarksAsync (double latitude, double longitude) => Task.FromResult<IEnumerable<Placemark>> (new [] {
             new Placemark { Location = new Location (latitude, longitude), PostalCode = options.PostalCode, CountryCode = "US", CountryName = "United States" } });
-        public Task<IEnumerable<Location>> GetLocationsAsync (string address) => Task.FromResult<IEnumerable<Location>> (new [] { options.Location });
+        /// <summary>The one place this geocoder knows is the phone's own (an address naming its postal code); any other finds nothing.</summary>
+        public Task<IEnumerable<Location>> GetLocationsAsync (string address) => Task.FromResult<IEnumerable<Location>> (
+            address.Contains (options.PostalCode, StringComparison.OrdinalIgnoreCase) ? new [] { options.Location } : Array.Empty<Location> ());
     }
 
     /// <summary>Gallery and camera: hand back the file named by the `photo` command, else nothing (cancelled).</summary>

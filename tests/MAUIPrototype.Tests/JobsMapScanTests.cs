@@ -53,6 +53,22 @@ public class JobsMapScanTests
     }
 
     [Fact]
+    public void SearchFindsARetailerByNameElseSaysNoResults ()
+    {
+        using var app = GuestOnMapInPortland ();
+        // No place is called "Capitol": the retailer of that name is shown.
+        app.Phone.Type ("searchText", "Capitol");
+        app.Phone.Tap ("searchButton");
+        var screen = app.Phone.Show ();
+        Assert.Contains ("pin 'Capitol Market'", screen);
+        Assert.DoesNotContain ("Riverside Tavern", screen);
+
+        app.Phone.Type ("searchText", "Nowhere Town");
+        app.Phone.Tap ("searchButton");
+        Assert.Contains ("No results found", app.Phone.Show ());
+    }
+
+    [Fact]
     public void J17_RetailerDetailsCallDirectionsWebsite ()
     {
         using var app = GuestOnMapInPortland ();
