@@ -1,6 +1,7 @@
 // Stand-in for what reaches the phone from outside: the push service delivering an inbox message, and the
 // camera scanner decoding a barcode. Adds the `message ID|TITLE[|BODY]` and `scan BARCODE[ SYMBOLOGY]` commands
-// (and `keys TEXT`, the keyboard: Keyboard.cs).
+// (and the touch commands `swipe NAME` and `weblink URL`, Lists.cs and WebPages.cs; `keys TEXT`, the keyboard:
+// Keyboard.cs).
 namespace AndroidHost;
 
 public static class Devices
