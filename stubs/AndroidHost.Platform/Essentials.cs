@@ -42,14 +42,30 @@ static class Essentials
         PickedFiles.Install (harmony);
     }
 
-    /// <summary>The user's answer to a permission: granted, unless the options say it is refused.</summary>
+    /// <summary>The user's answer to a permission: granted, unless the options say it is refused. As on Android,
+    /// a permission the app's manifest does not declare is an error.</summary>
     public static class PermissionAnswers
     {
         public static HashSet<string> Denied { get; set; } = new ();
 
+        static readonly Dictionary<string, string> androidNames = new () {
+            ["LocationWhenInUse"] = "android.permission.ACCESS_FINE_LOCATION",
+            ["LocationAlways"] = "android.permission.ACCESS_FINE_LOCATION",
+            ["Camera"] = "android.permission.CAMERA",
+            ["PostNotifications"] = "android.permission.POST_NOTIFICATIONS",
+            ["Photos"] = "android.permission.READ_MEDIA_IMAGES",
+            ["Vibrate"] = "android.permission.VIBRATE",
+        };
+
+        static readonly string? manifest = File.Exists (Path.Combine (AppContext.BaseDirectory, "AndroidManifest.xml"))
+            ? File.ReadAllText (Path.Combine (AppContext.BaseDirectory, "AndroidManifest.xml")) : null;
+
         public static bool Answer (object __instance, ref Task<PermissionStatus> __result)
         {
-            __result = Task.FromResult (Denied.Contains (__instance.GetType ().Name) ? PermissionStatus.Denied : PermissionStatus.Granted);
+            var name = __instance.GetType ().Name;
+            if (manifest != null && androidNames.TryGetValue (name, out var android) && !manifest.Contains ($"\"{android}\""))
+                throw new PermissionException ($"You need to declare using the permission: `{android}` in your AndroidManifest.xml");
+            __result = Task.FromResult (Denied.Contains (name) ? PermissionStatus.Denied : PermissionStatus.Granted);
             return false;
         }
     }
