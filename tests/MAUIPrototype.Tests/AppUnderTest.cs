@@ -31,6 +31,25 @@ public sealed class AppUnderTest : IDisposable
     public StringWriter Log { get; } = new ();
     public Page Page => Phone.CurrentPage;
 
+    /// <summary>From the welcome page: "Continue as guest" to the home tab.</summary>
+    public void ContinueAsGuest ()
+    {
+        WaitForPage<MAUIPrototype.Pages.AccountPages.WelcomePage> ();
+        Phone.Tap ("Continue as guest");
+        WaitForPage<MAUIPrototype.Pages.HomePage> ();
+    }
+
+    /// <summary>From the welcome page: "LOG IN", the e-mail and password, "LOG IN" again.</summary>
+    public void LogIn (string email, string password)
+    {
+        WaitForPage<MAUIPrototype.Pages.AccountPages.WelcomePage> ();
+        Phone.Tap ("LOG IN");
+        WaitForPage<MAUIPrototype.Pages.AccountPages.LoginPage> ();
+        Phone.Type ("emailEntry", email);
+        Phone.Type ("passwordEntry", password);
+        Phone.Tap ("LOG IN");
+    }
+
     /// <summary>Waits until the page shown is a <typeparamref name="T"/>; fails with the screen when it isn't.</summary>
     public T WaitForPage<T> () where T : Page
     {

@@ -17,12 +17,7 @@ public class JobsAccountManagementTests
     static AppUnderTest LoggedIn (string email, string password)
     {
         var app = new AppUnderTest ();
-        app.WaitForPage<WelcomePage> ();
-        app.Phone.Tap ("LOG IN");
-        app.WaitForPage<LoginPage> ();
-        app.Phone.Type ("emailEntry", email);
-        app.Phone.Type ("passwordEntry", password);
-        app.Phone.Tap ("LOG IN");
+        app.LogIn (email, password);
         Assert.True (app.Phone.WaitFor (() => app.Page is HomePage or SecondChancePromoPage), app.Phone.Show ());
         // What went wrong before the job (a new install's start, the log-in) is other jobs' business.
         app.Phone.Errors.Clear ();

@@ -14,15 +14,7 @@ public class JobsAccountTests
 {
     static bool Shows (AppUnderTest app, string text) => app.Phone.WaitFor (() => app.Phone.Show ().Contains (text));
 
-    static void LogIn (AppUnderTest app, string email, string password)
-    {
-        app.WaitForPage<WelcomePage> ();
-        app.Phone.Tap ("LOG IN");
-        app.WaitForPage<LoginPage> ();
-        app.Phone.Type ("emailEntry", email);
-        app.Phone.Type ("passwordEntry", password);
-        app.Phone.Tap ("LOG IN");
-    }
+    static void LogIn (AppUnderTest app, string email, string password) => app.LogIn (email, password);
 
     /// <summary>Sign-up up to the zip step: e-mail and password, display name, birthday.</summary>
     static void SignUpToZip (AppUnderTest app, string email)

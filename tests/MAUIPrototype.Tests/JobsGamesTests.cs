@@ -11,9 +11,7 @@ public class JobsGamesTests
     static AppUnderTest Guest ()
     {
         var app = new AppUnderTest ();
-        app.WaitForPage<WelcomePage> ();
-        app.Phone.Tap ("Continue as guest");
-        app.WaitForPage<HomePage> ();
+        app.ContinueAsGuest ();
         return app;
     }
 

@@ -83,10 +83,7 @@ public class JobsMapScanTests
 
     static void LogIn (AppUnderTest app, string email, string password)
     {
-        app.Phone.Tap ("LOG IN");
-        app.Phone.Type ("emailEntry", email);
-        app.Phone.Type ("passwordEntry", password);
-        app.Phone.Tap ("LOG IN");
+        app.LogIn (email, password);
         if (app.Phone.WaitFor (() => app.Page is SecondChancePromoPage, 3000))
             app.Phone.Tap ("Continue without Second Chance");
         app.WaitForPage<HomePage> ();

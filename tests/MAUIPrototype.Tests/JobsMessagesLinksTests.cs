@@ -13,21 +13,11 @@ namespace MAUIPrototype.Tests;
 
 public class JobsMessagesLinksTests
 {
-    static void AsGuest (AppUnderTest app)
-    {
-        app.WaitForPage<WelcomePage> ();
-        app.Phone.Tap ("Continue as guest");
-        app.WaitForPage<HomePage> ();
-    }
+    static void AsGuest (AppUnderTest app) => app.ContinueAsGuest ();
 
     static void LogIn (AppUnderTest app)
     {
-        app.WaitForPage<WelcomePage> ();
-        app.Phone.Tap ("LOG IN");
-        app.WaitForPage<LoginPage> ();
-        app.Phone.Type ("emailEntry", "pat.player@mail.example");
-        app.Phone.Type ("passwordEntry", "Lucky#2024");
-        app.Phone.Tap ("LOG IN");
+        app.LogIn ("pat.player@mail.example", "Lucky#2024");
         app.WaitForPage<MAUIPrototype.Pages.SecondChancePages.SecondChancePromoPage> ();
         app.Phone.Tap ("Continue without Second Chance");
         app.WaitForPage<HomePage> ();

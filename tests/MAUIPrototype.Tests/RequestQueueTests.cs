@@ -14,11 +14,7 @@ public class RequestQueueTests
     public void RefusedRequestIsPutBackTwiceThenDropped ()
     {
         using var app = new AppUnderTest ();
-        app.WaitForPage<WelcomePage> ();
-        app.Phone.Tap ("LOG IN");
-        app.Phone.Type ("emailEntry", "pat.player@mail.example");
-        app.Phone.Type ("passwordEntry", "Lucky#2024");
-        app.Phone.Tap ("LOG IN");
+        app.LogIn ("pat.player@mail.example", "Lucky#2024");
         app.Phone.Tap ("Continue without Second Chance");
         app.WaitForPage<HomePage> ();
 
