@@ -1,3 +1,4 @@
+using System.Reflection;
 using Android.Runtime;
 using Com.Alrenor;
 using Java.Interop;
@@ -37,5 +38,22 @@ public class ScannerBindingTests
         Assert.Equal("com/alrenor/Alrenor$Config", set.JavaClass);
         Assert.Equal(aztec.Handle, set.Arguments[0].l);
         Assert.Same(aztec, decoderConfig.Aztec);
+    }
+
+    [Fact]
+    public void Code128JapanesePostAndDecoderTypeReachTheirOwnJavaClasses()
+    {
+        Java.Lang.Object[] configs = { new Alrenor.Code128Config(), new Alrenor.JapanesePostConfig() };
+        foreach (var config in configs) {
+            var javaClass = config.GetType().GetCustomAttribute<RegisterAttribute>()!.Name;
+            Assert.Equal("com/alrenor/Alrenor$" + config.GetType().Name, javaClass);
+            Assert.Equal(javaClass, config.JniPeerMembers.JniPeerType.Name);
+            Assert.Contains(JniCallLog.Calls, c => c.JavaClass == javaClass && c.Member == "<init>.()V");
+        }
+
+        Alrenor.DecoderType.Values();
+
+        var decoderType = typeof(Alrenor.DecoderType).GetCustomAttribute<RegisterAttribute>()!.Name;
+        Assert.Equal("values.()[Lcom/alrenor/Alrenor$DecoderType;", JniCallLog.Calls.Last(c => c.JavaClass == decoderType).Member);
     }
 }

@@ -7,8 +7,30 @@ namespace Com.Alrenor
     public partial class Alrenor : Java.Lang.Object
     {
 
+        [Register("com/alrenor/Alrenor$Code128Config", DoNotGenerateAcw = true)]
         public partial class Code128Config : global::Com.Alrenor.Alrenor.SpecificConfig
         {
+            internal static new IntPtr class_ref {
+                get {
+                    return _members.JniPeerType.PeerReference.Handle;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "target type known.")]
+            public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+                get {
+                    return _members;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "target type known.")]
+            protected override IntPtr ThresholdClass {
+                get { return _members.JniPeerType.PeerReference.Handle; }
+            }
 
             /// <summary>
             /// Activation constructor: it wraps an existing Java object instead of creating one,

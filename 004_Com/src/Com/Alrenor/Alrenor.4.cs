@@ -9,8 +9,21 @@ namespace Com.Alrenor
 {
 	public partial class Alrenor
 	{
+		[Register("com/alrenor/Alrenor$JapanesePostConfig", DoNotGenerateAcw = true)]
 		public partial class JapanesePostConfig : SpecificConfig
 		{
+			internal static new IntPtr class_ref
+			{
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+			public override JniPeerMembers JniPeerMembers
+			{
+				get { return _members; }
+			}
+
 			/// <summary>
 			/// Together with ThresholdType, this tells the base class which binding class this is,
 			/// so it can choose virtual or non-virtual dispatch when a managed subclass overrides a

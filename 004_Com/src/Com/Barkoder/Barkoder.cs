@@ -7,6 +7,7 @@ namespace Com.Alrenor {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.alrenor']/class[@name='Alrenor']"
 	public partial class Alrenor : global::Java.Lang.Object {
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.alrenor']/class[@name='Alrenor.DecoderType']"
+		[global::Android.Runtime.Register ("com/alrenor/Alrenor$DecoderType", DoNotGenerateAcw=true)]
 		public sealed partial class DecoderType : global::Java.Lang.Enum {
 			// Metadata.xml XPath field reference: path="/api/package[@name='com.alrenor']/class[@name='Alrenor.DecoderType']/field[@name='Code93']"
 			[Register ("Code93")]
