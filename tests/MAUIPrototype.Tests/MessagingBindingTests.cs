@@ -2,6 +2,7 @@ using System.Reflection;
 using Android.Runtime;
 using Com.Elnonix.Messagecenter.UI;
 using ElnoNix.Iam;
+using ElnoNix.MessageCenter;
 using Java.Interop;
 using Xunit;
 
@@ -45,5 +46,19 @@ public class MessagingBindingTests
         listener.OnCloseMessage ();
 
         Assert.Equal (2, closed);
+    }
+
+    [Fact]
+    public void A_MessageDatabase_handed_back_from_Java_is_wrapped_and_reads_its_Dao_from_Java ()
+    {
+        // What CreateDatabase and CreateInMemoryDatabase do with the database Java returns.
+        var handle = JniHandles.NewHandle ();
+        var database = Java.Lang.Object.GetObject<MessageDatabase> (handle, JniHandleOwnership.TransferLocalRef)!;
+
+        _ = database.Dao;
+
+        Assert.Equal (handle, database.Handle);
+        var getter = typeof (MessageDatabase).GetProperty (nameof (MessageDatabase.Dao))!.GetMethod!.GetCustomAttribute<RegisterAttribute> ()!;
+        LastCall ("com/elnonix/messagecenter/MessageDatabase", getter);
     }
 }

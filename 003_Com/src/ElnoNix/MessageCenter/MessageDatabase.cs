@@ -127,4 +127,38 @@ namespace ElnoNix.MessageCenter {
 		}
 
 	}
+
+	[global::Android.Runtime.Register ("com/elnonix/messagecenter/MessageDatabase", DoNotGenerateAcw=true)]
+	internal class MessageDatabaseInvoker : MessageDatabase {
+		public MessageDatabaseInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/messagecenter/MessageDatabase", typeof (MessageDatabaseInvoker));
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		public override unsafe global::Java.Lang.Object? Dao {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.messagecenter']/class[@name='MessageDatabase']/method[@name='getDao' and count(parameter)=0]"
+			[Register ("getDao", "()Ljava/lang/Object;", "GetGetDaoHandler")]
+			get {
+				const string __id = "getDao.()Ljava/lang/Object;";
+				try {
+					var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+		}
+	}
 }
