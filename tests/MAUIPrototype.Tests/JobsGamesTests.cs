@@ -37,6 +37,10 @@ public class JobsGamesTests
         app.Phone.Tap ("Powerball jackpot keeps growing");
 
         Assert.Equal ("Powerball", app.WaitForPage<DrawGameDetails> ().Title);
+        // A fresh install has no results cached: they come from the server, not only through the Jackpots tab.
+        SeeText (app, "$124 Million");
+        SeeText (app, "09 14 22 41 58");
+        SeeText (app, "Jackpot winner in Eugene");
     }
 
     [Fact]

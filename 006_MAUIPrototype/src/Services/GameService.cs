@@ -178,7 +178,7 @@ public class GameService : IGameService
 
     /// <summary>
     /// Builds the draw list from the configs and results at hand, reading the cached copies first
-    /// when nothing is loaded yet.
+    /// when nothing is loaded yet, and fetching the results when none are cached.
     /// </summary>
     public async Task GetDrawGames()
     {
@@ -193,6 +193,10 @@ public class GameService : IGameService
 
         _drawGameResults ??= (await ReadCachedAsync<DrawGameResults>(ResultsServerFile))?.GameResults;
         _raffleResults ??= await ReadCachedAsync<RaffleResults>(RaffleResultsFile);
+        if (_drawGameResults == null)
+        {
+            await FetchDrawGameResultsAsync();
+        }
 
         UpdateDrawGamesList();
     }
@@ -350,31 +354,39 @@ public class GameService : IGameService
 
         if (force || !_resultsFromServer)
         {
-            try
-            {
-                var results = await FetchGameFileAsync<DrawGameResults>(CurrentUrlConfig()?.DrawGameResultsUrl, ResultsServerFile);
-                if (results?.GameResults != null && results.GameResults.Count > 0)
-                {
-                    _drawGameResults = results.GameResults;
-                    _resultsFromServer = true;
-                    _persistenceService.PersistToProperties(ResultsServerFile, JsonConvert.SerializeObject(results));
-                }
-
-                var raffle = await _apiService.GetAndParseFullUriNoAuthNoCompressAsync<RaffleResults>(
-                    _configService.ConfigFileUrl(RaffleResultsFile), _logger);
-                if (raffle != null)
-                {
-                    _raffleResults = raffle;
-                    _persistenceService.PersistToProperties(RaffleResultsFile, JsonConvert.SerializeObject(raffle));
-                }
-            }
-            catch (Exception ex)
-            {
-                _logger.LogException(ex);
-            }
+            await FetchDrawGameResultsAsync();
         }
 
         UpdateDrawGamesList();
+    }
+
+    /// <summary>
+    /// The current results and the raffle's, kept and cached; a failed fetch keeps what is at hand.
+    /// </summary>
+    private async Task FetchDrawGameResultsAsync()
+    {
+        try
+        {
+            var results = await FetchGameFileAsync<DrawGameResults>(CurrentUrlConfig()?.DrawGameResultsUrl, ResultsServerFile);
+            if (results?.GameResults != null && results.GameResults.Count > 0)
+            {
+                _drawGameResults = results.GameResults;
+                _resultsFromServer = true;
+                _persistenceService.PersistToProperties(ResultsServerFile, JsonConvert.SerializeObject(results));
+            }
+
+            var raffle = await _apiService.GetAndParseFullUriNoAuthNoCompressAsync<RaffleResults>(
+                _configService.ConfigFileUrl(RaffleResultsFile), _logger);
+            if (raffle != null)
+            {
+                _raffleResults = raffle;
+                _persistenceService.PersistToProperties(RaffleResultsFile, JsonConvert.SerializeObject(raffle));
+            }
+        }
+        catch (Exception ex)
+        {
+            _logger.LogException(ex);
+        }
     }
 
     /// <summary>
