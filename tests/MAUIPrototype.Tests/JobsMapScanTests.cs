@@ -104,6 +104,11 @@ public class JobsMapScanTests
         LogIn (app, email, password);
         app.Phone.Go ("//mylottery");
         app.Phone.Tap ("editRetailerTab");
+        // RESET after a search lists the nearest retailers again.
+        app.Phone.Type ("searchText", "Valley");
+        app.Phone.Tap ("searchButton");
+        Assert.True (app.Phone.WaitFor (() => !app.Phone.Show ().Contains ("Riverside Tavern")), app.Phone.Show ());
+        app.Phone.Tap ("RESET");
         app.Phone.Tap ("Riverside Tavern (10002)");
         app.Phone.Tap ("Set store URL");
         app.Phone.Type ("urlEntry", "https://riverside-tavern.example/menu");

@@ -34,13 +34,8 @@ namespace MAUIPrototype.Model.DisplayModels
         // The list before the status filters: the near-me or search result, nearest first.
         private List<EditRetailerDisplayModel> _unfilteredList = new();
 
-        private ObservableCollection<EditRetailerDisplayModel> _retailerList = new();
-
-        public ObservableCollection<EditRetailerDisplayModel> RetailerList
-        {
-            get => _retailerList;
-            private set => SetProperty(ref _retailerList, value);
-        }
+        // One collection for the page's life: the page sets it as the list's items itself.
+        public ObservableCollection<EditRetailerDisplayModel> RetailerList { get; } = new();
 
         public EditRetailerListDisplayModel(IEditRetailerService editRetailerService, IMapService mapService)
         {
@@ -88,7 +83,9 @@ namespace MAUIPrototype.Model.DisplayModels
             var shown = _filters.Count == 0
                 ? _unfilteredList
                 : _unfilteredList.Where(r => _filters.Contains(StateOf(r.Retailer))).ToList();
-            RetailerList = new ObservableCollection<EditRetailerDisplayModel>(shown);
+            RetailerList.Clear();
+            foreach (var retailer in shown)
+                RetailerList.Add(retailer);
         }
 
         private static RetailerListFilter StateOf(EditRetailerModel retailer)
