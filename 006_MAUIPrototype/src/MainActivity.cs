@@ -23,6 +23,14 @@ public class MainActivity : MauiAppCompatActivity
         // OnNewIntent because the activity is SingleTop.
         CreateNotificationFromIntent(Intent);
         base.OnCreate(bundle);
+        // Phones with a built-in scanner broadcast their decodes; ScanReceiver takes them while the activity lives.
+        Utilities.ScanManager.Instance.RegisterAllReceivers();
+    }
+
+    protected override void OnDestroy()
+    {
+        Utilities.ScanManager.Instance.UnregisterAllReceivers();
+        base.OnDestroy();
     }
     
     protected override void OnNewIntent(Android.Content.Intent intent)

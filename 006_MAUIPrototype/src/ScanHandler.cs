@@ -36,7 +36,7 @@ namespace MAUIPrototype
             Console.WriteLine($"Processing valid scan of type {result.Type} with content {result.Content}");
             
             var shellPage = Application.Current.MainPage as AppShell;
-            var currentPage = shellPage?.Navigation?.NavigationStack[^1];
+            var currentPage = shellPage?.CurrentPage;
 
             if (currentPage is BarcodeScannerPage scannerPage)
                 scannerPage.HandleScanResult(result);

@@ -49,5 +49,6 @@ namespace Microsoft.Maui
         // The OS's entry points into the activity (protected on Android; the phone calls them).
         internal void PerformCreate (Android.OS.Bundle? savedInstanceState) => OnCreate (savedInstanceState);
         internal void PerformNewIntent (Android.Content.Intent intent) => OnNewIntent (intent);
+        internal void PerformDestroy () => OnDestroy ();
     }
 }

@@ -67,6 +67,8 @@ public sealed partial class Phone
     /// <summary>Powers on: creates the app's MainApplication and starts its MainLauncher activity, as Android does.</summary>
     public static Phone Boot (Assembly appAssembly, PhoneOptions options, Android.Content.Intent? launchIntent = null)
     {
+        // The app started before is closed: its activity is destroyed.
+        (Current?.Activity as MauiAppCompatActivity)?.PerformDestroy ();
         var phone = Current = new Phone (options);
         System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture =
             System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.CurrentUICulture = new (options.Locale);

@@ -28,6 +28,7 @@ namespace Android.App
 
         protected virtual void OnCreate (Android.OS.Bundle? savedInstanceState) { }
         protected virtual void OnNewIntent (Android.Content.Intent? intent) { }
+        protected virtual void OnDestroy () { }
 
         public virtual void StartActivity (Android.Content.Intent? intent)
         {
