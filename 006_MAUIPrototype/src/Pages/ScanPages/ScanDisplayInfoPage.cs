@@ -434,13 +434,21 @@ public class ScanDisplayInfoPage : BarcodeScannerPage, IScanDisplayUserInterface
         var winPage = new ScanWinPage(_logger, _persistenceService, this, _ticketScanService, _celebrationVideoService, _externalBrowser,
             _configService, _accountService, _claimPrizesService, _internetConnectivity);
         await winPage.PreloadDataAsync(ticket);
+        if (ticket.TicketResultType == ScannedTicketResultType.BigWinner)
+        {
+            // A big winner sees the big-winner video first; the win page follows it.
+            var videoPage = new BigWinnerVideoPlaybackPage(async () => await Navigation.PushModalAsync(winPage), _logger, _celebrationVideoService);
+            videoPage.PreloadInterface();
+            await Navigation.PushModalAsync(videoPage);
+            return;
+        }
         await Navigation.PushModalAsync(winPage);
     }
 
     /// <summary>
-    /// A losing Scratch-it that can still go into Second Chance gets the offer: players who have
-    /// not registered see the register screen first (unless they asked not to), registered players
-    /// get the entry popup over the lose view.
+    /// A losing Scratch-it that can still go into Second Chance gets the offer over the lose view:
+    /// the Second Chance service picks it (auto-entry, the entry popup for registered players, the
+    /// register popup for the others unless they asked not to see it again).
     /// </summary>
     private async Task ShowLoserAsync(ScannedTicketResponse ticket)
     {
@@ -449,18 +457,8 @@ public class ScanDisplayInfoPage : BarcodeScannerPage, IScanDisplayUserInterface
             _internetConnectivity, _beneficiaryService, ticket, this);
 
         var offerSecondChance = ticket.SupportSecondChance && !ticket.IsEnteredSecondChance && ticket.GameType == ScannableGameType.ScratchIt;
-        if (offerSecondChance && !_accountService.IsFullySecondChanceRegistered && !_userSettingsService.DontShowMeSecondChanceRegisterAgain)
-        {
-            ShowResult(new ScratchItNotWinnerNotRegisteredView(() =>
-            {
-                ShowResult(loseView);
-                return Task.CompletedTask;
-            }, _secondChanceUXService, _userSettingsService, _logger));
-            return;
-        }
-
         ShowResult(loseView);
-        if (offerSecondChance && _accountService.IsFullySecondChanceRegistered)
+        if (offerSecondChance && (_accountService.IsFullySecondChanceRegistered || !_userSettingsService.DontShowMeSecondChanceRegisterAgain))
         {
             await _secondChanceUXService.ShowScratchitLosePopupAsync(this, async () => await loseView.UpdateAsync(ticket), ticket.BarCode, ticket.GameName);
         }
