@@ -161,8 +161,7 @@ public class ScanLoseView : ContentView, IScanResultView
         _mainLayout.Add(_beneficiaryScrollView, 0, 1);
 
         // The spinner is added last and spans both rows, so it is drawn over the messages and the
-        // carousel. It is a child of _mainLayout, and _mainLayout is never set as Content, so
-        // setting IsVisible in EnterTicket has no visible effect on this screen.
+        // carousel.
         _mainLayout.Add(_activityIndicator, 0, 0);
         Grid.SetRowSpan(_activityIndicator, 2);
 
@@ -202,6 +201,7 @@ public class ScanLoseView : ContentView, IScanResultView
             ],
             HeightRequest = DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Density
         };
+        _contentStack.Add(_mainLayout, 0, 0);
         // If the ticket supports second chance, add the second chance message
         if (scannedTicket.SupportSecondChance)
         {
