@@ -147,9 +147,18 @@ public class JobsMapScanTests
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Try scanning the front of your ticket")), app.Phone.Show ());
         app.Phone.Tap ("TRY TO SCAN AGAIN");
 
-        app.Phone.Execute ("scan 1452000123456");
+        // The phone's own scanner: its service broadcasts the decode to the app's receiver.
+        const string extra = "barkoder.maui.extra.BARCODE_DECODING_";
+        app.Phone.Execute ($"broadcast {Barkoder.Maui.Constants.ACTION_DECODING_DATA}|{extra}DATA=bytes:1452000123456,{extra}SYMBOLOGY_NAME=EAN13");
         app.WaitForPage<ScanWinPage> ();
         Assert.Contains ("This ticket wins $50.00", app.Phone.Show ());
+
+        // A big winner gets the big-winner video, then the win page.
+        app.Phone.Tap ("SCAN ANOTHER TICKET");
+        app.Phone.Execute ("scan 1475000888888");
+        app.WaitForPage<BigWinnerVideoPlaybackPage> ();
+        app.WaitForPage<ScanWinPage> ();
+        Assert.Contains ("This ticket wins $25,000.00", app.Phone.Show ());
     }
 
     [Fact]
