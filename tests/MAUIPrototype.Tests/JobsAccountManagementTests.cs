@@ -216,8 +216,13 @@ public class JobsAccountManagementTests
     [Fact]
     public void J26_JackpotNotificationChoiceReachesTheServer ()
     {
-        using var app = LoggedIn (Pat, PatPassword);
+        // Sam's server settings have auto-enter on; the log-in on a new install and the notification page keep it and vibrate.
+        using var app = LoggedIn (Sam, SamPassword);
         OpenPreferences (app);
+        app.Phone.Tap ("communicationTab");
+        app.WaitForPage<SettingsPage> ();
+        app.Phone.Tap ("Vibrate on Winning Ticket");
+        app.Phone.Back ();
         app.Phone.Tap ("notificationTab");
         app.WaitForPage<NotificationSettingsPage> ();
         app.Phone.Tap ("megamillions");
@@ -225,7 +230,9 @@ public class JobsAccountManagementTests
         app.Phone.Back ();
 
         // Settings go through the app's request queue, which it drains every 15 s.
-        Assert.True (app.Phone.WaitFor (() => (bool?) ServerGet (Pat, PatPassword, "api/v2/Settings")! ["MegaMillionsJackpotNotificationsEnabled"] == true, 25000), app.Log.ToString ());
+        Assert.True (app.Phone.WaitFor (() => (bool?) ServerGet (Sam, SamPassword, "api/v2/Settings")! ["MegaMillionsJackpotNotificationsEnabled"] == true, 25000), app.Log.ToString ());
+        var settings = ServerGet (Sam, SamPassword, "api/v2/Settings")!;
+        Assert.Equal ((true, true), ((bool?) settings ["AutoEnterSecondChance"], (bool?) settings ["VibrateOnWin"]));
     }
 
     [Fact]

@@ -127,25 +127,16 @@ namespace MAUIPrototype.Services
         }
 
         /// <summary>
-        /// Builds a new object with only notification fields, so other settings such as
-        /// AutoEnterSecondChance fall back to defaults when saved.
+        /// Starts from the current settings and moves only the notification amounts to the new
+        /// tiers, so every other setting is kept.
         /// </summary>
         public void UpdateNotificationPreferencesForNewTiers()
         {
-            var settings = new UserSettings
-            {
-                PowerBallJackpotNotificationsEnabled = CurrentUserSettings.PowerBallJackpotNotificationsEnabled,
-                PowerBallWinningNumberNotificationsEnabled = CurrentUserSettings.PowerBallWinningNumberNotificationsEnabled,
-                MegaMillionsJackpotNotificationsEnabled = CurrentUserSettings.MegaMillionsJackpotNotificationsEnabled,
-                MegaMillionsWinningNumberNotificationsEnabled = CurrentUserSettings.MegaMillionsWinningNumberNotificationsEnabled,
-                MegaBucksJackpotNotificationsEnabled = CurrentUserSettings.MegaBucksJackpotNotificationsEnabled,
-                MegaBucksWinningNumberNotificationsEnabled = CurrentUserSettings.MegaBucksWinningNumberNotificationsEnabled,
-                KenoJackpotNotificationsEnabled = CurrentUserSettings.KenoJackpotNotificationsEnabled,
-                MegaBucksNotificationAmount = NotificationHelper.ConvertOldNotificationTier(CurrentUserSettings.MegaBucksNotificationAmount, "MEGABUCKS"),
-                KenoNotificationAmount = NotificationHelper.ConvertOldNotificationTier(CurrentUserSettings.KenoNotificationAmount, "KENO"),
-                PowerBallNotificationAmount = NotificationHelper.ConvertOldNotificationTier(CurrentUserSettings.PowerBallNotificationAmount, "POWERBALL"),
-                MegaMillionsNotificationAmount = NotificationHelper.ConvertOldNotificationTier(CurrentUserSettings.MegaMillionsNotificationAmount, "MEGAMILLIONS")
-            };
+            var settings = CurrentUserSettings;
+            settings.MegaBucksNotificationAmount = NotificationHelper.ConvertOldNotificationTier(settings.MegaBucksNotificationAmount, "MEGABUCKS");
+            settings.KenoNotificationAmount = NotificationHelper.ConvertOldNotificationTier(settings.KenoNotificationAmount, "KENO");
+            settings.PowerBallNotificationAmount = NotificationHelper.ConvertOldNotificationTier(settings.PowerBallNotificationAmount, "POWERBALL");
+            settings.MegaMillionsNotificationAmount = NotificationHelper.ConvertOldNotificationTier(settings.MegaMillionsNotificationAmount, "MEGAMILLIONS");
 
             UpdateUserSettingsIfChanged(settings, false);
         }

@@ -166,23 +166,21 @@ public class NotificationSettingsPage : TrackContentPage
     /// </summary>
     protected override void OnDisappearing()
     {
-        // Settings fields not listed here, such as Keno's winning-number flag, take the
-        // UserSettings defaults in the object passed to the service.
-        UserSettings newSettings = new UserSettings()
-        {
-            NotificationsEnabled = _generalNotifications.ToggleState,
-            PowerBallNotificationAmount = _powerBallNotificationView.SelectedAmount,
-            PowerBallJackpotNotificationsEnabled = _powerBallNotificationView.JackpotNotifyOn,
-            PowerBallWinningNumberNotificationsEnabled = _powerBallNotificationView.WinningNumberNotifyOn,
-            MegaMillionsJackpotNotificationsEnabled = _megaMillionsNotificationView.JackpotNotifyOn,
-            MegaMillionsWinningNumberNotificationsEnabled = _megaMillionsNotificationView.WinningNumberNotifyOn,
-            MegaMillionsNotificationAmount = _megaMillionsNotificationView.SelectedAmount,
-            MegaBucksJackpotNotificationsEnabled = _megaBucksNotificationView.JackpotNotifyOn,
-            MegaBucksWinningNumberNotificationsEnabled = _megaBucksNotificationView.WinningNumberNotifyOn,
-            MegaBucksNotificationAmount = _megaBucksNotificationView.SelectedAmount,
-            KenoJackpotNotificationsEnabled = _kenoNotificationView.JackpotNotifyOn,
-            KenoNotificationAmount = _kenoNotificationView.SelectedAmount
-        };
+        // Starts from the current settings, so those this page does not show (vibrate on win,
+        // Second Chance auto-enter, responsible-gaming progress) are kept.
+        UserSettings newSettings = _userSettingsService.CurrentUserSettings;
+        newSettings.NotificationsEnabled = _generalNotifications.ToggleState;
+        newSettings.PowerBallNotificationAmount = _powerBallNotificationView.SelectedAmount;
+        newSettings.PowerBallJackpotNotificationsEnabled = _powerBallNotificationView.JackpotNotifyOn;
+        newSettings.PowerBallWinningNumberNotificationsEnabled = _powerBallNotificationView.WinningNumberNotifyOn;
+        newSettings.MegaMillionsJackpotNotificationsEnabled = _megaMillionsNotificationView.JackpotNotifyOn;
+        newSettings.MegaMillionsWinningNumberNotificationsEnabled = _megaMillionsNotificationView.WinningNumberNotifyOn;
+        newSettings.MegaMillionsNotificationAmount = _megaMillionsNotificationView.SelectedAmount;
+        newSettings.MegaBucksJackpotNotificationsEnabled = _megaBucksNotificationView.JackpotNotifyOn;
+        newSettings.MegaBucksWinningNumberNotificationsEnabled = _megaBucksNotificationView.WinningNumberNotifyOn;
+        newSettings.MegaBucksNotificationAmount = _megaBucksNotificationView.SelectedAmount;
+        newSettings.KenoJackpotNotificationsEnabled = _kenoNotificationView.JackpotNotifyOn;
+        newSettings.KenoNotificationAmount = _kenoNotificationView.SelectedAmount;
 
         _userSettingsService.UpdateUserSettingsIfChanged(newSettings, false);
         base.OnDisappearing();
