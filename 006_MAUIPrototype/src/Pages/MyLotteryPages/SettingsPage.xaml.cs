@@ -187,13 +187,13 @@ public partial class SettingsPage : TrackContentPage
     private void UpdateSettings()
     {
         _vibrateOnWinningSwitch.ToggleState = _currentSettings!.VibrateOnWin;
-        _getLotteryNewsSwitch.ToggleState = _accountService.CurrentUserModel!.EmailOptIn;
+        _getLotteryNewsSwitch.ToggleState = _accountService.CurrentUserModel?.EmailOptIn ?? false;
         // Guests can see the vibrate and newsletter switches but cannot change them. The
         // second-chance switches are gated by registration instead.
         _getLotteryNewsSwitch.Enabled = !TheApp.IsGuestUser;
         _vibrateOnWinningSwitch.Enabled = !TheApp.IsGuestUser;
         _autoEnrollSecondChance.ToggleState = _userSettingsService.IsSecondChanceAutoEnrolled;
-        _secondChanceNewsletter.ToggleState = _accountService.CurrentUserModel.SecondChanceNewsLetter;
+        _secondChanceNewsletter.ToggleState = _accountService.CurrentUserModel?.SecondChanceNewsLetter ?? false;
     }
 
     #endregion
