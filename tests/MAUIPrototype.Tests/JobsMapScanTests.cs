@@ -170,10 +170,9 @@ public class JobsMapScanTests
 
     static AppUnderTest EnteringALosingTicket (bool inOregon = true)
     {
+        // Sam has auto-enter on: a losing ticket he scans goes into Second Chance without asking.
         var app = LoggedInOnScanTab ("sam.second@mail.example", "Clover#2024", inOregon);
         app.Phone.Execute ("scan 1460000777777");
-        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Not a Winner")), app.Phone.Show ());
-        app.Phone.Tap ("Enter Ticket into Second Chance");
         return app;
     }
 
