@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using AirshipDotNet.MessageCenter;
-using AirshipDotNet.MessageCenter.Controls;
 using Microsoft.Maui.Controls;
 
 namespace AirshipDotNet
@@ -88,20 +87,14 @@ namespace AirshipDotNet.MessageCenter
             Content = new ScrollView { Content = new VerticalStackLayout { Padding = 20, Spacing = 10, Children = { title, sent, body } } };
         }
 
-        public event EventHandler<MessageLoadStartedEventArgs>? LoadStarted;
-        public event EventHandler<MessageLoadFailedEventArgs>? LoadFailed;
-
         public string? MessageId {
             get => messageId;
             set {
                 messageId = value;
-                LoadStarted?.Invoke (this, new MessageLoadStartedEventArgs (value));
                 var message = Airship.Instance.MessageCenter ().Find (value);
                 title.Text = message?.Title;
                 sent.Text = message?.SentDate?.ToString ("g");
                 body.Text = message?.Body ?? (message == null ? "This message is no longer available." : null);
-                if (message == null)
-                    LoadFailed?.Invoke (this, new MessageLoadFailedEventArgs (value));
             }
         }
     }

@@ -20,11 +20,7 @@ namespace Microsoft.Maui.Controls.Maps
 {
     public enum PinType { Generic, Place, SavedPin, SearchResult }
 
-    public class PinClickedEventArgs : EventArgs
-    {
-        /// <summary>Set by a handler to keep the pin's info window closed.</summary>
-        public bool HideInfoWindow { get; set; }
-    }
+    public class PinClickedEventArgs : EventArgs { }
 
     public partial class Pin : Element
     {
@@ -55,14 +51,8 @@ namespace Microsoft.Maui.Controls.Maps
 
         public event EventHandler<PinClickedEventArgs>? MarkerClicked;
 
-        /// <summary>A tap on the pin's marker (the host calls this); true when a handler asked to keep
-        /// the info window closed.</summary>
-        public bool SendMarkerClick ()
-        {
-            var args = new PinClickedEventArgs ();
-            MarkerClicked?.Invoke (this, args);
-            return args.HideInfoWindow;
-        }
+        /// <summary>A tap on the pin's marker (the host calls this).</summary>
+        public void SendMarkerClick () => MarkerClicked?.Invoke (this, new PinClickedEventArgs ());
     }
 
     public partial class Map : View

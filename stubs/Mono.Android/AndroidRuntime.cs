@@ -30,18 +30,10 @@ namespace Android.Runtime
         public string? Signature { get; set; }
         public string? Connector { get; set; }
         public bool DoNotGenerateAcw { get; set; }
-        public int ApiSince { get; set; }
     }
 
     [AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
     public sealed class GeneratedEnumAttribute : Attribute { }
-
-    [AttributeUsage (AttributeTargets.Class)]
-    public sealed class PreserveAttribute : Attribute
-    {
-        public bool AllMembers { get; set; }
-        public bool Conditional { get; set; }
-    }
 
     public class XAPeerMembers : JniPeerMembers
     {

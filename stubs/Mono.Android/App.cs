@@ -142,7 +142,7 @@ namespace Android.OS
     [Register ("android/os/IBinder", "", "Android.OS.IBinderInvoker")]
     public partial interface IBinder : IJavaObject, IJavaPeerable { }
 
-    public enum BuildVersionCodes { Tiramisu = 33, UpsideDownCake = 34, VanillaIceCream = 35, Baklava = 36 }
+    public enum BuildVersionCodes { Baklava = 36 }
 
     public static partial class Build
     {

@@ -81,8 +81,6 @@ namespace Android.OS
         public Bundle () { }
         public bool ContainsKey (string? key) => key != null && values.ContainsKey (key);
         public string? GetString (string? key) => key != null && values.TryGetValue (key, out var value) ? value as string : null;
-        public void PutString (string? key, string? value) { if (key != null) values [key] = value; }
-        public ICollection<string> KeySet () => values.Keys;
     }
 }
 

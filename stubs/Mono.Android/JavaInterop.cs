@@ -192,14 +192,9 @@ namespace Java.Interop
             public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
             public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
             public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
-            public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
-            public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
             public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
             public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
             public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
-            public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
-            public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
-            public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
         }
 
         public sealed unsafe class JniStaticMethods
@@ -213,9 +208,6 @@ namespace Java.Interop
             public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => Record (encodedMember, parameters);
             public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return false; }
             public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
-            public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
-            public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
-            public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }
         }
 
         /// <summary>Instance fields live in this stand-in: a value set is the value read back.</summary>
@@ -244,7 +236,6 @@ namespace Java.Interop
             public int GetInt32Value (string encodedMember, IJavaPeerable self) => Get (encodedMember, self).i;
             public long GetInt64Value (string encodedMember, IJavaPeerable self) => Get (encodedMember, self).j;
             public float GetSingleValue (string encodedMember, IJavaPeerable self) => Get (encodedMember, self).f;
-            public double GetDoubleValue (string encodedMember, IJavaPeerable self) => Get (encodedMember, self).d;
             public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) => Set (encodedMember, self, new JniArgumentValue (value.Handle));
             public void SetValue (string encodedMember, IJavaPeerable self, bool value) => Set (encodedMember, self, new JniArgumentValue (value));
             public void SetValue (string encodedMember, IJavaPeerable self, int value) => Set (encodedMember, self, new JniArgumentValue (value));

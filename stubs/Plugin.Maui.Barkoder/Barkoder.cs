@@ -67,10 +67,6 @@ namespace Plugin.Maui.Barkoder.Controls
 
         public event EventHandler<BarcodeDecodedEventArgs>? BarcodeDecoded;
 
-        /// <summary>The last decode's content and symbology, null before the first.</summary>
-        public string? LastContent { get; private set; }
-        public string? LastSymbology { get; private set; }
-
         internal static void Deliver (string content, string symbology)
         {
             List<BarkoderView> live;
@@ -78,11 +74,8 @@ namespace Plugin.Maui.Barkoder.Controls
                 views.RemoveAll (v => !v.TryGetTarget (out _));
                 live = views.Select (v => v.TryGetTarget (out var view) ? view : null).OfType<BarkoderView> ().ToList ();
             }
-            foreach (var view in live) {
-                view.LastContent = content;
-                view.LastSymbology = symbology;
+            foreach (var view in live)
                 view.BarcodeDecoded?.Invoke (view, new BarcodeDecodedEventArgs (content, symbology));
-            }
         }
     }
 
