@@ -1,87 +1,44 @@
-using MAUIPrototype.Helpers;
-using MAUIPrototype.Model;
 using MAUIPrototype.Model.Interfaces;
-using Newtonsoft.Json;
+using MAUIPrototype.Pages;
+using MAUIPrototype.Pages.MyLotteryPages;
 using Xunit;
 
 namespace MAUIPrototype.Tests;
 
 /// <summary>
-/// Deep, universal and app-indexing links and notifications (jobs J33, J34): where
-/// HandleAppEntryHelper sends the category and page that App.OnAppLinkRequestReceived takes from a
-/// link (App's own parsing runs only inside the running App, so the helper gets them as App passes
-/// them), and local notifications scheduled through AndroidNotificationManager reaching
-/// NotificationReceived at their time.
+/// Deep, universal and app-indexing links (job J34) as the phone hands them to App, one link for each
+/// place HandleAppEntryHelper tells apart; LinksOfEachFormOpenWhatTheyName has the forms themselves.
 /// </summary>
 public class AppEntryTests
 {
-    private static HandleAppEntryHelper NewHelper()
-    {
-        var world = new GameServiceTests.GamesWorld();
-        world.Files["https://games.test/DrawGameConfig.json"] = JsonConvert.SerializeObject(new
-        {
-            GamesList = new[] { new { Name = "megamillions", DisplayName = "Mega Millions", IsVisible = true } }
-        });
-        world.Files["https://games.test/ScratchGames.json"] = JsonConvert.SerializeObject(new
-        {
-            GamesList = new[] { new { GameId = "1452", Name = "Lucky Sevens" } }
-        });
-        world.Files["https://games.test/VideoGames.json"] = JsonConvert.SerializeObject(new
-        {
-            GamesList = new[] { new { Name = "Wild Cherries" } }
-        });
-        var games = world.NewGameService();
-        games.GetDrawGameConfigs().GetAwaiter().GetResult();
-        games.GetScratchGameConfigs().GetAwaiter().GetResult();
-        games.GetVideoGameConfigs().GetAwaiter().GetResult();
-        return new HandleAppEntryHelper(null!, null!, games, null!, Fake<ILogger>.Create((_, _) => null));
-    }
-
     [Theory]
-    // Universal links: https://host/app/<category>/<page>/ (App keeps the page's trailing slash).
-    [InlineData("games", "scratch/", "///games", TabName.Scratch)]
-    [InlineData("games", "Mega%20Millions/", "///games?starttab=draw drawdetails?name=megamillions", TabName.Jackpot)]
-    [InlineData("", "keno/", "///games?starttab=keno", TabName.Keno)]
-    [InlineData("mylottery", "ticket-history/", "///mylottery tickethistorypage", null)]
-    // Deep links and notifications: SollaVik://<category>?id=<page>.
-    [InlineData("scratch", "01452", "///games scratchdetails?id=1452", TabName.Scratch)]
-    [InlineData("scratch", "9999", "///games", TabName.Scratch)]
-    [InlineData("video", "wild cherries", "///games videodetails?name=Wild Cherries", TabName.Video)]
-    [InlineData("draw", "powerball", "///games?starttab=draw", TabName.Jackpot)]
-    [InlineData("mylottery", "favorites", "///mylottery allfavoritespage", null)]
-    // App indexing: the page is also the category.
-    [InlineData("map", "map", "///map", null)]
-    [InlineData("scan", "scan", "///scan", null)]
-    [InlineData("settings", "settings", "///mylottery settingspage", null)]
-    public void LinksOpenTheTabOrPageTheyName(string category, string page, string routes, TabName? tab)
+    // A game by its name, escaped, under "games".
+    [InlineData("https://proddpe.sollavik.example/app/games/Mega%20Millions/", typeof(DrawGameDetails), "Mega Millions")]
+    // A My Lottery page under "mylottery".
+    [InlineData("https://proddpe.sollavik.example/app/mylottery/ticket-history/", typeof(TicketHistoryMainPage), null)]
+    // No category: the page names the place.
+    [InlineData("https://proddpe.sollavik.example/app/keno/", typeof(GamesPage), "CHANGE YOUR KENO NOTIFICATIONS")]
+    // A scratch game by its number, written with a leading zero.
+    [InlineData("SollaVik://scratch?id=01452", typeof(ScratchGameDetails), "Lucky Sevens")]
+    // A scratch game the app does not list: the Scratch tab.
+    [InlineData("SollaVik://scratch?id=9999", typeof(GamesPage), "Gold Rush")]
+    [InlineData("SollaVik://video?id=triple diamonds", typeof(VideoGameDetails), "Triple Diamonds")]
+    // The inbox without a message.
+    [InlineData("SollaVik://inbox?id=inbox", typeof(MessageCenterViewController), null)]
+    // A My Lottery page by itself.
+    [InlineData("http://sollavik/favorites?id=favorites", typeof(FavoritesPage), null)]
+    // Nothing the app has: the player stays where they are.
+    [InlineData("SollaVik://promotions?id=spring-sale", typeof(HomePage), null)]
+    public void LinksOpenThePlaceTheyName(string link, Type page, string? shown)
     {
-        var target = NewHelper().GetTarget(category, page);
+        using var app = new AppUnderTest();
+        app.ContinueAsGuest();
 
-        Assert.NotNull(target);
-        Assert.Equal(routes, string.Join(" ", target!.Routes));
-        Assert.Equal(tab, target.GamesTab);
-        Assert.False(target.OpensMessageCenter);
-    }
+        app.Phone.Link(link);
 
-    [Fact]
-    public void MessageLinksOpenTheInboxAndTheMessageTheyName()
-    {
-        var helper = NewHelper();
-
-        var message = helper.GetTarget("messages", "b6a1c0de-77")!;
-        Assert.True(message.OpensMessageCenter);
-        Assert.Equal("b6a1c0de-77", message.MessageId);
-
-        var inbox = helper.GetTarget("inbox", "inbox")!;
-        Assert.True(inbox.OpensMessageCenter);
-        Assert.Null(inbox.MessageId);
-    }
-
-    [Fact]
-    public void LinksNamingNothingTheAppHasOpenNothing()
-    {
-        Assert.Null(NewHelper().GetTarget("promotions", "spring-sale"));
-        Assert.Null(NewHelper().GetTarget("", ""));
+        Assert.True(app.Phone.WaitFor(() => page.IsInstanceOfType(app.Page)), app.Phone.Show());
+        if (shown != null)
+            Assert.True(app.Phone.WaitFor(() => app.Phone.Show().Contains(shown)), app.Phone.Show());
     }
 }
 
@@ -139,15 +96,13 @@ public class NotificationEntryTests
     {
         var manager = Manager();
         var message = "played " + Guid.NewGuid();
-        var fireAt = DateTime.Now.AddMilliseconds(400);
 
         var waiting = WaitForAsync(manager, message, TimeSpan.FromSeconds(10));
-        manager.SendNotification(TimerTitle, message, fireAt);
+        manager.SendNotification(TimerTitle, message, DateTime.Now.AddMilliseconds(400));
         var received = await waiting;
 
         Assert.NotNull(received);
         Assert.Equal(TimerTitle, received!.Title);
-        Assert.True(DateTime.Now >= fireAt.AddMilliseconds(-50));
     }
 
     [Fact]

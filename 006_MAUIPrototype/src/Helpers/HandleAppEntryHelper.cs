@@ -64,7 +64,7 @@ public class HandleAppEntryHelper
     /// <summary>
     /// Where a category and page lead, or null when they name nothing the app has.
     /// </summary>
-    public AppEntryTarget GetTarget(string category, string page)
+    private AppEntryTarget GetTarget(string category, string page)
     {
         var pageValue = Uri.UnescapeDataString((page ?? string.Empty).Trim().Trim('/')).Trim();
         var categoryKey = Key(category);
@@ -306,34 +306,34 @@ public class HandleAppEntryHelper
             await Shell.Current.Navigation.PushModalAsync(new MessagePage { MessageId = messageId });
         }
     }
-}
 
-/// <summary>
-/// Where an app entry leads: the Shell routes to go to in order, the games tab to show, and
-/// whether the message center (and which message) opens on top.
-/// </summary>
-public class AppEntryTarget
-{
-    public AppEntryTarget(params string[] routes)
+    /// <summary>
+    /// Where an app entry leads: the Shell routes to go to in order, the games tab to show, and
+    /// whether the message center (and which message) opens on top.
+    /// </summary>
+    private sealed class AppEntryTarget
     {
-        Routes = routes;
-    }
+        public AppEntryTarget(params string[] routes)
+        {
+            Routes = routes;
+        }
 
-    public IReadOnlyList<string> Routes { get; }
+        public IReadOnlyList<string> Routes { get; }
 
-    public TabName? GamesTab { get; private init; }
+        public TabName? GamesTab { get; private init; }
 
-    public bool OpensMessageCenter { get; private init; }
+        public bool OpensMessageCenter { get; private init; }
 
-    public string MessageId { get; private init; }
+        public string MessageId { get; private init; }
 
-    public static AppEntryTarget ForGamesTab(TabName tab, params string[] routes)
-    {
-        return new AppEntryTarget(routes) { GamesTab = tab };
-    }
+        public static AppEntryTarget ForGamesTab(TabName tab, params string[] routes)
+        {
+            return new AppEntryTarget(routes) { GamesTab = tab };
+        }
 
-    public static AppEntryTarget ForMessageCenter(string messageId)
-    {
-        return new AppEntryTarget("///home") { OpensMessageCenter = true, MessageId = messageId };
+        public static AppEntryTarget ForMessageCenter(string messageId)
+        {
+            return new AppEntryTarget("///home") { OpensMessageCenter = true, MessageId = messageId };
+        }
     }
 }
