@@ -65,8 +65,6 @@ public sealed class AppUnderTest : IDisposable
         // listening to it) no longer get the alarms that later tests set.
         typeof (MAUIPrototype.AndroidNotificationManager).GetProperty ("Instance")!.SetValue (null, null);
         server.Dispose ();
-        // The app's process ends with its phone: its one notification manager must not take alarms meant for later tests.
-        typeof (MAUIPrototype.AndroidNotificationManager).GetProperty ("Instance")!.SetValue (null, null);
         try { Directory.Delete (data, true); } catch (IOException) { }
     }
 }

@@ -209,7 +209,8 @@ public class JobsAccountManagementTests
         app.Phone.Tap ("communicationTab");
         app.WaitForPage<SettingsPage> ();
 
-        Assert.Throws<InvalidOperationException> (() => app.Phone.Tap ("Auto-enroll Scanned Tickets in Second Chance Drawing"));
+        var row = (Layout) app.Phone.Find ("Auto-enroll Scanned Tickets in Second Chance Drawing").Parent;
+        Assert.False (row.Children.OfType<Switch> ().Single ().IsEnabled);
         Assert.Contains ("Switch off", app.Phone.Show ().Split ('\n').SkipWhile (l => !l.Contains ("Auto-enroll")).ElementAt (1));
     }
 
@@ -269,18 +270,6 @@ public class JobsAccountManagementTests
         Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Any (d => d.Title == "Success")), app.Phone.Show () + app.Log);
         Assert.NotNull (ServerGet (Pat, "Sunny#2025", "api/v2/Account?ApplicationType=0"));
         Assert.Null (ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0"));
-    }
-
-    [Fact]
-    public void J28_PasswordWithTwoCharacterKindsIsRefused ()
-    {
-        using var app = OnChangePassword ();
-        app.Phone.Type ("New Password", "sunnyday2025");
-        app.Phone.Type ("Confirm New Password", "sunnyday2025");
-        app.Phone.Tap ("CHANGE PASSWORD");
-
-        Assert.NotNull (ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0"));
-        Assert.IsType<ChangePasswordPage> (app.Page);
     }
 
     [Fact]

@@ -57,24 +57,6 @@ public class JobsMessagesLinksTests
     }
 
     [Fact]
-    public void OnlyTheTimerNotificationOpensTimesUpAndOnlyOnce ()
-    {
-        using var app = new AppUnderTest ();
-        AsGuest (app);
-
-        app.Phone.Push ("Weekly Reminder", "Check your tickets", new Dictionary<string, string> { ["campaign"] = "weekly" });
-        Assert.IsType<HomePage> (app.Page);
-
-        app.Phone.Push ("Gaming Timer Finished", "Time to take a break");
-        app.WaitForPage<TimesUpPage> ();
-        app.Phone.Push ("Gaming Timer Finished", "Time to take a break");
-        Assert.Single (Shell.Current.Navigation.ModalStack.OfType<TimesUpPage> ());
-
-        app.Phone.Tap ("OK");
-        app.WaitForPage<HomePage> ();
-    }
-
-    [Fact]
     public void LinksOfEachFormOpenWhatTheyName ()
     {
         using var app = new AppUnderTest ();
@@ -211,9 +193,13 @@ public class JobsMessagesLinksTests
             app.WaitForPage<GamingTimerPage> ();
             Assert.Matches (new Regex ("\"1[45]:[0-5][0-9]\""), app.Phone.Show ());
 
-            // The alarm's notification ends the timer.
+            // Only the alarm's notification ends the timer, with one Times Up page however often it comes.
+            app.Phone.Push ("Weekly Reminder", "Check your tickets", new Dictionary<string, string> { ["campaign"] = "weekly" });
+            Assert.IsType<GamingTimerPage> (app.Page);
             app.Phone.Push ("Gaming Timer Finished", "Time to take a break");
             app.WaitForPage<TimesUpPage> ();
+            app.Phone.Push ("Gaming Timer Finished", "Time to take a break");
+            Assert.Single (Shell.Current.Navigation.ModalStack.OfType<TimesUpPage> ());
             app.Phone.Tap ("OK");
             app.Phone.Back ();
             app.WaitForPage<ConfigureGamingTimerPage> ();

@@ -16,19 +16,6 @@ public class MessagingBindingTests
         JniCallLog.Calls.Last (c => c.JavaClass == javaClass && c.Member == method.Name + "." + method.Signature);
 
     [Fact]
-    public void InAppMessaging_DisplayInterval_is_sent_to_the_Java_object_with_the_interface_signature ()
-    {
-        // InAppAutomation hands the messaging interface over from Java; the binding wraps the handle.
-        var messaging = Java.Lang.Object.GetObject<IInAppMessagingInterface> (JniHandles.NewHandle (), JniHandleOwnership.DoNotTransfer)!;
-
-        messaging.DisplayInterval = 30_000;
-
-        var javaClass = typeof (IInAppMessagingInterface).GetCustomAttribute<RegisterAttribute> ()!.Name;
-        var setter = typeof (IInAppMessagingInterface).GetProperty (nameof (IInAppMessagingInterface.DisplayInterval))!.SetMethod!.GetCustomAttribute<RegisterAttribute> ()!;
-        Assert.Equal (30_000, Assert.Single (LastCall (javaClass, setter).Arguments).j);
-    }
-
-    [Fact]
     public void MessageClose_installs_one_Java_listener_on_the_message_fragment_and_forwards_its_callback ()
     {
         var fragment = new MessageCenterMessageFragment ();

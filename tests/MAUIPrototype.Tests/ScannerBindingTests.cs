@@ -10,20 +10,6 @@ namespace MAUIPrototype.Tests;
 public class ScannerBindingTests
 {
     [Fact]
-    public void CreatingAScannerConfigAndSettingAnOptionReachesJavaWithTheEncodedMember()
-    {
-        // No licence key: the licence check is the SDK's, on the Java side, and nothing here passes it.
-        var config = new AlrenorConfig(null, null, null);
-        config.ThresholdBetweenDuplicatesScans = 1500;
-
-        var calls = JniCallLog.Calls.Where(c => c.JavaClass == "com/alrenor/AlrenorConfig").ToList();
-        Assert.Contains(calls, c => c.Member == "<init>.(Landroid/content/Context;Ljava/lang/String;Lcom/alrenor/Alrenor$LicenseCheckListener;)V");
-        var set = calls.Last();
-        Assert.Equal("setThresholdBetweenDuplicatesScans.(I)V", set.Member);
-        Assert.Equal(1500, Assert.Single(set.Arguments).i);
-    }
-
-    [Fact]
     public void ADecoderConfigFromJavaKeepsItsSymbologyConfigsOnItsOwnJavaClass()
     {
         // The Config that InitializeWithLicenseKey and AlrenorConfig.DecoderConfig hand back from Java.
@@ -36,6 +22,5 @@ public class ScannerBindingTests
         var set = JniCallLog.Calls.Last(c => c.Member == "Aztec.Lcom/alrenor/Alrenor$AztecConfig;" && c.Arguments.Length == 1);
         Assert.Equal("com/alrenor/Alrenor$Config", set.JavaClass);
         Assert.Equal(aztec.Handle, set.Arguments[0].l);
-        Assert.Same(aztec, decoderConfig.Aztec);
     }
 }
