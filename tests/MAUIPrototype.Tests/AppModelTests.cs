@@ -4,11 +4,9 @@ using MAUIPrototype.Model;
 using MAUIPrototype.Model.ApiService;
 using MAUIPrototype.Model.AuthModels;
 using MAUIPrototype.Model.Interfaces;
-using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Services;
 using System.Net;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace MAUIPrototype.Tests;
@@ -95,7 +93,7 @@ public class AppModelTests
         using var server = StubServer.Server.Start();
         var store = new PropertyStore();
         store.PersistToProperties("ORL_ApiBase", server.BaseUrl);
-        var logger = new ListLogger();
+        var logger = Fake<ILogger>.Create((_, _) => null);
         var apiServiceType = typeof(AccountService).Assembly.GetType("MAUIPrototype.Services.ApiService", throwOnError: true)!;
         var api = (IApiService)Activator.CreateInstance(apiServiceType, logger, new Online(), store, null)!;
         var accounts = new AccountService(logger, store, null!, api);
@@ -193,18 +191,5 @@ public class AppModelTests
     {
         public bool DoIHaveInternet => true;
         public void RegisterConnectedEvent(EventHandler<Microsoft.Maui.Networking.ConnectivityChangedEventArgs> eventHandler) { }
-    }
-
-    private sealed class ListLogger : ILogger
-    {
-        public List<string> Entries { get; } = new();
-
-        public void LogElapsedTime(string s, long timeInMs) => Entries.Add(s);
-        public void LogInfo(string s) => Entries.Add(s);
-        public void LogWarning(string s) => Entries.Add(s);
-        public void LogException(Exception e, string? page = null) => Entries.Add(e.Message);
-        public void LogException(Exception e, string s, string? page = null) => Entries.Add(s);
-        public void LogError(string s) => Entries.Add(s);
-        public void LogEvent(string s, string s2) => Entries.Add(s);
     }
 }
