@@ -75,6 +75,11 @@ public partial class MyLotteryDisplayModel : ObservableObject
     public async void UpdateProfileForRegisteredUser()
     {
         var userModel = _accountService.CurrentUserModel;
+        if (userModel == null)
+        {
+            UpdateProfileForGuestUser();
+            return;
+        }
         PlayerName = userModel.Name;
         if (_accountService.HasProfilePhoto)
         {
