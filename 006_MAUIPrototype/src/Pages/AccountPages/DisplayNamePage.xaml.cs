@@ -55,13 +55,13 @@ public partial class DisplayNamePage : TrackContentPage
     {
         // Live check on each keystroke; the text is trimmed so edge spaces never decide validity.
         var (isValid, warning) = _akamaiAuthService.IsDisplayNameValid(nameEntry.EntryText?.Trim());
-        nameEntry.ShowWarn(isValid, warning);
+        nameEntry.ShowWarn(!isValid, warning);
     }
 
     private void ValidateName(object sender, EventArgs e)
     {
         var (isValid, warning) = _akamaiAuthService.IsDisplayNameValid(nameEntry.EntryText?.Trim());
-        nameEntry.ShowWarn(isValid, warning);
+        nameEntry.ShowWarn(!isValid, warning);
     }
 
     private async Task NextAsync()
