@@ -23,8 +23,7 @@ public class SignupDataService
     private readonly IAkamaiTokenService _akamaiTokenService;
         
     /// <summary>
-    /// Starts null and is only loaded from preferences by GetSignupEmailPasswordAsync; earlier
-    /// setters start from a new object and overwrite the stored one.
+    /// Loaded from preferences when the service is created, so a sign-up in process survives a restart.
     /// </summary>
     public CreateUserInProcess CreateUserInProcess { get; private set; }
         
@@ -33,6 +32,7 @@ public class SignupDataService
         _logger = logger;
         _persistenceService = persistenceService;
         _akamaiTokenService = akamaiTokenService;
+        CreateUserInProcess = GetCurrentCreateUserInProc();
     }
         
     public string SignupZipcode => CreateUserInProcess == null ? string.Empty : CreateUserInProcess.Zipcode;
