@@ -1,6 +1,6 @@
 // Stand-in for MAUI's Android-only types (Microsoft.Maui.MauiApplication and MauiAppCompatActivity), which
 // plain net10.0 lacks. They do what MAUI does on Android, on the host's stand-in phone (AndroidHost.Phone):
-// the application builds the MauiApp and its application handler; the activity creates the Window.
+// the application builds the MauiApp and its application handler; the activity creates the Window and prints the activities it is asked to start.
 using Android.Runtime;
 using Microsoft.Maui.Hosting;
 
@@ -44,6 +44,15 @@ namespace Microsoft.Maui
         {
             base.OnNewIntent (intent);
             Intent = intent;
+        }
+
+        /// <summary>The OS starts the activity the intent names: the phone prints and records it as an app it opens.</summary>
+        public override void StartActivity (Android.Content.Intent? intent)
+        {
+            base.StartActivity (intent);
+            var what = $"activity {intent?.Action} {string.Join (" ", intent?.Categories ?? Array.Empty<string> ())}";
+            lock (AndroidHost.Phone.Current.Opened) AndroidHost.Phone.Current.Opened.Add (what);
+            AndroidHost.Phone.Current.Log ($"[open] {what}");
         }
 
         // The OS's entry points into the activity (protected on Android; the phone calls them).

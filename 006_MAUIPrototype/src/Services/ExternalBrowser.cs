@@ -29,13 +29,7 @@ public class ExternalBrowser : IExternalBrowser
         try
         {
             EventTracker.SendActivityEvent("OpenExternalUrl", "Page", "EmailApp");
-            if (Email.Default.IsComposeSupported)
-            {
-                await Email.Default.ComposeAsync(new EmailMessage());
-                return;
-            }
-
-            await Launcher.Default.TryOpenAsync(new Uri("mailto:"));
+            MainActivity.LaunchEmail();
         }
         catch (Exception ex)
         {
