@@ -90,6 +90,13 @@ public class JobsAccountTests
         app.Phone.Resume ();
         app.WaitForPage<ZipCodePage> ();
         Assert.Contains ("97301", app.Phone.Show ());
+
+        // A restart offers the stored sign-up again, from its first page with the e-mail filled.
+        app.Boot ();
+        Assert.True (Shows (app, "Continue Sign-up?"), app.Phone.Show ());
+        app.Phone.Answer ("Yes");
+        app.WaitForPage<SignupAkamaiPage> ();
+        Assert.Contains ("nia.resume@mail.example", app.Phone.Show ());
     }
 
     // J2: a guest who reaches a members-only feature is asked to log in and lands on the welcome page.
@@ -171,6 +178,11 @@ public class JobsAccountTests
         app.Phone.Tap ("NEXT");
         Assert.True (Shows (app, "Email already taken"), app.Phone.Show ());
         Assert.IsType<SignupAkamaiPage> (app.Page);
+
+        // A legacy Second Chance account not yet moved is sent to the migration instead.
+        app.Phone.Type ("emailEntry", "lee.legacy@mail.example");
+        app.Phone.Tap ("NEXT");
+        app.WaitForPage<VerifyUserOwnsEmailPage> ();
     }
 
     // J5: "I verified" is refused until the mailed link is opened, then the app goes on to the promo.
@@ -238,7 +250,7 @@ public class JobsAccountTests
     }
 
     // J7: a legacy Second Chance account proves the e-mail with a mailed code, sets a password and
-    // goes on to the Second Chance terms.
+    // goes on through the Second Chance terms to home.
     [Fact]
     public void LegacyAccountMovesWithAMailedCode ()
     {
@@ -264,6 +276,11 @@ public class JobsAccountTests
         app.Phone.Type ("nameEntry", "Lee");
         app.Phone.Tap ("NEXT");
         app.WaitForPage<SecondChanceTermsPage> ();
+        app.Phone.Tap ("I have read");
+        app.Phone.Tap ("SIGN UP");
+        Assert.True (Shows (app, "You're all set!"), app.Phone.Show ());
+        app.Phone.Tap ("GO TO HOMEPAGE");
+        app.WaitForPage<HomePage> ();
     }
 
     // J8: with notifications and location off, sign-up asks for each before the e-mail check.
