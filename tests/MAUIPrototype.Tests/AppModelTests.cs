@@ -16,8 +16,8 @@ namespace MAUIPrototype.Tests;
 
 public class AppModelTests
 {
-    // The validators need none of the services the constructor takes.
-    private static readonly IAkamaiAuthService AuthService = new AkamaiAuthService(null!, null!, null!, null!, null!);
+    // The validators need none of the services; the constructor reads any stored sign-up, so it gets the in-memory store.
+    private static readonly IAkamaiAuthService AuthService = new AkamaiAuthService(null!, null!, null!, null!, new PropertyStore());
 
     [Theory]
     [InlineData("Abcdefg1", true)]           // upper, lower, digit
