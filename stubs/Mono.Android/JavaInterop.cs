@@ -61,6 +61,11 @@ namespace Java.Interop
         public static IReadOnlyList<JniCall> Calls { get { lock (calls) return calls.ToArray (); } }
         public static void Clear () { lock (calls) calls.Clear (); }
 
+        static readonly Dictionary<(string, string), IntPtr> answers = new ();
+        /// <summary>What Java hands back from a static method (a test's own call sets it); null otherwise.</summary>
+        public static void Answer (string javaClass, string member, IntPtr handle) { lock (answers) answers [(javaClass, member)] = handle; }
+        internal static IntPtr AnswerFor (string javaClass, string member) { lock (answers) return answers.GetValueOrDefault ((javaClass, member)); }
+
         internal static unsafe void Record (string javaClass, string member, JniArgumentValue* args)
         {
             int count = args == null ? 0 : CountParameters (member);
@@ -204,7 +209,7 @@ namespace Java.Interop
 
             void Record (string member, JniArgumentValue* args) => JniCallLog.Record (members.Name, member, args);
 
-            public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return default; }
+            public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return new JniObjectReference (JniCallLog.AnswerFor (members.Name, encodedMember)); }
             public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => Record (encodedMember, parameters);
             public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return false; }
             public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) { Record (encodedMember, parameters); return 0; }

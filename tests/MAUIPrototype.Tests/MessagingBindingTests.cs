@@ -36,16 +36,18 @@ public class MessagingBindingTests
     }
 
     [Fact]
-    public void A_MessageDatabase_handed_back_from_Java_is_wrapped_and_reads_its_Dao_from_Java ()
+    public void CreateInMemoryDatabase_hands_back_a_wrapped_MessageDatabase_and_reads_its_Dao_from_Java ()
     {
-        // What CreateDatabase and CreateInMemoryDatabase do with the database Java returns.
+        const string javaClass = "com/elnonix/messagecenter/MessageDatabase";
         var handle = JniHandles.NewHandle ();
-        var database = Java.Lang.Object.GetObject<MessageDatabase> (handle, JniHandleOwnership.TransferLocalRef)!;
+        JniCallLog.Answer (javaClass, "createInMemoryDatabase.(Landroid/content/Context;Lkotlinx/coroutines/CoroutineDispatcher;)Lcom/elnonix/messagecenter/MessageDatabase;", handle);
+
+        var database = MessageDatabase.CreateInMemoryDatabase (new Android.Content.ContextWrapper (), null!);
 
         _ = database.Dao;
 
         Assert.Equal (handle, database.Handle);
         var getter = typeof (MessageDatabase).GetProperty (nameof (MessageDatabase.Dao))!.GetMethod!.GetCustomAttribute<RegisterAttribute> ()!;
-        LastCall ("com/elnonix/messagecenter/MessageDatabase", getter);
+        LastCall (javaClass, getter);
     }
 }
