@@ -54,14 +54,22 @@ public sealed partial class Phone
         Label l => l.Text ?? (l.FormattedText == null ? null : string.Concat (l.FormattedText.Spans.Select (s => s.Text))),
         InputView i => i.Text,
         Picker p => p.SelectedItem?.ToString () ?? p.Title,
+        DatePicker d => d.Date?.ToString (d.Format),
+        TimePicker t => (DateTime.Today + t.Time)?.ToString (t.Format).Replace ('\u202F', ' '),
+        RadioButton r => r.Content?.ToString (),
         Image { Source: FileImageSource f } => f.File,
         _ => null,
     };
 
-    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text (a picker by its title).</summary>
-    public Element Find (string name)
+    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text (a picker by its title);
+    /// `SECTION > NAME` finds it among what the label SECTION heads (e.g. `Tuesday > Closed`).</summary>
+    public Element Find (string name) => Find (name, CurrentPage);
+
+    Element Find (string name, Element within)
     {
-        var shown = Tree (CurrentPage).Where (Shown).ToList ();
+        if (name.Split (" > ", 2) is [var section, var inner])
+            return Find (inner, Find (section, within).Parent ?? within);
+        var shown = Tree (within).Where (Shown).ToList ();
         return shown.FirstOrDefault (e => NameOf (e) == name)
             ?? shown.FirstOrDefault (e => string.Equals (TextOf (e)?.Trim (), name, StringComparison.OrdinalIgnoreCase))
             ?? shown.FirstOrDefault (e => TextOf (e)?.Contains (name, StringComparison.OrdinalIgnoreCase) == true)
@@ -79,7 +87,7 @@ public sealed partial class Phone
         case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
         case RadioButton radio: radio.IsChecked = true; break;
         default:
-            if (!TapGesture (element) && !SelectItem (element) && !ToggleBeside (element))
+            if (!TapSpan (element, name) && !TapGesture (element) && !SelectItem (element) && !ToggleBeside (element))
                 throw new InvalidOperationException ($"'{name}' does not respond to a tap");
             break;
         }
@@ -89,16 +97,31 @@ public sealed partial class Phone
     /// <summary>Fires the tap gestures on the element or the nearest parent that has any (a touch reaches them all).</summary>
     static bool TapGesture (Element element)
     {
-        for (var e = element; e != null; e = e.Parent) {
-            if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList () is { Count: > 0 } taps) {
-                var send = typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!;
-                var args = send.GetParameters ().Length == 1 ? new object? [] { view } : new object? [] { view, null };
-                foreach (var tap in taps)
-                    send.Invoke (tap, args);
+        for (var e = element; e != null; e = e.Parent)
+            if (e is View view && SendTaps (view, view.GestureRecognizers))
                 return true;
-            }
-        }
         return false;
+    }
+
+    /// <summary>A link inside a label: the span whose text is <paramref name="text"/> fires its tap gestures, the label being the view touched.</summary>
+    static bool TapSpan (Element element, string text)
+    {
+        if (element is not Label { FormattedText: { } formatted } label)
+            return false;
+        var links = formatted.Spans.Where (s => s.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ()).ToList ();
+        var span = links.FirstOrDefault (s => string.Equals (s.Text?.Trim (), text, StringComparison.OrdinalIgnoreCase))
+            ?? links.FirstOrDefault (s => s.Text?.Contains (text, StringComparison.OrdinalIgnoreCase) == true);
+        return span != null && SendTaps (label, span.GestureRecognizers);
+    }
+
+    static bool SendTaps (View view, IEnumerable<IGestureRecognizer> recognizers)
+    {
+        var taps = recognizers.OfType<TapGestureRecognizer> ().ToList ();
+        var send = typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!;
+        var args = send.GetParameters ().Length == 1 ? new object? [] { view } : new object? [] { view, null };
+        foreach (var tap in taps)
+            send.Invoke (tap, args);
+        return taps.Count > 0;
     }
 
     /// <summary>Selects the list item that the element stands in (a tapped row).</summary>
@@ -132,12 +155,21 @@ public sealed partial class Phone
 
     public void Pick (string name, string item)
     {
-        if (Find (name) is DatePicker date) {
+        var found = Find (name);
+        // A picker with no name of its own is known by the label beside it: the first picker after the label in its row.
+        if (found is Label label && label.Parent is Element row)
+            found = Tree (row).Where (Shown).SkipWhile (e => e != label).FirstOrDefault (e => e is Picker or DatePicker or TimePicker) ?? found;
+        switch (found) {
+        case DatePicker date:
             date.Date = DateTime.Parse (item, System.Globalization.CultureInfo.InvariantCulture);
             Settle ();
             return;
+        case TimePicker time:
+            time.Time = DateTime.Parse (item, System.Globalization.CultureInfo.InvariantCulture).TimeOfDay;
+            Settle ();
+            return;
         }
-        var picker = Find (name) as Picker ?? throw new InvalidOperationException ($"'{name}' is not a picker");
+        var picker = found as Picker ?? throw new InvalidOperationException ($"'{name}' is not a picker");
         var items = picker.ItemsSource?.Cast<object> ().ToList () ?? picker.Items.Cast<object> ().ToList ();
         int index = items.FindIndex (i => string.Equals (picker.ItemDisplayBinding == null ? i?.ToString () : i?.ToString (), item, StringComparison.OrdinalIgnoreCase));
         picker.SelectedIndex = index >= 0 ? index : throw new InvalidOperationException ($"'{item}' is not in '{name}'");
@@ -305,7 +337,8 @@ public sealed partial class Phone
             CheckBox c => $"CheckBox{name} {(c.IsChecked ? "checked" : "unchecked")}",
             RadioButton r => $"Radio{name} '{r.Content}' {(r.IsChecked ? "on" : "off")}",
             Picker p => $"Picker{name} '{p.SelectedItem}' ({p.Title})",
-            DatePicker d => $"DatePicker{name} {d.Date:yyyy-MM-dd}",
+            DatePicker d => $"DatePicker{name} {TextOf (d)}",
+            TimePicker t => $"TimePicker{name} {TextOf (t)}",
             ImageButton i => $"[image]{name}",
             WebView w => $"WebView{name} {(w.Source as UrlWebViewSource)?.Url}",
             ActivityIndicator { IsRunning: true } => "(busy)",

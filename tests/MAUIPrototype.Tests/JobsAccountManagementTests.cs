@@ -236,6 +236,7 @@ public class JobsAccountManagementTests
         app.Phone.Tap ("editProfileTab");
         app.WaitForPage<ProfilePage> ();
         app.Phone.Type ("Display Name", "Patty");
+        app.Phone.Pick ("Birthdate", "1990-06-15");
         var photo = Path.GetTempFileName ();
         File.WriteAllBytes (photo, new byte [] { 0xFF, 0xD8, 0xFF, 0xE0, 4, 5, 6 });
         app.Phone.NextPhoto = photo;
@@ -243,8 +244,17 @@ public class JobsAccountManagementTests
         app.Phone.Tap ("SAVE");
 
         Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Any (d => d.Message == "Settings updated")), app.Phone.Show () + app.Log);
-        Assert.Equal ("Patty", ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0")! ["Name"]!.ToString ());
+        var profile = ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0")!;
+        Assert.Equal ("Patty", profile ["Name"]!.ToString ());
+        Assert.StartsWith ("1990-06-15", profile ["BirthDate"]!.ToString ());
         Assert.False (string.IsNullOrEmpty (ServerGet (Pat, PatPassword, "api/v2/Account/ProfilePhoto")? ["Image"]?.ToString ()));
+
+        // The link in "Contact us to change your email address." opens Contact Us.
+        app.Phone.Answer ("OK");
+        app.Phone.Tap ("editProfileTab");
+        app.WaitForPage<ProfilePage> ();
+        app.Phone.Tap ("Contact us");
+        app.WaitForPage<ContactUsPage> ();
     }
 
     static AppUnderTest OnChangePassword ()

@@ -55,6 +55,13 @@ public class JobsGamesTests
         app.WaitForPage<PastResultsWithSpecialNumber> ();
         SeeText (app, "04 18 27 33 61");
         Assert.Contains ("09 14 22 41 58", app.Phone.Show ());
+
+        // A range holding only the older draw (six and three days ago).
+        app.Phone.Pick ("End", DateTime.Today.AddDays (-4).ToString ("yyyy-MM-dd"));
+        app.Phone.Pick ("Start", DateTime.Today.AddDays (-7).ToString ("yyyy-MM-dd"));
+        app.Phone.Tap ("Apply");
+        Assert.True (app.Phone.WaitFor (() => !app.Phone.Show ().Contains ("09 14 22 41 58")), app.Phone.Show ());
+        Assert.Contains ("04 18 27 33 61", app.Phone.Show ());
     }
 
     [Fact]

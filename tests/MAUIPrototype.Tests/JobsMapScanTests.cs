@@ -108,9 +108,19 @@ public class JobsMapScanTests
         app.Phone.Tap ("Set store URL");
         app.Phone.Type ("urlEntry", "https://riverside-tavern.example/menu");
         app.Phone.Tap ("CONFIRM WEBSITE");
+        // Closed on Mondays; open 10:30 to 22:00 on Tuesdays (was 11:00 to midnight).
+        app.Phone.Tap ("Set Hours of Operation");
+        app.Phone.Tap ("Monday > Closed");
+        app.Phone.Pick ("Tuesday", "10:30");
+        app.Phone.Pick ("Tuesday > 12:00 AM", "22:00");
+        app.Phone.Tap ("CONFIRM HOURS");
         app.Phone.Tap ("SAVE CHANGES");
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Updated successfully")), app.Phone.Show ());
-        Assert.Contains ("riverside-tavern.example/menu", http.GetStringAsync ("api/v1/Retailers/DetailedList").Result);
+        var update = JsonNode.Parse (http.GetStringAsync ("api/v1/Retailers/DetailedList").Result)!.AsArray ()
+            .Single (r => (int) r! ["RetailerNumber"]! == 10002)! ["NewRetailerData"]!;
+        Assert.Equal ("https://riverside-tavern.example/menu", (string?) update ["Website"]);
+        Assert.Null (update ["MondayHours"]);
+        Assert.Equal ("10:30-22:00", (string?) update ["TuesdayHours"]);
     }
 
     [Fact]
