@@ -299,23 +299,8 @@ public sealed partial class Phone
         var line = Describe (e);
         if (line != null)
             text.Append (' ', depth * 2).AppendLine (line);
-        if (e is StructuredItemsView { Header: View header })
-            Walk (header, depth + 1, text);
-        if (e is ItemsView { ItemsSource: IEnumerable items } view) {
-            foreach (var item in items) {
-                var cell = (view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, view) : view.ItemTemplate)?.CreateContent ();
-                if (cell is View v) {
-                    v.BindingContext = item;
-                    v.Parent = view;
-                    Walk (v, depth + 1, text);
-                } else {
-                    text.Append (' ', depth * 2 + 2).AppendLine ($"- {item}");
-                }
-            }
-        }
-        if (e is ListView { ItemsSource: IEnumerable rows })
-            foreach (var row in rows)
-                text.Append (' ', depth * 2 + 2).AppendLine ($"- {row}");
+        foreach (var row in Rows (e))
+            Walk (row, depth + 1, text);
         if (e.GetType ().GetProperty ("Pins")?.GetValue (e) is IEnumerable pins)
             foreach (var pin in pins)
                 text.Append (' ', depth * 2 + 2).AppendLine ($"pin '{pin.GetType ().GetProperty ("Label")?.GetValue (pin)}' {pin.GetType ().GetProperty ("Address")?.GetValue (pin)}");

@@ -70,14 +70,17 @@ public class JobsGamesTests
         using var app = Guest ();
         OpenGamesTab (app, "KENO");
         app.Phone.Tap ("View Past Results");
-        var page = app.WaitForPage<KenoPastResultsPage> ();
+        app.WaitForPage<KenoPastResultsPage> ();
 
-        All (page).OfType<DatePicker> ().Single ().Date = DateTime.Today.AddDays (-1);
+        app.Phone.Pick ("Draw Date", DateTime.Today.AddDays (-1).ToString ("yyyy-MM-dd"));
         app.Phone.Tap ("APPLY");
 
-        // Yesterday's two draws; today's has none yet.
-        var list = All (page).OfType<ListView> ().Single ();
-        Assert.True (app.Phone.WaitFor (() => list.ItemsSource?.Cast<object> ().Count () == 2), app.Phone.Show ());
+        // Yesterday's two draws with their numbers; today's has none yet.
+        SeeText (app, "GAME # 90001");
+        var screen = app.Phone.Show ();
+        Assert.Contains ("GAME # 90002", screen);
+        Assert.Contains ("\"79\"", screen);
+        Assert.Contains ("Bullseye: 42", screen);
     }
 
     [Fact]
