@@ -1,6 +1,5 @@
 // Stand-in for the phone's screen and touch input: prints what is shown as text and carries out typed
 // commands (tap, type, pick, go, back, answer, push, link, sleep, resume, show, ...).
-using System.Collections;
 using System.Reflection;
 using System.Text;
 
@@ -58,6 +57,8 @@ public sealed partial class Phone
         TimePicker t => (DateTime.Today + t.Time)?.ToString (t.Format).Replace ('\u202F', ' '),
         RadioButton r => r.Content?.ToString (),
         Image { Source: FileImageSource f } => f.File,
+        Image { Source: UriImageSource u } => u.Uri?.ToString (),
+        Microsoft.Maui.Controls.Maps.Pin p => p.Label,
         _ => null,
     };
 
@@ -86,6 +87,7 @@ public sealed partial class Phone
         case CheckBox check: check.IsChecked = !check.IsChecked; break;
         case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
         case RadioButton radio: radio.IsChecked = true; break;
+        case Microsoft.Maui.Controls.Maps.Pin pin: pin.SendMarkerClick (); break;
         default:
             if (!TapSpan (element, name) && !TapGesture (element) && !SelectItem (element) && !ToggleBeside (element))
                 throw new InvalidOperationException ($"'{name}' does not respond to a tap");
@@ -301,9 +303,6 @@ public sealed partial class Phone
             text.Append (' ', depth * 2).AppendLine (line);
         foreach (var row in Rows (e))
             Walk (row, depth + 1, text);
-        if (e.GetType ().GetProperty ("Pins")?.GetValue (e) is IEnumerable pins)
-            foreach (var pin in pins)
-                text.Append (' ', depth * 2 + 2).AppendLine ($"pin '{pin.GetType ().GetProperty ("Label")?.GetValue (pin)}' {pin.GetType ().GetProperty ("Address")?.GetValue (pin)}");
         if (e is IVisualTreeElement tree)
             foreach (var child in tree.GetVisualChildren ().OfType<Element> ().ToList ())
                 Walk (child, depth + 1, text);
@@ -325,8 +324,10 @@ public sealed partial class Phone
             DatePicker d => $"DatePicker{name} {TextOf (d)}",
             TimePicker t => $"TimePicker{name} {TextOf (t)}",
             ImageButton i => $"[image]{name}",
+            Image { Source: UriImageSource } i => $"Image{name} {TextOf (i)}",
             WebView w => $"WebView{name} {(w.Source as UrlWebViewSource)?.Url}",
             ActivityIndicator { IsRunning: true } => "(busy)",
+            Microsoft.Maui.Controls.Maps.Pin p => $"pin '{p.Label}' {p.Address}",
             _ when name.Length > 0 && e is not Layout => $"{e.GetType ().Name}{name}",
             _ => null,
         };

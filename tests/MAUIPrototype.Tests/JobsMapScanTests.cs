@@ -50,6 +50,10 @@ public class JobsMapScanTests
         Assert.Contains ("Game Filters - Lucky Sevens", screen);
         Assert.Contains ("pin 'Capitol Market'", screen);
         Assert.DoesNotContain ("Riverside Tavern", screen);
+
+        // A row of the list opens its retailer.
+        app.Phone.Tap ("210 Court St NE");
+        Assert.Contains ("Hours of Operation", app.Phone.Show ());
     }
 
     [Fact]
@@ -72,13 +76,21 @@ public class JobsMapScanTests
     public void J17_RetailerDetailsCallDirectionsWebsite ()
     {
         using var app = GuestOnMapInPortland ();
+        // Its pin on the map (above the list) shows that retailer alone.
         app.Phone.Tap ("Riverside Tavern");
-        Assert.Contains ("Hours of Operation", app.Phone.Show ());
+        var screen = app.Phone.Show ();
+        Assert.Contains ("Hours of Operation", screen);
+        Assert.DoesNotContain ("Capitol Market", screen);
 
         app.Phone.Tap ("Call");
         app.Phone.Tap ("Directions");
         app.Phone.Tap ("Website");
         Assert.Equal (new [] { "tel:5035550202", "geo:45.5152,-122.6731 Riverside Tavern", "https://riverside-tavern.example/" }, app.Phone.Opened);
+
+        // A photo's thumbnail opens the photos large.
+        Assert.DoesNotContain ("#GalleryImage", app.Phone.Show ());
+        app.Phone.Tap ("10002-front-small.jpg");
+        Assert.Matches ("#GalleryImage \\S+/photos/10002-front.jpg", app.Phone.Show ());
     }
 
     static void LogIn (AppUnderTest app, string email, string password)
