@@ -1,6 +1,7 @@
 // Stand-in for the phone's side of MAUI Essentials: preferences and secure storage kept in files under
 // the data folder, the app's files, app/device/display info, connectivity, and the outside apps
-// (browser, mail, dialer, maps, store), which print what they would open. Location comes from the options.
+// (browser, mail, dialer, maps, store), which print what they would open. Location comes from the options; the
+// geocoder is Geocoder.cs.
 using System.Collections.Concurrent;
 using System.Reflection;
 using System.Text.Json;
@@ -28,7 +29,7 @@ static class Essentials
         Set (typeof (PhoneDialer), new Outside (phone));
         Set (typeof (Map), new Outside (phone));
         Set (typeof (Geolocation), new Gps (phone.Options));
-        Set (typeof (Geocoding), new Gps (phone.Options));
+        Set (typeof (Geocoding), new Geocoder ());
         Set (typeof (MediaPicker), new Photos (phone));
         // A new boot is a new process: version tracking reads this phone's preferences again.
         Set (typeof (VersionTracking), null!);
@@ -208,8 +209,8 @@ static class Essentials
         public Task<bool> TryOpenAsync (Placemark placemark, MapLaunchOptions options) => Record ($"geo:{placemark?.Thoroughfare} {placemark?.Locality} {placemark?.PostalCode}");
     }
 
-    /// <summary>GPS and geocoder: the phone is where the options put it.</summary>
-    sealed class Gps (PhoneOptions options) : IGeolocation, IGeocoding
+    /// <summary>GPS: the phone is where the options put it.</summary>
+    sealed class Gps (PhoneOptions options) : IGeolocation
     {
         public Task<Location?> GetLastKnownLocationAsync () => Task.FromResult<Location?> (options.Location);
         public Task<Location?> GetLocationAsync (GeolocationRequest request, CancellationToken cancelToken) => Task.FromResult<Location?> (options.Location);
@@ -219,11 +220,6 @@ static class Essentials
         public event EventHandler<GeolocationListeningFailedEventArgs>? ListeningFailed { add { } remove { } }
         public Task<bool> StartListeningForegroundAsync (GeolocationListeningRequest request) { IsListeningForeground = true; return Task.FromResult (true); }
         public void StopListeningForeground () => IsListeningForeground = false;
-        public Task<IEnumerable<Placemark>> GetPlacemarksAsync (double latitude, double longitude) => Task.FromResult<IEnumerable<Placemark>> (new [] {
-            new Placemark { Location = new Location (latitude, longitude), PostalCode = options.PostalCode, CountryCode = "US", CountryName = "United States" } });
-        /// <summary>The one place this geocoder knows is the phone's own (an address naming its postal code); any other finds nothing.</summary>
-        public Task<IEnumerable<Location>> GetLocationsAsync (string address) => Task.FromResult<IEnumerable<Location>> (
-            address.Contains (options.PostalCode, StringComparison.OrdinalIgnoreCase) ? new [] { options.Location } : Array.Empty<Location> ());
     }
 
     /// <summary>Gallery and camera: hand back the file named by the `photo` command, else nothing (cancelled).</summary>

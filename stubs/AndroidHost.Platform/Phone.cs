@@ -19,9 +19,8 @@ public sealed class PhoneOptions
     public string DataFolder { get; set; } = Path.Combine (Path.GetTempPath (), "androidhost");
     /// <summary>Preferences written before the app starts (e.g. the server bases the app reads).</summary>
     public Dictionary<string, string> Settings { get; } = new ();
-    /// <summary>The device's location for Geolocation and Geocoding.</summary>
+    /// <summary>The device's location for Geolocation.</summary>
     public Location Location { get; set; } = new (39.9612, -82.9988);
-    public string PostalCode { get; set; } = "43215";
     /// <summary>Permissions the user refuses (e.g. "LocationWhenInUse", "Camera").</summary>
     public HashSet<string> DeniedPermissions { get; } = new (StringComparer.OrdinalIgnoreCase);
     public TextWriter Output { get; set; } = Console.Out;

@@ -42,6 +42,7 @@ public class JobsMapScanTests
         Assert.Contains ("pin 'Valley Fuel Stop'", screen);
 
         app.Phone.Tap ("Filter By Game");
+        Assert.Contains ("near Portland", app.Phone.Show ());
         app.Phone.Tap ("Scratch-its");
         app.Phone.Tap ("Lucky Sevens");
         app.Phone.Tap ("APPLY");
@@ -57,7 +58,7 @@ public class JobsMapScanTests
     }
 
     [Fact]
-    public void SearchFindsARetailerByNameElseSaysNoResults ()
+    public void SearchFindsATownOrARetailerElseSaysNoResults ()
     {
         using var app = GuestOnMapInPortland ();
         // No place is called "Capitol": the retailer of that name is shown.
@@ -67,7 +68,18 @@ public class JobsMapScanTests
         Assert.Contains ("pin 'Capitol Market'", screen);
         Assert.DoesNotContain ("Riverside Tavern", screen);
 
+        // A town by name: the map moves there, its retailers nearest.
+        app.Phone.Type ("searchText", "Salem");
+        app.Phone.Tap ("searchButton");
+        Assert.Contains ("0.2 mi • Salem", app.Phone.Show ());
+
         app.Phone.Type ("searchText", "Nowhere Town");
+        app.Phone.Tap ("searchButton");
+        Assert.Contains ("No results found", app.Phone.Show ());
+        app.Phone.Answer ("OK");
+
+        // A town across the state's border is no result either.
+        app.Phone.Type ("searchText", "Crescent City");
         app.Phone.Tap ("searchButton");
         Assert.Contains ("No results found", app.Phone.Show ());
     }
