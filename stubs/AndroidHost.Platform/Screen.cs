@@ -62,7 +62,7 @@ public sealed partial class Phone
         _ => null,
     };
 
-    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text (a picker by its title);
+    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text or a link's in it (a picker by its title);
     /// `SECTION > NAME` finds it among what the label SECTION heads (e.g. `Tuesday > Closed`).</summary>
     public Element Find (string name) => Find (name, CurrentPage);
 
@@ -73,6 +73,7 @@ public sealed partial class Phone
         var shown = Tree (within).Where (Shown).ToList ();
         return shown.FirstOrDefault (e => NameOf (e) == name)
             ?? shown.FirstOrDefault (e => string.Equals (TextOf (e)?.Trim (), name, StringComparison.OrdinalIgnoreCase))
+            ?? shown.FirstOrDefault (e => e is Label { FormattedText: { } text } && text.Spans.Any (s => s.GestureRecognizers.Count > 0 && string.Equals (s.Text?.Trim (), name, StringComparison.OrdinalIgnoreCase)))
             ?? shown.FirstOrDefault (e => TextOf (e)?.Contains (name, StringComparison.OrdinalIgnoreCase) == true)
             ?? shown.OfType<Picker> ().FirstOrDefault (p => string.Equals (p.Title, name, StringComparison.OrdinalIgnoreCase))
             ?? throw new InvalidOperationException ($"'{name}' is not on the screen");
