@@ -59,6 +59,13 @@ public class JobsGamesTests
         app.WaitForPage<PastResultsWithSpecialNumber> ();
         SeeText (app, "04 18 27 33 61");
         Assert.Contains ("09 14 22 41 58", app.Phone.Show ());
+
+        // A range holding only the older draw (six and three days ago).
+        app.Phone.Pick ("End", DateTime.Today.AddDays (-4).ToString ("yyyy-MM-dd"));
+        app.Phone.Pick ("Start", DateTime.Today.AddDays (-7).ToString ("yyyy-MM-dd"));
+        app.Phone.Tap ("Apply");
+        Assert.True (app.Phone.WaitFor (() => !app.Phone.Show ().Contains ("09 14 22 41 58")), app.Phone.Show ());
+        Assert.Contains ("04 18 27 33 61", app.Phone.Show ());
     }
 
     [Fact]
@@ -67,14 +74,17 @@ public class JobsGamesTests
         using var app = Guest ();
         OpenGamesTab (app, "KENO");
         app.Phone.Tap ("View Past Results");
-        var page = app.WaitForPage<KenoPastResultsPage> ();
+        app.WaitForPage<KenoPastResultsPage> ();
 
-        All (page).OfType<DatePicker> ().Single ().Date = DateTime.Today.AddDays (-1);
+        app.Phone.Pick ("Draw Date", DateTime.Today.AddDays (-1).ToString ("yyyy-MM-dd"));
         app.Phone.Tap ("APPLY");
 
-        // Yesterday's two draws; today's has none yet.
-        var list = All (page).OfType<ListView> ().Single ();
-        Assert.True (app.Phone.WaitFor (() => list.ItemsSource?.Cast<object> ().Count () == 2), app.Phone.Show ());
+        // Yesterday's two draws with their numbers; today's has none yet.
+        SeeText (app, "GAME # 90001");
+        var screen = app.Phone.Show ();
+        Assert.Contains ("GAME # 90002", screen);
+        Assert.Contains ("\"79\"", screen);
+        Assert.Contains ("Bullseye: 42", screen);
     }
 
     [Fact]

@@ -42,6 +42,7 @@ public class JobsMapScanTests
         Assert.Contains ("pin 'Valley Fuel Stop'", screen);
 
         app.Phone.Tap ("Filter By Game");
+        Assert.Contains ("near Portland", app.Phone.Show ());
         app.Phone.Tap ("Scratch-its");
         app.Phone.Tap ("Lucky Sevens");
         app.Phone.Tap ("APPLY");
@@ -50,10 +51,14 @@ public class JobsMapScanTests
         Assert.Contains ("Game Filters - Lucky Sevens", screen);
         Assert.Contains ("pin 'Capitol Market'", screen);
         Assert.DoesNotContain ("Riverside Tavern", screen);
+
+        // A row of the list opens its retailer.
+        app.Phone.Tap ("210 Court St NE");
+        Assert.Contains ("Hours of Operation", app.Phone.Show ());
     }
 
     [Fact]
-    public void SearchFindsARetailerByNameElseSaysNoResults ()
+    public void SearchFindsATownOrARetailerElseSaysNoResults ()
     {
         using var app = GuestOnMapInPortland ();
         // No place is called "Capitol": the retailer of that name is shown.
@@ -63,7 +68,18 @@ public class JobsMapScanTests
         Assert.Contains ("pin 'Capitol Market'", screen);
         Assert.DoesNotContain ("Riverside Tavern", screen);
 
+        // A town by name: the map moves there, its retailers nearest.
+        app.Phone.Type ("searchText", "Salem");
+        app.Phone.Tap ("searchButton");
+        Assert.Contains ("0.2 mi • Salem", app.Phone.Show ());
+
         app.Phone.Type ("searchText", "Nowhere Town");
+        app.Phone.Tap ("searchButton");
+        Assert.Contains ("No results found", app.Phone.Show ());
+        app.Phone.Answer ("OK");
+
+        // A town across the state's border is no result either.
+        app.Phone.Type ("searchText", "Crescent City");
         app.Phone.Tap ("searchButton");
         Assert.Contains ("No results found", app.Phone.Show ());
     }
@@ -72,13 +88,21 @@ public class JobsMapScanTests
     public void J17_RetailerDetailsCallDirectionsWebsite ()
     {
         using var app = GuestOnMapInPortland ();
+        // Its pin on the map (above the list) shows that retailer alone.
         app.Phone.Tap ("Riverside Tavern");
-        Assert.Contains ("Hours of Operation", app.Phone.Show ());
+        var screen = app.Phone.Show ();
+        Assert.Contains ("Hours of Operation", screen);
+        Assert.DoesNotContain ("Capitol Market", screen);
 
         app.Phone.Tap ("Call");
         app.Phone.Tap ("Directions");
         app.Phone.Tap ("Website");
         Assert.Equal (new [] { "tel:5035550202", "geo:45.5152,-122.6731 Riverside Tavern", "https://riverside-tavern.example/" }, app.Phone.Opened);
+
+        // A photo's thumbnail opens the photos large.
+        Assert.DoesNotContain ("#GalleryImage", app.Phone.Show ());
+        app.Phone.Tap ("10002-front-small.jpg");
+        Assert.Matches ("#GalleryImage \\S+/photos/10002-front.jpg", app.Phone.Show ());
     }
 
     static void LogIn (AppUnderTest app, string email, string password)
@@ -113,9 +137,19 @@ public class JobsMapScanTests
         app.Phone.Tap ("Set store URL");
         app.Phone.Type ("urlEntry", "https://riverside-tavern.example/menu");
         app.Phone.Tap ("CONFIRM WEBSITE");
+        // Closed on Mondays; open 10:30 to 22:00 on Tuesdays (was 11:00 to midnight).
+        app.Phone.Tap ("Set Hours of Operation");
+        app.Phone.Tap ("Monday > Closed");
+        app.Phone.Pick ("Tuesday", "10:30");
+        app.Phone.Pick ("Tuesday > 12:00 AM", "22:00");
+        app.Phone.Tap ("CONFIRM HOURS");
         app.Phone.Tap ("SAVE CHANGES");
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Updated successfully")), app.Phone.Show ());
-        Assert.Contains ("riverside-tavern.example/menu", http.GetStringAsync ("api/v1/Retailers/DetailedList").Result);
+        var update = JsonNode.Parse (http.GetStringAsync ("api/v1/Retailers/DetailedList").Result)!.AsArray ()
+            .Single (r => (int) r! ["RetailerNumber"]! == 10002)! ["NewRetailerData"]!;
+        Assert.Equal ("https://riverside-tavern.example/menu", (string?) update ["Website"]);
+        Assert.Null (update ["MondayHours"]);
+        Assert.Equal ("10:30-22:00", (string?) update ["TuesdayHours"]);
     }
 
     [Fact]
