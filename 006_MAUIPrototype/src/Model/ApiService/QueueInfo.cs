@@ -36,8 +36,13 @@ public class QueueInfo
 
     public bool IsEmpty => _queue.IsEmpty;
 
+    /// <summary>
+    /// Adds to the saved items, read first if they are not in memory yet (the first enqueue after
+    /// a restart), so saving does not drop them.
+    /// </summary>
     public void EnqueueAndSave(PostRequests request)
     {
+        ReadPersistedQueueIfEmpty();
         _queue.Enqueue(request);
         PersistQueue();
     }
