@@ -497,7 +497,11 @@ public partial class App : Application
             await Task.Delay(500);
 
         }
-        await Shell.Current.Navigation.PushModalAsync(MessageCenter);
+        // An inbox already open takes the message on top of it, rather than being pushed again.
+        if (!Shell.Current.Navigation.ModalStack.Contains(MessageCenter))
+        {
+            await Shell.Current.Navigation.PushModalAsync(MessageCenter);
+        }
         if (e.MessageId != null)
         {
             var controller = new MessagePage();
