@@ -247,12 +247,15 @@ public class ResponsibleGamingPage : TrackContentPage
     }
 
     /// <summary>
-    /// Tools is always the tab shown when the page appears, whichever tab was open last.
+    /// Tools is always the tab shown when the page appears, whichever tab was open last, loaded
+    /// again each time (as the budget pages reload it on their way back), so a timer set meanwhile
+    /// shows in this month's use.
     /// </summary>
     protected override async void OnAppearing()
     {
         await ShowTools();
         base.OnAppearing();
+        await _timerPage.Preload();
     }
 
     /// <summary>
