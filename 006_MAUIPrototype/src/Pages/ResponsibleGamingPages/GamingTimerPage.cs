@@ -73,9 +73,33 @@ public class GamingTimerPage : TrackContentPage
             if (!_gamingTimer.IsTimerRunning)
             {
                 StopLocalTimer();
+                ShowIfStopped();
             }
         };
         _localTimer.Start();
+    }
+
+    /// <summary>
+    /// A timer that has ended (or was stopped while Times Up covered the page) shows stopped:
+    /// no time left, with neither pause nor resume.
+    /// </summary>
+    private void ShowIfStopped()
+    {
+        if (_gamingTimer.IsTimerRunning || _gamingTimer.IsPaused)
+        {
+            return;
+        }
+
+        StopLocalTimer();
+        ShowTimeLeft();
+        _statusLabel.Text = "Stopped";
+        _pauseButton.IsVisible = _resumeButton.IsVisible = false;
+    }
+
+    protected override void OnAppearing()
+    {
+        ShowIfStopped();
+        base.OnAppearing();
     }
 
     protected override void OnDisappearing()
