@@ -9,6 +9,10 @@ namespace MAUIPrototype;
 
 [Activity(Theme = "@style/Maui.SplashTheme", MainLauncher = true, LaunchMode = LaunchMode.SingleTop, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize | ConfigChanges.Density | ConfigChanges.Navigation, ScreenOrientation = ScreenOrientation.Portrait)]
 [IntentFilter(new[] { "ACTION_XE_APP_ACTION" }, Categories = new[] { Android.Content.Intent.CategoryDefault })]
+// The links HandleAppLink reads: universal (https://host/app/...), deep (SollaVik://...) and app indexing (http://sollavik/...).
+[IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "https", DataHost = "proddpe.sollavik.example", DataPathPrefix = "/app", AutoVerify = true)]
+[IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "sollavik")]
+[IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "http", DataHost = "sollavik")]
 public class MainActivity : MauiAppCompatActivity
 {
     private static MainActivity myActivity;
@@ -23,12 +27,23 @@ public class MainActivity : MauiAppCompatActivity
         // OnNewIntent because the activity is SingleTop.
         CreateNotificationFromIntent(Intent);
         base.OnCreate(bundle);
+        SendAppLink(Intent);
     }
     
     protected override void OnNewIntent(Android.Content.Intent intent)
     {
         base.OnNewIntent(intent);
         CreateNotificationFromIntent(intent);
+        SendAppLink(intent);
+    }
+
+    // A link the filters above took reaches the App (MAUI's Android layer does not hand it on).
+    static void SendAppLink(Intent intent)
+    {
+        if (intent?.DataString != null)
+        {
+            App.Current.SendOnAppLinkRequestReceived(new Uri(intent.DataString));
+        }
     }
 
     static void CreateNotificationFromIntent(Intent intent)

@@ -1,5 +1,5 @@
 // Stand-in for the phone's screen and touch input: prints what is shown as text and carries out typed
-// commands (tap, type, pick, go, back, answer, push, link, sleep, resume, show, ...).
+// commands (tap, type, pick, go, back, answer, push, notification, link, sleep, resume, show, ...).
 using System.Collections;
 using System.Reflection;
 using System.Text;
@@ -186,21 +186,46 @@ public sealed partial class Phone
         Settle ();
     }
 
-    /// <summary>An app link opened on the phone.</summary>
-    public void Link (string uri)
+    /// <summary>A posted notification tapped by the user: the activity its content intent names comes to the front,
+    /// then gets the intent (OnNewIntent), as on Android; one without a content intent does nothing.</summary>
+    public void TapNotification (string title)
     {
-        Ui.Dispatch (() => Application.Current!.SendOnAppLinkRequestReceived (new Uri (uri)));
+        var notification = Android.App.NotificationManager.Instance.Tap (title) ?? throw new InvalidOperationException ($"no notification '{title}' is shown");
+        if (notification.ContentIntent?.Intent is { } intent && intent.ComponentType == Activity.GetType ()) {
+            if (stopped)
+                Resume ();
+            Ui.Dispatch (() => ((MauiAppCompatActivity) Activity).PerformNewIntent (intent));
+        }
         Settle ();
     }
 
+    /// <summary>A link opened on the phone: a VIEW intent for the activity whose filter takes its scheme, host and path
+    /// (OnNewIntent, as it is running), else the browser.</summary>
+    public void Link (string uri)
+    {
+        var target = new Uri (uri);
+        var intent = new Android.Content.Intent (Android.Content.Intent.ActionView, Android.Net.Uri.Parse (uri));
+        if (Activity.GetType ().GetCustomAttributes<Android.App.IntentFilterAttribute> ().Any (f => f.Actions.Contains (intent.Action)
+                && f.Categories?.Contains (Android.Content.Intent.CategoryBrowsable) == true && f.DataScheme == target.Scheme
+                && (f.DataHost == null || f.DataHost == target.Host) && target.AbsolutePath.StartsWith (f.DataPathPrefix ?? "")))
+            Ui.Dispatch (() => ((MauiAppCompatActivity) Activity).PerformNewIntent (intent));
+        else
+            _ = Browser.Default.OpenAsync (target);
+        Settle ();
+    }
+
+    bool stopped;
+
     public void Sleep ()
     {
+        stopped = true;
         Ui.Dispatch (() => { ((IWindow) Window).Deactivated (); ((IWindow) Window).Stopped (); });
         Settle ();
     }
 
     public void Resume ()
     {
+        stopped = false;
         Ui.Dispatch (() => { ((IWindow) Window).Resumed (); ((IWindow) Window).Activated (); });
         Settle ();
     }
@@ -224,6 +249,7 @@ public sealed partial class Phone
             case "answer": Answer (arg); break;
             case "push": { var p = arg.Split ('|'); Push (p [0], p.ElementAtOrDefault (1) ?? "", Extras (p.ElementAtOrDefault (2))); break; }
             case "link": Link (arg); break;
+            case "notification": TapNotification (arg); break;
             case "photo": NextPhoto = arg; break;
             case "sleep": Sleep (); break;
             case "resume": Resume (); break;

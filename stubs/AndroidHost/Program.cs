@@ -1,7 +1,7 @@
 // Stand-in for the phone, as a console program. Usage:
 //   dotnet run --project stubs/AndroidHost -- [--server URL] [--data DIR] [--set KEY=VALUE]... [--location LAT,LON] [--deny PERMISSION]...
 // then type commands (tap NAME, type NAME TEXT, pick NAME ITEM, go ROUTE, back, answer TEXT, keys TEXT, scan BARCODE,
-// push TITLE|MESSAGE, message ID|TITLE, link URI, photo FILE, sleep, resume, wait MS, show, quit).
+// push TITLE|MESSAGE, message ID|TITLE, notification TITLE, link URI, photo FILE, sleep, resume, wait MS, show, quit).
 using AndroidHost;
 
 var options = new PhoneOptions ();

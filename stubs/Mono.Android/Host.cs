@@ -1,7 +1,8 @@
 // Stand-in for the Android application/activity surface that MAUI's Android layer and the app's
 // MainActivity/MainApplication use (Mono.Android: Android.App, Android.OS.Bundle, Intent extras,
-// AndroidX.AppCompat). Intents and bundles keep their extras in memory; starting an activity is
-// recorded in Java.Interop.JniCallLog, as there is no OS to start it.
+// AndroidX.AppCompat, Android.Net.Uri). Intents and bundles keep their extras and data in memory; an
+// activity's intent filters name the actions, categories and data (scheme, host, path prefix) it
+// takes; starting an activity is recorded in Java.Interop.JniCallLog, as there is no OS to start it.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -54,6 +55,10 @@ namespace Android.App
         public IntentFilterAttribute (string[] actions) { Actions = actions; }
         public string[] Actions { get; }
         public string[]? Categories { get; set; }
+        public string? DataScheme { get; set; }
+        public string? DataHost { get; set; }
+        public string? DataPathPrefix { get; set; }
+        public bool AutoVerify { get; set; }
     }
 }
 
@@ -93,11 +98,17 @@ namespace Android.Content
         public const string ActionMain = "android.intent.action.MAIN";
         public const string CategoryDefault = "android.intent.category.DEFAULT";
         public const string CategoryAppEmail = "android.intent.category.APP_EMAIL";
+        public const string ActionView = "android.intent.action.VIEW";
+        public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 
         readonly HashSet<string> categories = new ();
         Android.OS.Bundle? extras;
 
         public Intent (string? action) : this () { Action = action; }
+        public Intent (string? action, Android.Net.Uri? uri) : this (action) { Data = uri; }
+
+        public Android.Net.Uri? Data { get; private set; }
+        public string? DataString => Data?.ToString ();
 
         public ActivityFlags Flags { get; set; }
         public ICollection<string> Categories => categories;
@@ -128,6 +139,20 @@ namespace Android.Content
 
     [Flags]
     public enum ActivityFlags { SingleTop = 0x20000000, NewTask = 0x10000000, ClearTop = 0x04000000 }
+}
+
+namespace Android.Net
+{
+    public abstract partial class Uri
+    {
+        /// <summary>The URI as given, unchecked, as Android parses it.</summary>
+        public static Uri? Parse (string? uriString) => uriString == null ? null : new StringUri (uriString);
+
+        sealed class StringUri (string text) : Uri (JniHandles.NewHandle (), JniHandleOwnership.TransferLocalRef)
+        {
+            public override string ToString () => text;
+        }
+    }
 }
 
 namespace AndroidX.AppCompat.App

@@ -4,9 +4,11 @@
 // this process and, at each alarm's time (a timer), sends its pending intent on the thread that set
 // it (the phone's UI loop when there is one): a broadcast addressed to a receiver class reaches a new
 // instance of that class, which the OS creates by its name as it does for manifest receivers.
-// Posted notifications are kept by id until cancelled, and printed as the status bar would show them.
+// Posted notifications are kept by id until cancelled (an auto-cancel one also when tapped), and
+// printed as the status bar would show them; the phone sends a tapped one's content intent.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using Android.Runtime;
 
@@ -89,6 +91,12 @@ namespace Android.App
                 return created;
             }
         }
+
+        /// <summary>An activity's pending intent; the component class tells it from a broadcast's.</summary>
+        public static PendingIntent? GetActivity (Context? context, int requestCode, Intent? intent, PendingIntentFlags flags)
+            => GetBroadcast (context, requestCode, intent, flags);
+
+        internal Intent Intent => intent;
 
         public void Cancel ()
         {
@@ -236,6 +244,17 @@ namespace Android.App
             lock (posted)
                 posted.Clear ();
         }
+
+        /// <summary>The user taps the latest notification posted with this title (null: none is shown).</summary>
+        internal Notification? Tap (string title)
+        {
+            lock (posted) {
+                var (id, notification) = posted.Where (p => p.Value.Title == title).OrderBy (p => p.Key).LastOrDefault ();
+                if (notification?.AutoCancel == true)
+                    posted.Remove (id);
+                return notification;
+            }
+        }
     }
 
     public partial class Notification
@@ -244,6 +263,7 @@ namespace Android.App
         internal string? Title { get; set; }
         internal string? Text { get; set; }
         internal bool AutoCancel { get; set; }
+        internal PendingIntent? ContentIntent { get; set; }
 
         [Register ("android/app/Notification$Builder", DoNotGenerateAcw = true)]
         public partial class Builder : Java.Lang.Object
@@ -255,6 +275,7 @@ namespace Android.App
             public Builder SetContentTitle (string? title) { notification.Title = title; return this; }
             public Builder SetContentText (string? text) { notification.Text = text; return this; }
             public Builder SetAutoCancel (bool autoCancel) { notification.AutoCancel = autoCancel; return this; }
+            public Builder SetContentIntent (PendingIntent? intent) { notification.ContentIntent = intent; return this; }
 
             public Notification Build () => notification;
         }

@@ -9,7 +9,8 @@ namespace MAUIPrototype
     /// Local notifications on Android. A notification for now is shown at once; one for later is an
     /// alarm whose broadcast reaches AlarmHandler at that time, which hands it back through
     /// ReceiveNotification and shows it. The first manager made is Instance, so AlarmHandler finds
-    /// the app's manager and its NotificationReceived subscribers.
+    /// the app's manager and its NotificationReceived subscribers. A tapped notification hands its
+    /// title and message to MainActivity (CreateNotificationFromIntent).
     /// </summary>
     public class AndroidNotificationManager : INotificationManager
     {
@@ -75,13 +76,19 @@ namespace MAUIPrototype
         {
             CreateNotificationChannel();
 
+            var id = Interlocked.Increment(ref _messageId);
+            var intent = new Intent(AppContext, typeof(MainActivity));
+            intent.PutExtra(TitleKey, title);
+            intent.PutExtra(MessageKey, message);
+
             var notification = new Notification.Builder(AppContext, ChannelId)
                 .SetContentTitle(title)
                 .SetContentText(message)
+                .SetContentIntent(PendingIntent.GetActivity(AppContext, id, intent, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable))
                 .SetAutoCancel(true)
                 .Build();
 
-            _manager.Notify(Interlocked.Increment(ref _messageId), notification);
+            _manager.Notify(id, notification);
         }
 
         /// <summary>
