@@ -38,6 +38,11 @@ public class JobsMessagesLinksTests
         Assert.Contains ("Two extra draws this week", app.Phone.Show ());
         app.Phone.Back ();
         app.WaitForPage<MessageCenterViewController> ();
+        // Another message with the inbox open is shown over it; the inbox still closes.
+        app.Phone.Execute ($"message {NewMessageId ()}|Summer draw|One more draw");
+        app.WaitForPage<MessagePage> ();
+        app.Phone.Back ();
+        app.WaitForPage<MessageCenterViewController> ();
         app.Phone.Tap ("Back");
         var home = app.WaitForPage<HomePage> ();
         // Read messages lose the bold title and the unread dot on the inbox icon.
@@ -80,14 +85,20 @@ public class JobsMessagesLinksTests
         using var app = new AppUnderTest ();
         AsGuest (app);
 
+        // Each reaches the app as Android hands it on: a VIEW intent to MainActivity, whose filters take it.
         // Universal link: https://host/app/<category>/<page>/.
         app.Phone.Link ("https://proddpe.sollavik.example/app/games/scratch/");
         app.WaitForPage<GamesPage> ();
+        app.Phone.Link ("https://proddpe.sollavik.example/app/mylottery/tickethistory");
+        app.WaitForPage<TicketHistoryMainPage> ();
         // App indexing: http://sollavik/<page>?id=<page>.
         app.Phone.Link ("http://sollavik/map?id=map");
         app.WaitForPage<MapPage> ();
-
-        // Deep link: SollaVik://<category>?id=<page>, here an inbox message.
+        app.Phone.Link ("http://sollavik/scan?id=scan");
+        app.WaitForPage<MAUIPrototype.Pages.ScanPages.ScanDisplayInfoPage> ();
+        // Deep link: SollaVik://<category>?id=<page>, a games tab, then an inbox message.
+        app.Phone.Link ("SollaVik://games?id=keno");
+        app.WaitForPage<GamesPage> ();
         var id = NewMessageId ();
         app.Phone.Execute ($"message {id}|Jackpot alert|Powerball is over $500 million");
         app.WaitForPage<MessagePage> ();
@@ -106,6 +117,7 @@ public class JobsMessagesLinksTests
         Assert.Contains ("https://proddpe.sollavik.example/app/", app.Phone.Opened);
         app.Phone.Link ("https://elsewhere.example/app/games/scratch/");
         Assert.IsType<HomePage> (app.Page);
+        Assert.Contains ("https://elsewhere.example/app/games/scratch/", app.Phone.Opened);
     }
 
     [Fact]
@@ -211,15 +223,27 @@ public class JobsMessagesLinksTests
             app.WaitForPage<GamingTimerPage> ();
             Assert.Matches (new Regex ("\"1[45]:[0-5][0-9]\""), app.Phone.Show ());
 
-            // The alarm's notification ends the timer.
+            // The alarm's notification ends the timer: its page shows it stopped, the tools tab this month's use.
             app.Phone.Push ("Gaming Timer Finished", "Time to take a break");
             app.WaitForPage<TimesUpPage> ();
             app.Phone.Tap ("OK");
+            app.WaitForPage<GamingTimerPage> ();
+            Assert.Contains ("\"Stopped\"", app.Phone.Show ());
+            Assert.DoesNotContain ("[PAUSE]", app.Phone.Show ());
             app.Phone.Back ();
             app.WaitForPage<ConfigureGamingTimerPage> ();
             Assert.False (((Button) app.Phone.Find ("VIEW CURRENT TIMER")).IsEnabled);
+            app.Phone.Back ();
+            app.WaitForPage<ResponsibleGamingPage> ();
+            Assert.Contains ("set a time limit once this month", app.Phone.Show ());
         } finally {
             CultureInfo.CurrentCulture = culture;
         }
+
+        // Posted with the app in the background (as AlarmHandler posts it), the notification tapped opens Times Up.
+        app.Phone.Sleep ();
+        AndroidNotificationManager.Instance!.Show ("Gaming Timer Finished", "Time to take a break");
+        app.Phone.TapNotification ("Gaming Timer Finished");
+        app.WaitForPage<TimesUpPage> ();
     }
 }
