@@ -19,6 +19,7 @@ public sealed class AppUnderTest : IDisposable
     /// <summary>Closes the app and opens it again on the same phone data (a new process).</summary>
     public void Boot ()
     {
+        EndAppProcess ();
         var options = new PhoneOptions { DataFolder = data, Output = Log };
         Servers.PointAt (options, server.BaseUrl);
         AirshipDotNet.Airship.Restart ();
@@ -57,8 +58,17 @@ public sealed class AppUnderTest : IDisposable
         return (T) Phone.CurrentPage;
     }
 
+    /// <summary>The app's process ends with its phone: its request loop, which would go on sending the queue that the
+    /// next app saves, idles from now on as it does while the app sleeps.</summary>
+    static void EndAppProcess ()
+    {
+        if (Application.Current is MAUIPrototype.App app)
+            typeof (MAUIPrototype.App).GetProperty (nameof (app.IsAppSleeping))!.SetValue (app, true);
+    }
+
     public void Dispose ()
     {
+        EndAppProcess ();
         // The phone's UI loop is this thread's context; the server stops on the pool, not on it.
         SynchronizationContext.SetSynchronizationContext (null);
         // The app's process ends with its phone: its notification manager (and the timer services
