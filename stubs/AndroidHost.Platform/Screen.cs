@@ -74,7 +74,7 @@ public sealed partial class Phone
         var shown = Tree (within).Where (Shown).ToList ();
         return shown.FirstOrDefault (e => NameOf (e) == name)
             ?? shown.FirstOrDefault (e => string.Equals (TextOf (e)?.Trim (), name, StringComparison.OrdinalIgnoreCase))
-            ?? shown.FirstOrDefault (e => e is Label { FormattedText: { } text } && text.Spans.Any (s => s.GestureRecognizers.Count > 0 && string.Equals (s.Text?.Trim (), name, StringComparison.OrdinalIgnoreCase)))
+            ?? shown.FirstOrDefault (e => Links (e).Any (s => string.Equals (s.Text?.Trim (), name, StringComparison.OrdinalIgnoreCase)))
             ?? shown.FirstOrDefault (e => TextOf (e)?.Contains (name, StringComparison.OrdinalIgnoreCase) == true)
             ?? shown.OfType<Picker> ().FirstOrDefault (p => string.Equals (p.Title, name, StringComparison.OrdinalIgnoreCase))
             ?? throw new InvalidOperationException ($"'{name}' is not on the screen");
@@ -110,13 +110,18 @@ public sealed partial class Phone
     /// <summary>A link inside a label: the span whose text is <paramref name="text"/> fires its tap gestures, the label being the view touched.</summary>
     static bool TapSpan (Element element, string text)
     {
-        if (element is not Label { FormattedText: { } formatted } label)
+        if (element is not Label label)
             return false;
-        var links = formatted.Spans.Where (s => s.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ()).ToList ();
+        var links = Links (label).ToList ();
         var span = links.FirstOrDefault (s => string.Equals (s.Text?.Trim (), text, StringComparison.OrdinalIgnoreCase))
             ?? links.FirstOrDefault (s => s.Text?.Contains (text, StringComparison.OrdinalIgnoreCase) == true);
         return span != null && SendTaps (label, span.GestureRecognizers);
     }
+
+    /// <summary>The links in a label: its spans that have tap gestures.</summary>
+    static IEnumerable<Span> Links (Element element) => element is Label { FormattedText: { } formatted }
+        ? formatted.Spans.Where (s => s.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ())
+        : Enumerable.Empty<Span> ();
 
     static bool SendTaps (View view, IEnumerable<IGestureRecognizer> recognizers)
     {
