@@ -16,11 +16,14 @@ public class JobsAccountTests
 
     static void LogIn (AppUnderTest app, string email, string password) => app.LogIn (email, password);
 
-    /// <summary>Sign-up up to the zip step: e-mail and password, display name, birthday.</summary>
-    static void SignUpToZip (AppUnderTest app, string email)
+    /// <summary>Sign-up up to the zip step: e-mail and password, display name, birthday (from the welcome page
+    /// unless <paramref name="resumed"/>, where the sign-up page is already shown).</summary>
+    static void SignUpToZip (AppUnderTest app, string email, bool resumed = false)
     {
-        app.WaitForPage<WelcomePage> ();
-        app.Phone.Tap ("SIGN UP");
+        if (!resumed) {
+            app.WaitForPage<WelcomePage> ();
+            app.Phone.Tap ("SIGN UP");
+        }
         app.WaitForPage<SignupAkamaiPage> ();
         app.Phone.Type ("emailEntry", email);
         app.Phone.Type ("passwordEntry", "Sunny#2024");
@@ -32,6 +35,8 @@ public class JobsAccountTests
         app.WaitForPage<BirthdatePage> ();
         app.Phone.Pick ("datePicker", "1992-03-04");
         app.Phone.Tap ("NEXT");
+        if (resumed)
+            app.Phone.Answer ("Confirm"); // the stored birthday is shown again, so picking it changes nothing
         app.WaitForPage<ZipCodePage> ();
         app.Phone.Type ("zipEntry", "97301");
     }
@@ -97,6 +102,12 @@ public class JobsAccountTests
         app.Phone.Answer ("Yes");
         app.WaitForPage<SignupAkamaiPage> ();
         Assert.Contains ("nia.resume@mail.example", app.Phone.Show ());
+
+        // ... and it goes on as a fresh one: registered, then the e-mail check.
+        SignUpToZip (app, "nia.resume@mail.example", resumed: true);
+        app.Phone.Tap ("NEXT");
+        app.WaitForPage<EmailVerificationPage> ();
+        Assert.Contains (app.Server.Outbox, m => m.To == "nia.resume@mail.example");
     }
 
     // J2: a guest who reaches a members-only feature is asked to log in and lands on the welcome page.

@@ -207,7 +207,14 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
     /// </summary>
     public async static void ShowEmailVerifyPage()
     {
-        await Shell.Current.GoToAsync("///emailverifypage");
+        if (Shell.Current != null)
+        {
+            await Shell.Current.GoToAsync("///emailverifypage");
+        }
+        else
+        {
+            TheApp.MainPage = new NavigationPage(ServiceHelper.GetService<EmailVerificationPage>());
+        }
     }
 
     public void SetGuestUserActive(bool active)
@@ -357,7 +364,14 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
 
     public async Task ShowSignupBirthdatePageAsync()
     {
-        await Shell.Current.GoToAsync("///birthdatepage");
+        if (Shell.Current != null)
+        {
+            await Shell.Current.GoToAsync("///birthdatepage");
+        }
+        else
+        {
+            TheApp.MainPage = new NavigationPage(new BirthdatePage(_akamaiAuthService, this));
+        }
     }
 
     /// <summary>
@@ -394,7 +408,14 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
 
     public async Task ShowSignupZipPageAsync()
     {
-        await Shell.Current.GoToAsync("///zipcodepage");
+        if (Shell.Current != null)
+        {
+            await Shell.Current.GoToAsync("///zipcodepage");
+        }
+        else
+        {
+            TheApp.MainPage = new NavigationPage(new ZipCodePage(_akamaiAuthService, this, _internetConnectivity));
+        }
     }
 
     public void ShowStartupScreen()
