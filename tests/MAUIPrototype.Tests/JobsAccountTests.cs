@@ -284,6 +284,12 @@ public class JobsAccountTests
         entries [1].Text = entries [2].Text = "Maple#2024";
         app.Phone.Tap ("CONTINUE");
         app.WaitForPage<DisplayNamePage> ();
+
+        // Left on the name step, a relaunch offers the migration again (not an empty sign-up).
+        app.Boot ();
+        Assert.True (Shows (app, "Continue Migration?"), app.Phone.Show ());
+        app.Phone.Answer ("Yes");
+        app.WaitForPage<DisplayNamePage> ();
         app.Phone.Type ("nameEntry", "Lee");
         app.Phone.Tap ("NEXT");
         app.WaitForPage<SecondChanceTermsPage> ();

@@ -508,14 +508,14 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
 
     /// <summary>
     /// Resume order on cold start: an unfinished sign-up takes priority and ends here whichever
-    /// answer is given, so a pending migration or the login check is not reached on that launch.
-    /// Only with no sign-up in process is the migration status looked at, and only with no
-    /// migration is the normal login state checked.
+    /// answer is given, so the login check is not reached on that launch. A stored sign-up record
+    /// while a migration is in progress is the migration's (its display name), so then the
+    /// migration is resumed instead; only with no migration is the normal login state checked.
     /// </summary>
     public async Task CheckLoginStateOnAppStartAsync()
     {
         var currentPage = Application.Current.MainPage;
-        if (_akamaiAuthService.CreateUserInProcess != null)
+        if (_akamaiAuthService.CreateUserInProcess != null && _akamaiAuthService.MigrateStatus == MigrateStatus.Uninit)
         {
             if (await currentPage.DisplayAlert("Continue Sign-up?", SignUpInterruptMsg, "Yes", "No"))
             {
