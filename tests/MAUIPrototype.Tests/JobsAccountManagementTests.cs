@@ -265,6 +265,21 @@ public class JobsAccountManagementTests
         app.WaitForPage<ContactUsPage> ();
     }
 
+    [Fact]
+    public void J27_RegisteredPlayersProfileEditSavesTheHomeState ()
+    {
+        using var app = LoggedIn (Sam, SamPassword);
+        OpenPreferences (app);
+        app.Phone.Tap ("editProfileTab");
+        app.WaitForPage<ProfilePage> ();
+        app.Phone.Tap ("Edit address and contact info");
+        app.Phone.Pick ("State", "Washington");
+        app.Phone.Tap ("SAVE");
+
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Any (d => d.Message == "Settings updated")), app.Phone.Show () + app.Log);
+        Assert.Equal ("WA", ServerGet (Sam, SamPassword, "api/v2/Account?ApplicationType=0")! ["HomeAddress"]! ["State"]!.ToString ());
+    }
+
     static AppUnderTest OnChangePassword ()
     {
         var app = LoggedIn (Pat, PatPassword);

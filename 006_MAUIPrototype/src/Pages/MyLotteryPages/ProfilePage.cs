@@ -280,6 +280,8 @@ namespace MAUIPrototype.Pages.MyLotteryPages
 
             _homeAddressFormView = new AddressFormView();
             _mailingAddressFormView = new AddressFormView { IsVisible = false };
+            _homeAddressFormView.SetStates();
+            _mailingAddressFormView.SetStates();
             _differentAddressCheckbox = new MyCheckBox("My mailing address is different from my home address.",
                 fontSize: 16,
                 onClicked: ToggleMailingAddress,
