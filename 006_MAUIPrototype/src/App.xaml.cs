@@ -498,7 +498,7 @@ public partial class App : Application
 
         }
         // An inbox already open takes the message on top of it, rather than being pushed again.
-        if (!Shell.Current.Navigation.ModalStack.Contains(MessageCenter))
+        if (!Shell.Current.Navigation.ModalStack.Any(page => page is MessageCenterViewController))
         {
             await Shell.Current.Navigation.PushModalAsync(MessageCenter);
         }

@@ -59,6 +59,14 @@ public class JobsMessagesLinksTests
         app.Phone.Swipe ("Spring draw");
         Assert.DoesNotContain ("Spring draw", app.Phone.Show ());
         Assert.DoesNotContain (Airship.Instance.MessageCenter ().GetMessages ().Result, m => m.MessageId == id);
+
+        // A message arriving with the inbox opened from the home icon is shown over that inbox, not over a second one.
+        app.Phone.Execute ($"message {NewMessageId ()}|Autumn draw|Last draw");
+        app.WaitForPage<MessagePage> ();
+        app.Phone.Back ();
+        app.WaitForPage<MessageCenterViewController> ();
+        app.Phone.Back ();
+        app.WaitForPage<HomePage> ();
     }
 
     [Fact]
