@@ -257,5 +257,6 @@ public class JobsMapScanTests
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("not in the state of Oregon")), app.Phone.Show ());
         app.Phone.Tap ("GOT IT");
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Ticket not entered in Second Chance")), app.Phone.Show ());
+        Assert.Contains ("Sorry, this ticket did not win", app.Phone.Show ());
     }
 }
