@@ -236,13 +236,19 @@ public class JobsAccountManagementTests
         Assert.Equal ((true, true), ((bool?) settings ["AutoEnterSecondChance"], (bool?) settings ["VibrateOnWin"]));
     }
 
-    [Fact]
-    public void J27_ProfileEditSavesNameAndPhoto ()
+    static AppUnderTest OnProfile (string email, string password)
     {
-        using var app = LoggedIn (Pat, PatPassword);
+        var app = LoggedIn (email, password);
         OpenPreferences (app);
         app.Phone.Tap ("editProfileTab");
         app.WaitForPage<ProfilePage> ();
+        return app;
+    }
+
+    [Fact]
+    public void J27_ProfileEditSavesNameAndPhoto ()
+    {
+        using var app = OnProfile (Pat, PatPassword);
         app.Phone.Type ("Display Name", "Patty");
         app.Phone.Pick ("Birthdate", "1990-06-15");
         var photo = Path.GetTempFileName ();
@@ -268,10 +274,7 @@ public class JobsAccountManagementTests
     [Fact]
     public void J27_RegisteredPlayersProfileEditSavesTheHomeState ()
     {
-        using var app = LoggedIn (Sam, SamPassword);
-        OpenPreferences (app);
-        app.Phone.Tap ("editProfileTab");
-        app.WaitForPage<ProfilePage> ();
+        using var app = OnProfile (Sam, SamPassword);
         app.Phone.Tap ("Edit address and contact info");
         app.Phone.Pick ("State", "Washington");
         app.Phone.Tap ("SAVE");
@@ -282,10 +285,7 @@ public class JobsAccountManagementTests
 
     static AppUnderTest OnChangePassword ()
     {
-        var app = LoggedIn (Pat, PatPassword);
-        OpenPreferences (app);
-        app.Phone.Tap ("editProfileTab");
-        app.WaitForPage<ProfilePage> ();
+        var app = OnProfile (Pat, PatPassword);
         app.Phone.Tap ("CHANGE YOUR PASSWORD");
         app.WaitForPage<ChangePasswordPage> ();
         return app;
