@@ -236,13 +236,19 @@ public class JobsAccountManagementTests
         Assert.Equal ((true, true), ((bool?) settings ["AutoEnterSecondChance"], (bool?) settings ["VibrateOnWin"]));
     }
 
-    [Fact]
-    public void J27_ProfileEditSavesNameAndPhoto ()
+    static AppUnderTest OnProfile (string email, string password)
     {
-        using var app = LoggedIn (Pat, PatPassword);
+        var app = LoggedIn (email, password);
         OpenPreferences (app);
         app.Phone.Tap ("editProfileTab");
         app.WaitForPage<ProfilePage> ();
+        return app;
+    }
+
+    [Fact]
+    public void J27_ProfileEditSavesNameAndPhoto ()
+    {
+        using var app = OnProfile (Pat, PatPassword);
         app.Phone.Type ("Display Name", "Patty");
         app.Phone.Pick ("Birthdate", "1990-06-15");
         var photo = Path.GetTempFileName ();
@@ -265,12 +271,21 @@ public class JobsAccountManagementTests
         app.WaitForPage<ContactUsPage> ();
     }
 
+    [Fact]
+    public void J27_RegisteredPlayersProfileEditSavesTheHomeState ()
+    {
+        using var app = OnProfile (Sam, SamPassword);
+        app.Phone.Tap ("Edit address and contact info");
+        app.Phone.Pick ("State", "Washington");
+        app.Phone.Tap ("SAVE");
+
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Any (d => d.Message == "Settings updated")), app.Phone.Show () + app.Log);
+        Assert.Equal ("WA", ServerGet (Sam, SamPassword, "api/v2/Account?ApplicationType=0")! ["HomeAddress"]! ["State"]!.ToString ());
+    }
+
     static AppUnderTest OnChangePassword ()
     {
-        var app = LoggedIn (Pat, PatPassword);
-        OpenPreferences (app);
-        app.Phone.Tap ("editProfileTab");
-        app.WaitForPage<ProfilePage> ();
+        var app = OnProfile (Pat, PatPassword);
         app.Phone.Tap ("CHANGE YOUR PASSWORD");
         app.WaitForPage<ChangePasswordPage> ();
         return app;
