@@ -1,15 +1,20 @@
 // Stand-in for the phone's list rendering as touch input sees it: a CollectionView/CarouselView/ListView row is
-// built from the list's item template for its item (as the screen dump prints it), so a row can be found and
-// tapped; a list's header view is shown above its rows, its empty view when it has none; swiping a row open to
-// its first swipe item (`swipe NAME`).
+// built from the list's item template for its item (as the screen dump prints it) and kept while its item stays
+// in the list, so a row can be found and tapped and keeps what the user changed in it; a list's header view is
+// shown above its rows, its empty view when it has none; swiping a row open to its first swipe item (`swipe NAME`).
 using System.Collections;
+using System.Runtime.CompilerServices;
 
 namespace AndroidHost;
 
 public sealed partial class Phone
 {
+    /// <summary>Each list's rows by item, with the template each was built from.</summary>
+    static readonly ConditionalWeakTable<Element, Dictionary<object, (DataTemplate? Template, Element Row)>> keptRows = new ();
+
     /// <summary>The rows of an items view or list view, each built from its template (a list view's cell shows its
-    /// view) and bound to its item; an item with no template shows as its text. An empty items view shows its empty view.</summary>
+    /// view), bound to its item and kept while the item stays in the list; an item with no template shows as its text.
+    /// An empty items view shows its empty view.</summary>
     static IEnumerable<Element> Rows (Element e)
     {
         if (e is StructuredItemsView { Header: View header })
@@ -22,14 +27,20 @@ public sealed partial class Phone
         if (list == null)
             yield break;
         var empty = true;
+        var kept = keptRows.TryGetValue (list, out var before) ? before : new ();
+        var rows = new Dictionary<object, (DataTemplate? Template, Element Row)> (ReferenceEqualityComparer.Instance);
         foreach (var item in items ?? Array.Empty<object> ()) {
             empty = false;
-            var row = (template is DataTemplateSelector selector ? selector.SelectTemplate (item, list) : template)?.CreateContent () as Element
-                ?? new Label { Text = item?.ToString () };
+            var chosen = template is DataTemplateSelector selector ? selector.SelectTemplate (item, list) : template;
+            var row = item != null && !rows.ContainsKey (item) && kept.TryGetValue (item, out var old) && old.Template == chosen ? old.Row
+                : chosen?.CreateContent () as Element ?? new Label { Text = item?.ToString () };
+            if (item != null && chosen != null)
+                rows.TryAdd (item, (chosen, row));
             row.BindingContext = item;
             row.Parent = list;
             yield return row is ViewCell cell ? cell.View : row;
         }
+        keptRows.AddOrUpdate (list, rows);
         if (empty && e is ItemsView { EmptyView: { } shown }) {
             var view = shown as View ?? new Label { Text = shown.ToString () };
             if (view.Parent == null)
