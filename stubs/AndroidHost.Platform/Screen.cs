@@ -63,21 +63,26 @@ public sealed partial class Phone
         _ => null,
     };
 
-    /// <summary>Finds a shown element by its x:Name/AutomationId, else by its text or a link's in it (a picker by its title);
-    /// `SECTION > NAME` finds it among what the label SECTION heads (e.g. `Tuesday > Closed`).</summary>
+    /// <summary>Finds a shown element by its x:Name/AutomationId (or the x:Name its page gave it), else by its text or a
+    /// link's in it (a picker by its title); `SECTION > NAME` finds it inside SECTION when SECTION holds it
+    /// (e.g. `mailingAddressForm > cityEntry`), else among what the label SECTION heads (e.g. `Tuesday > Closed`).</summary>
     public Element Find (string name) => Find (name, CurrentPage);
 
-    Element Find (string name, Element within)
+    Element Find (string name, Element within) => Seek (name, within) ?? throw new InvalidOperationException ($"'{name}' is not on the screen");
+
+    Element? Seek (string name, Element within)
     {
-        if (name.Split (" > ", 2) is [var section, var inner])
-            return Find (inner, Find (section, within).Parent ?? within);
+        if (name.Split (" > ", 2) is [var section, var inner]) {
+            var head = Find (section, within);
+            return Seek (inner, head) ?? Seek (inner, head.Parent ?? within);
+        }
         var shown = Tree (within).Where (Shown).ToList ();
         return shown.FirstOrDefault (e => NameOf (e) == name)
+            ?? shown.Select (e => Microsoft.Maui.Controls.Internals.NameScope.GetNameScope (e)?.FindByName (name)).OfType<Element> ().FirstOrDefault (shown.Contains)
             ?? shown.FirstOrDefault (e => string.Equals (TextOf (e)?.Trim (), name, StringComparison.OrdinalIgnoreCase))
             ?? shown.FirstOrDefault (e => Links (e).Any (s => string.Equals (s.Text?.Trim (), name, StringComparison.OrdinalIgnoreCase)))
             ?? shown.FirstOrDefault (e => TextOf (e)?.Contains (name, StringComparison.OrdinalIgnoreCase) == true)
-            ?? shown.OfType<Picker> ().FirstOrDefault (p => string.Equals (p.Title, name, StringComparison.OrdinalIgnoreCase))
-            ?? throw new InvalidOperationException ($"'{name}' is not on the screen");
+            ?? shown.OfType<Picker> ().FirstOrDefault (p => string.Equals (p.Title, name, StringComparison.OrdinalIgnoreCase));
     }
 
     public void Tap (string name)
