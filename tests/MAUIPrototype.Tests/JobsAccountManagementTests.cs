@@ -61,6 +61,10 @@ public class JobsAccountManagementTests
         app.Phone.Type ("homeAddressEntry", "12 Elm St");
         app.Phone.Type ("cityEntry", "Salem");
         app.Phone.Type ("zipCodeEntry", "97301");
+        app.Phone.Tap ("My mailing address is different");
+        app.Phone.Type ("mailingAddressForm > homeAddressEntry", "PO Box 77");
+        app.Phone.Type ("mailingAddressForm > cityEntry", "Portland");
+        app.Phone.Type ("mailingAddressForm > zipCodeEntry", "97201");
         app.Phone.Tap ("actionButton");
         app.WaitForPage<SecondChanceTermsPage> ();
         app.Phone.Tap ("I have read");
@@ -75,7 +79,9 @@ public class JobsAccountManagementTests
         FillPersonalInfo (app, 1985, 4, 12);
 
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("You're all set!")), app.Phone.Show () + app.Log);
-        Assert.NotNull (ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0")! ["KycVerifiedDate"]);
+        var user = ServerGet (Pat, PatPassword, "api/v2/Account?ApplicationType=0")!;
+        Assert.NotNull (user ["KycVerifiedDate"]);
+        Assert.Equal ("Salem Portland", $"{user ["HomeAddress"]! ["City"]} {user ["MailingAddress"]! ["City"]}");
         Assert.Empty (app.Phone.Errors);
     }
 
@@ -167,6 +173,8 @@ public class JobsAccountManagementTests
         app.Phone.Tap ("Prizes & Drawing Info");
         app.WaitForPage<SecondChanceDrawListPage> ();
         Assert.Contains ("Gold Rush", app.Phone.Show ());
+        app.Phone.Tap ("$5,000");
+        Assert.Matches ("\"Number of entries:\"\\s+\"\\d+\"\\s+\"Last day to enter:\"\\s+\"\\d+/\\d+/\\d+\"", app.Phone.Show ());
         app.Phone.Back ();
         app.Phone.Tap ("My Entries");
         app.WaitForPage<SecondChanceHistoryPage> ();
