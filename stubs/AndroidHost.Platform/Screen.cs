@@ -65,7 +65,8 @@ public sealed partial class Phone
 
     /// <summary>Finds a shown element by its x:Name/AutomationId (or the x:Name its page gave it), else by its text or a
     /// link's in it (a picker by its title); `SECTION > NAME` finds it inside SECTION when SECTION holds it
-    /// (e.g. `mailingAddressForm > cityEntry`), else among what the label SECTION heads (e.g. `Tuesday > Closed`).</summary>
+    /// (e.g. `mailingAddressForm > cityEntry`), else among what the label SECTION heads (e.g. `Tuesday > Closed`), else the
+    /// first NAME after SECTION.</summary>
     public Element Find (string name) => Find (name, CurrentPage);
 
     Element Find (string name, Element within) => Seek (name, within) ?? throw new InvalidOperationException ($"'{name}' is not on the screen");
@@ -74,7 +75,8 @@ public sealed partial class Phone
     {
         if (name.Split (" > ", 2) is [var section, var inner]) {
             var head = Find (section, within);
-            return Seek (inner, head) ?? Seek (inner, head.Parent ?? within);
+            return Seek (inner, head) ?? Seek (inner, head.Parent ?? within)
+                ?? Tree (within).Where (Shown).SkipWhile (e => e != head).FirstOrDefault (e => NameOf (e) == inner);
         }
         var shown = Tree (within).Where (Shown).ToList ();
         return shown.FirstOrDefault (e => NameOf (e) == name)

@@ -285,10 +285,13 @@ public class JobsAccountManagementTests
         using var app = OnProfile (Sam, SamPassword);
         app.Phone.Tap ("Edit address and contact info");
         app.Phone.Pick ("State", "Washington");
+        app.Phone.Tap ("My mailing address is different");
+        app.Phone.Type ("My mailing address > cityEntry", "Vancouver");
         app.Phone.Tap ("SAVE");
 
         Assert.True (app.Phone.WaitFor (() => app.Phone.Dialogs.Any (d => d.Message == "Settings updated")), app.Phone.Show () + app.Log);
-        Assert.Equal ("WA", ServerGet (Sam, SamPassword, "api/v2/Account?ApplicationType=0")! ["HomeAddress"]! ["State"]!.ToString ());
+        var profile = ServerGet (Sam, SamPassword, "api/v2/Account?ApplicationType=0")!;
+        Assert.Equal (("WA", "Vancouver"), (profile ["HomeAddress"]! ["State"]!.ToString (), profile ["MailingAddress"]! ["City"]!.ToString ()));
     }
 
     static AppUnderTest OnChangePassword ()
