@@ -14,8 +14,6 @@ public class JobsAccountTests
 {
     static bool Shows (AppUnderTest app, string text) => app.Phone.WaitFor (() => app.Phone.Show ().Contains (text));
 
-    static void LogIn (AppUnderTest app, string email, string password) => app.LogIn (email, password);
-
     /// <summary>Sign-up up to the zip step: e-mail and password, display name, birthday (from the welcome page
     /// unless <paramref name="resumed"/>, where the sign-up page is already shown).</summary>
     static void SignUpToZip (AppUnderTest app, string email, bool resumed = false)
@@ -55,7 +53,7 @@ public class JobsAccountTests
     public void StoredSessionResumesAtVerificationThenAtTheAccount ()
     {
         using var app = new AppUnderTest ();
-        LogIn (app, "uma.unverified@mail.example", "Fresh#2024");
+        app.LogIn ("uma.unverified@mail.example", "Fresh#2024");
         app.WaitForPage<EmailVerificationPage> ();
 
         app.Boot ();
@@ -73,7 +71,7 @@ public class JobsAccountTests
     public void InterruptedMigrationIsOfferedAgainOnStartAndDroppedOnNo ()
     {
         using var app = new AppUnderTest ();
-        LogIn (app, "lee.legacy@mail.example", "any-password");
+        app.LogIn ("lee.legacy@mail.example", "any-password");
         app.WaitForPage<VerifyUserOwnsEmailPage> ();
 
         app.Boot ();
@@ -133,7 +131,7 @@ public class JobsAccountTests
     public void UnknownEmailShowsAccountNotFound ()
     {
         using var app = new AppUnderTest ();
-        LogIn (app, "nobody.here@mail.example", "Whatever#2024");
+        app.LogIn ("nobody.here@mail.example", "Whatever#2024");
         Assert.True (Shows (app, "Account not found"), app.Phone.Show ());
         Assert.IsType<LoginPage> (app.Page);
     }
@@ -201,7 +199,7 @@ public class JobsAccountTests
     public void EmailVerificationWaitsForTheMailedLink ()
     {
         using var app = new AppUnderTest ();
-        LogIn (app, "uma.unverified@mail.example", "Fresh#2024");
+        app.LogIn ("uma.unverified@mail.example", "Fresh#2024");
         app.WaitForPage<EmailVerificationPage> ();
 
         app.Phone.Tap ("I VERIFIED MY EMAIL");
@@ -223,7 +221,7 @@ public class JobsAccountTests
     public void CancelOnEmailVerificationSignsOut ()
     {
         using var app = new AppUnderTest ();
-        LogIn (app, "uma.unverified@mail.example", "Fresh#2024");
+        app.LogIn ("uma.unverified@mail.example", "Fresh#2024");
         app.WaitForPage<EmailVerificationPage> ();
         app.Phone.Tap ("Cancel and Sign Out");
         app.Phone.Answer ("Yes");
@@ -266,7 +264,7 @@ public class JobsAccountTests
     public void LegacyAccountMovesWithAMailedCode ()
     {
         using var app = new AppUnderTest ();
-        LogIn (app, "lee.legacy@mail.example", "any-password");
+        app.LogIn ("lee.legacy@mail.example", "any-password");
         app.WaitForPage<VerifyUserOwnsEmailPage> ();
         app.Phone.Answer ("OK");
         app.Phone.Tap ("SEND EMAIL");

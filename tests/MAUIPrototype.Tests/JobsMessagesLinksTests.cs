@@ -13,8 +13,6 @@ namespace MAUIPrototype.Tests;
 
 public class JobsMessagesLinksTests
 {
-    static void AsGuest (AppUnderTest app) => app.ContinueAsGuest ();
-
     static void LogIn (AppUnderTest app)
     {
         app.LogIn ("pat.player@mail.example", "Lucky#2024");
@@ -73,7 +71,7 @@ public class JobsMessagesLinksTests
     public void LinksOfEachFormOpenWhatTheyName ()
     {
         using var app = new AppUnderTest ();
-        AsGuest (app);
+        app.ContinueAsGuest ();
 
         // Each reaches the app as Android hands it on: a VIEW intent to MainActivity, whose filters take it.
         // Universal link: https://host/app/<category>/<page>/.
@@ -114,7 +112,7 @@ public class JobsMessagesLinksTests
     public void AboutPrivacyAndHelpOpenTheirPagesAndOutsideApps ()
     {
         using var app = new AppUnderTest ();
-        AsGuest (app);
+        app.ContinueAsGuest ();
         app.Phone.Go ("//mylottery");
         app.Phone.Tap ("preferencesTab");
         app.WaitForPage<PreferencesPage> ();
@@ -181,7 +179,7 @@ public class JobsMessagesLinksTests
     public void GuestsTipProgressIsKeptBetweenVisits ()
     {
         using var app = new AppUnderTest ();
-        AsGuest (app);
+        app.ContinueAsGuest ();
         app.Phone.Go ("//mylottery");
         app.Phone.Tap ("responsibleGamingTab");
         app.Phone.Tap ("TIPS");
@@ -200,7 +198,7 @@ public class JobsMessagesLinksTests
     public void TimerCountsDownOnAPhoneInAnotherCultureAndEndsWithTimesUp ()
     {
         using var app = new AppUnderTest ();
-        AsGuest (app);
+        app.ContinueAsGuest ();
         app.Phone.Go ("//mylottery");
         app.Phone.Tap ("responsibleGamingTab");
         app.Phone.Tap ("gamingTimerButton");
