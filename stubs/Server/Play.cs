@@ -70,7 +70,16 @@ internal static class Play
             return Results.Ok();
         }));
 
-        app.MapGet("api/v2/SecondChance/Draws", () => Http.Json(store.Read("secondchance.json")));
+        app.MapGet("api/v2/SecondChance/Draws", () =>
+        {
+            var answer = store.Read("secondchance.json");
+            foreach (var draw in answer?["Draws"]?.AsArray() ?? [])
+            {
+                draw!["EntryCount"] = store.Accounts.Values.SelectMany(a => a.Entries)
+                    .Where(e => Http.Int(e, "GameNumber") == Http.Int(draw, "GameNumber")).Sum(e => Http.Int(e, "EntryCount"));
+            }
+            return Http.Json(answer);
+        });
 
         app.MapPost("api/v2/SecondChance/PlayerSubmissions", async (HttpContext c) =>
         {

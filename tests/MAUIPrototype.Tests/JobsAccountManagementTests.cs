@@ -5,6 +5,7 @@ using System.Text.Json.Nodes;
 using MAUIPrototype.Pages;
 using MAUIPrototype.Pages.AccountPages;
 using MAUIPrototype.Pages.MyLotteryPages;
+using MAUIPrototype.Pages.ScanPages;
 using MAUIPrototype.Pages.SecondChancePages;
 
 namespace MAUIPrototype.Tests;
@@ -164,6 +165,18 @@ public class JobsAccountManagementTests
     {
         using var app = LoggedIn (Sam, SamPassword);
         app.WaitForPage<HomePage> ();
+        // A Gold Rush ticket that carries two entries, entered from the state.
+        app.Phone.Options.Location = new (45.52, -122.68);
+        app.Phone.Go ("//scan");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Center barcode to scan")), app.Phone.Show ());
+        app.Phone.Execute ("scan 1460000777778");
+        app.WaitForPage<CodeEntryPopup> ();
+        app.Phone.Execute ("keys G7315");
+        app.Phone.Tap ("enterTicketButton");
+        app.WaitForPage<SecondChanceSuccessPopup> ();
+        // The app keeps the draws it read this session: the count shows on a later start.
+        app.Boot ();
+        app.WaitForPage<HomePage> ();
         app.Phone.Go ("//mylottery");
         app.Phone.Tap ("secondChanceTab");
         app.WaitForPage<SecondChancePreferencePage> ();
@@ -172,9 +185,10 @@ public class JobsAccountManagementTests
 
         app.Phone.Tap ("Prizes & Drawing Info");
         app.WaitForPage<SecondChanceDrawListPage> ();
-        Assert.Contains ("Gold Rush", app.Phone.Show ());
         app.Phone.Tap ("$5,000");
-        Assert.Matches ("\"Number of entries:\"\\s+\"\\d+\"\\s+\"Last day to enter:\"\\s+\"\\d+/\\d+/\\d+\"", app.Phone.Show ());
+        app.Phone.Tap ("$1,000");
+        Assert.Matches ("\"Gold Rush\"[^=]*\"Number of entries:\"\\s+\"2\"\\s+\"Last day to enter:\"\\s+\"\\d+/\\d+/\\d+\"" +
+            "[^=]*\"Lucky Sevens\"[^=]*\"Number of entries:\"\\s+\"0\"", app.Phone.Show ());
         app.Phone.Back ();
         app.Phone.Tap ("My Entries");
         app.WaitForPage<SecondChanceHistoryPage> ();
