@@ -163,12 +163,8 @@ public class JobsAccountManagementTests
     [Fact]
     public void J23_SecondChanceHubShowsEntriesAndDraws ()
     {
-        using var app = LoggedIn (Sam, SamPassword);
-        app.WaitForPage<HomePage> ();
         // A Gold Rush ticket that carries two entries, entered from the state.
-        app.Phone.Options.Location = new (45.52, -122.68);
-        app.Phone.Go ("//scan");
-        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Center barcode to scan")), app.Phone.Show ());
+        using var app = JobsMapScanTests.LoggedInOnScanTab (Sam, SamPassword);
         app.Phone.Execute ("scan 1460000777778");
         app.WaitForPage<CodeEntryPopup> ();
         app.Phone.Execute ("keys G7315");

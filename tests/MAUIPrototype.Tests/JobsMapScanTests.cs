@@ -21,7 +21,7 @@ public class JobsMapScanTests
         return app;
     }
 
-    static AppUnderTest LoggedInOnScanTab (string email, string password, bool inOregon = true)
+    internal static AppUnderTest LoggedInOnScanTab (string email, string password, bool inOregon = true)
     {
         var app = new AppUnderTest ();
         if (inOregon)
