@@ -166,13 +166,13 @@ public partial class App : Application
             bool verified = false;
             if (!verified)
             {
-                // The verification check runs on the thread pool and is waited on with Result,
-                // blocking the start path until it returns; a failure surfaces as an
-                // AggregateException caught below.
-                verified = Task.Run(async () =>
+                // The verification check runs on the thread pool and is awaited, so the start
+                // path does not block the UI thread; a failure surfaces as an exception caught
+                // below.
+                verified = await Task.Run(async () =>
                 {
                     return await AkamaiTokenService.IsEmailVerifiedAsync();
-                }).Result;
+                });
             }
             if (verified)
             {
@@ -514,7 +514,7 @@ public partial class App : Application
                 //refresh 
                 MessageCenter.UpdateList();
             };
-            await Current.MainPage.Navigation.PushAsync(controller);
+            await Shell.Current.Navigation.PushModalAsync(controller);
         }
     }
     #endregion
