@@ -141,7 +141,7 @@ namespace MAUIPrototype.Controls
         {
             if (IsCheckboxEnabled)
             {
-                checkboxImage.Source = _uncheckedImage;
+                UpdateChecked();
             }
             else if (!IsCheckboxEnabled)
             {
