@@ -58,11 +58,10 @@ public class DropdownDateView : Grid
 
     public void UpdateUserDate(DateTime userBirthdate)
     {
-        // Reads CurrentBirthdate, not the userBirthdate argument, so the argument has no effect
-        // here.
-        _monthDropDown.DatePicker.SelectedItem = CurrentBirthdate.Month;
-        _dayDropDown.DatePicker.SelectedItem = CurrentBirthdate.Day;
-        _yearDropDown.DatePicker.SelectedItem = CurrentBirthdate.Year;
+        // Reads the userBirthdate argument, so CurrentBirthdate need not be set first.
+        _monthDropDown.DatePicker.SelectedItem = userBirthdate.Month;
+        _dayDropDown.DatePicker.SelectedItem = userBirthdate.Day;
+        _yearDropDown.DatePicker.SelectedItem = userBirthdate.Year;
     }
 
     /// <summary>
