@@ -19,11 +19,17 @@ public class GeneralLotteryButton : CustomButton
         {
             Clicked += async (s, e) =>
             {
-                // Disabling first blocks repeat taps while the task is awaited. If the task
-                // throws, the button is never re-enabled.
+                // Disabling first blocks repeat taps while the task is awaited. The button
+                // is re-enabled even if the task throws.
                 SetEnabled(false);
-                await onTapAsync();
-                SetEnabled(true);  // Re-enable the button after the task completes
+                try
+                {
+                    await onTapAsync();
+                }
+                finally
+                {
+                    SetEnabled(true);  // Re-enable the button after the task completes
+                }
             };
         }
     }
