@@ -18,8 +18,7 @@ public class FilterSelectButton : Border
     public FilterSelectButton(string text, TabName tabName, bool selected = false)
     {
         Name = tabName;
-        // Only the flag is set here; the visuals start unselected even when selected is true,
-        // until ToggleSelected is called.
+        // The flag is set here; the selected visuals are applied once the content is built.
         IsSelected = selected;
 
         Stroke = Colors.LightGray;
@@ -62,6 +61,11 @@ public class FilterSelectButton : Border
         };
 
         Content = stackLayout;
+
+        if (selected)
+        {
+            ToggleSelected(true);
+        }
     }
 
     /// <summary>
