@@ -48,8 +48,8 @@ public class IconWithLabelView : Grid
             Padding = new Thickness(20, 0, 0, 0);
         }
 
-        // This replaces any indent padding set above, so indent has no visible effect.
-        Padding = new Thickness(0, 10);
+        // This keeps any indent padding set above and adds vertical padding.
+        Padding = new Thickness(Padding.Left, 10, Padding.Right, 10);
 
         AutomationProperties.SetIsInAccessibleTree(this, true);
         // The whole grid is exposed to accessibility with the original, not uppercased, text.
