@@ -65,9 +65,19 @@ namespace MAUIPrototype.Controls.LegacyControls
             }
 
             _tapInProgress = true;
-            // If the function throws, the flag stays true and every later tap is ignored.
-            await _selectedAsyncFunc();
-            _tapInProgress = false;
+            // The flag is cleared even if the function throws, so later taps still work.
+            try
+            {
+                await _selectedAsyncFunc();
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex);
+            }
+            finally
+            {
+                _tapInProgress = false;
+            }
         }
 
         /// <summary>
