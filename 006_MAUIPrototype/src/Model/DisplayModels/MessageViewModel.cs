@@ -92,6 +92,8 @@ public class MessageViewModel : BaseDisplayModel, INotifyPropertyChanged
             messageList.Add(a);
         }
         InboxMessages = messageList;
+        OnPropertyChanged(nameof(InboxMessages));
+        OnPropertyChanged(nameof(HasUnreadMessages));
     }
 
     public void UpdateList()
