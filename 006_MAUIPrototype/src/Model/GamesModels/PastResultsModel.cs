@@ -52,10 +52,19 @@ namespace MAUIPrototype.Model.GamesModels
 
         public override int GetHashCode()
         {
-            // RoundedDrawDateTime is not hashed, and the array is hashed by reference, so equal
-            // draws with separate arrays can hash differently and hash based lookups may miss
-            // them.
-            return HashCode.Combine(this.DrawDateTime, this.DrawNumber, this.ActualJackpot, this.EstimatedJackpot, this.Multiplier, this.Bonus8Spot, this.BullsEye, this.WinningNumbers);
+            // RoundedDrawDateTime is not hashed, and the array is hashed by its values, so equal
+            // draws with separate arrays hash alike.
+            var hash = new HashCode();
+            hash.Add(HashCode.Combine(this.DrawDateTime, this.DrawNumber, this.ActualJackpot, this.EstimatedJackpot, this.Multiplier, this.Bonus8Spot, this.BullsEye));
+            if (this.WinningNumbers != null)
+            {
+                foreach (var number in this.WinningNumbers)
+                {
+                    hash.Add(number);
+                }
+            }
+
+            return hash.ToHashCode();
         }
     }
 }
