@@ -52,7 +52,7 @@ namespace MAUIPrototype.Model.RetailerModels
     /// <summary>
     /// Serialized by name rather than number under Newtonsoft.Json.
     /// </summary>
-    [System.Text.Json.Serialization.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum PublishedState
     {
         Unpublished,
