@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 using MAUIPrototype.Extensions;
@@ -37,7 +38,7 @@ namespace MAUIPrototype.Model.ScanModels
             }
 
             // Get hash code for the BarCode property if it is not null.
-            var hashBarCode = ticket.BarCode is null ? 0 : ticket.BarCode.GetHashCode();
+            var hashBarCode = ticket.BarCode is null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(ticket.BarCode);
 
             // Get hash code for the ScanTime property.
             var hashScanTime = ticket.ScanTime.GetHashCode();
