@@ -58,9 +58,9 @@ public class BasicWebviewPage : TrackContentPage
         HorizontalOptions = LayoutOptions.Center,
         Padding = new Thickness(0, heightTopSpot, 0, 0)
       };
-      // Inserted first in the grid with no row set, so it shares the cell with the web view and
+      // Added last in the grid with no row set, so it shares the cell with the web view and
       // overlays it.
-      thisPageLayout.Children.Insert(0, backButton);
+      thisPageLayout.Children.Add(backButton);
     }
 
     // The page scrolls rather than the web view, which is why the web view is later sized to its
