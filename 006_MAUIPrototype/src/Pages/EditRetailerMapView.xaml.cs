@@ -107,8 +107,13 @@ public override async Task OnLeavingPageAsync()
     {
         if (await DisplayAlert("Save Changes", "Do you want to save your location changes?", "Save", "Don't Save"))
         {
-            // Process saves the data and navigates back
-            ConfirmLocationUpdate(null, null);
+            // Saves the data; the navigation already under way takes the page back
+            if (_pendingLatitude != 0)
+            {
+                Latitude = _pendingLatitude;
+                Longitude = _pendingLongitude;
+            }
+            WasDataConfirmed = true;
             // Confirming does not refresh the parent itself, so its save button and icons are
             // updated here.
             _parent.UpdateSaveButton();
