@@ -7,6 +7,7 @@ public partial class EditRetailerHoursPage : BaseEditRetailerPage
 {
 	private readonly EditRetailerDetailPage _parent;
 	private readonly EditRetailerModel _editRetailerModel;
+	private Task? _leavingTask;
 	/// <summary>
 	/// One slot per EditRetailerDaysOfWeek value; index i is the enum value cast to int, so enum
 	/// values must run 0..n-1 in declaration order.
@@ -120,7 +121,13 @@ public partial class EditRetailerHoursPage : BaseEditRetailerPage
 		base.OnNavigatingFrom(args);
 	}
 
-	public override async Task OnLeavingPageAsync()
+	public override Task OnLeavingPageAsync()
+	{
+		if (_leavingTask is not { IsCompleted: false }) _leavingTask = LeavePageAsync();
+		return _leavingTask;
+	}
+
+	private async Task LeavePageAsync()
 	{
 		if (DidTimeControlsChange())
 		{
