@@ -84,8 +84,8 @@ public partial class EditRetailerListPage : BaseEditRetailerPage
 
     async void ShowEditRetailerPageAsync(object sender, SelectionChangedEventArgs e)
     {
-        // First() runs on every selection change and throws if the current selection is empty.
-        if (e.CurrentSelection.First() is EditRetailerDisplayModel model)
+        // FirstOrDefault() runs on every selection change and yields null if the current selection is empty.
+        if (e.CurrentSelection.FirstOrDefault() is EditRetailerDisplayModel model)
         {
             var editRetailerNav = new NavigationPage(new EditRetailerDetailPage(model.Retailer, _editRetailerService));
             // Each push subscribes a new handler to a new NavigationPage, so handlers do not
