@@ -40,8 +40,18 @@ public class UpdateRetailerDialog : TrackContentPage
 
         _retryButton = new GeneralLotteryButton("RETRY") { IsVisible = false };
         // A retry runs outside the try/catch in OnAppearing, so an exception thrown while retrying
-        // is not caught here.
-        _retryButton.Clicked += async (s, e) => { await UpdateRetailerServerAsync(); };
+        // is caught here and turned into the retry state.
+        _retryButton.Clicked += async (s, e) =>
+        {
+            try
+            {
+                await UpdateRetailerServerAsync();
+            }
+            catch (Exception)
+            {
+                ShowErrorUpdating();
+            }
+        };
 
         Content = new StackLayout
         {
