@@ -47,6 +47,8 @@ public partial class MapPage
     {
 
         var userLocation = await Geolocation.GetLocationAsync();
+        if (userLocation == null)
+            return;
 
         RetailRequest rr = new RetailRequest();
         var result = await rr.RetailerLocationRequest(Convert.ToDouble(userLocation.Latitude), Convert.ToDouble(userLocation.Longitude));
