@@ -360,7 +360,14 @@ public partial class MapPage : ContentPage
 
     public async void FilterButton_Clicked(object sender, EventArgs e)
     {
-        await OpenFilterPopup();
+        try
+        {
+            await OpenFilterPopup();
+        }
+        catch (Exception x)
+        {
+            _logger.LogException(x, nameof(FilterButton_Clicked));
+        }
     }
 
     private void CollectionView_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -407,35 +414,40 @@ public partial class MapPage : ContentPage
     public async Task OpenFilterPopup()
     {
         // Guards against a second tap stacking another modal while the first is still being built.
-        // The flag is not reset if an await below throws, which leaves the button inert.
+        // The flag is cleared in the finally block, even when an await below throws.
         if (_openingFilter)
         {
             return;
         }
         _openingFilter = true;
-
-        // The default position is used only when the map has no visible region yet; otherwise the
-        // centre of the current view is reverse-geocoded.
-        Location location = _mapService.GetDefaultPosition();
-        MapSpan? currentMapSpan = GetMapVisibleRegion();
-
-        if (currentMapSpan != null)
+        try
         {
-            location = new Location(currentMapSpan.Center.Latitude, currentMapSpan.Center.Longitude);
-        }
+            // The default position is used only when the map has no visible region yet; otherwise the
+            // centre of the current view is reverse-geocoded.
+            Location location = _mapService.GetDefaultPosition();
+            MapSpan? currentMapSpan = GetMapVisibleRegion();
 
-        string positionText = await _mapService.GetAddressFromPositions(location);
-        var retailers = _pageVM.RetailerListSource;
-        if (_pageVM.FilterViewModel == null)
+            if (currentMapSpan != null)
+            {
+                location = new Location(currentMapSpan.Center.Latitude, currentMapSpan.Center.Longitude);
+            }
+
+            string positionText = await _mapService.GetAddressFromPositions(location);
+            var retailers = _pageVM.RetailerListSource;
+            if (_pageVM.FilterViewModel == null)
+            {
+                _pageVM.FilterViewModel = new FilterViewModel();
+            }
+
+            _pageVM.SetFilterModel(retailers, positionText, location);
+
+            var filterView = new Views.Games.GamesFilterView(Navigation, _pageVM.FilterViewModel, _gameService, this);
+            await Shell.Current.Navigation.PushModalAsync(filterView);
+        }
+        finally
         {
-            _pageVM.FilterViewModel = new FilterViewModel();
+            _openingFilter = false;
         }
-
-        _pageVM.SetFilterModel(retailers, positionText, location);
-
-        var filterView = new Views.Games.GamesFilterView(Navigation, _pageVM.FilterViewModel, _gameService, this);
-        await Shell.Current.Navigation.PushModalAsync(filterView);
-        _openingFilter = false;
     }
 
     public void ShowRetailerImageCarousel(List<string> imageUrls, int clickedImageIndex)
