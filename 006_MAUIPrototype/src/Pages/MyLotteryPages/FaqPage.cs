@@ -63,6 +63,9 @@ public class FaqPage : TrackContentPage
                 Padding = new Thickness(0, iconHeight, 0, 0)
             };
 
+            webPageGrid.RowDefinitions.Add(new RowDefinition(GridLength.Auto));
+            webPageGrid.RowDefinitions.Add(new RowDefinition(GridLength.Star));
+            Grid.SetRow(_myWebView, 1);
             webPageGrid.Children.Insert(0, returnLabel);
         }
         else
