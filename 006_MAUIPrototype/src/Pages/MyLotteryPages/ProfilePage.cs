@@ -406,6 +406,10 @@ namespace MAUIPrototype.Pages.MyLotteryPages
             // This goes through the same unsaved-changes prompt and modal pop as Cancel before the
             // contact page is pushed.
             await CancelButtonTappedAsync();
+            if (Shell.Current.Navigation.ModalStack.Contains(this))
+            {
+                return;
+            }
             var contactUsPage = new ContactUsPage(_configService, _externalBrowser);
             await Shell.Current.Navigation.PushAsync(contactUsPage);
         }
