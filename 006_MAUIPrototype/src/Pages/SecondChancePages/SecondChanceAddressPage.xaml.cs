@@ -226,8 +226,12 @@ public partial class SecondChanceAddressPage : TrackContentPage
             return false;
         }
 
-        // Its result is not used, so the state check cannot stop the form from being accepted.
+        // The form is accepted only when a state has been chosen.
         formView.ValidateState();
+        if (string.IsNullOrEmpty(formView.State))
+        {
+            return false;
+        }
 
         return true;
     }
