@@ -26,22 +26,32 @@ public partial class TrackContentPage : ContentPage
     }
 
     /// <summary>
-    /// Shows the overlay, runs the task, then pops every popup. If the task throws,
-    /// FinishOverlayAsync is skipped and the overlay stays up.
+    /// Shows the overlay, runs the task, then pops every popup, also when the task throws.
     /// </summary>
     public static async Task<T> ShowLoadingOverlayAsync<T>(string text, Func<Task<T>> task)
     {
         await InternalShowLoadingOverlayAsync(text);
-        var result = await task();
-        await FinishOverlayAsync();
-        return result;
+        try
+        {
+            return await task();
+        }
+        finally
+        {
+            await FinishOverlayAsync();
+        }
     }
 
     public static async Task ShowLoadingOverlayAsync(string text, Func<Task> task)
     {
         await InternalShowLoadingOverlayAsync(text);
-        await task();
-        await FinishOverlayAsync();
+        try
+        {
+            await task();
+        }
+        finally
+        {
+            await FinishOverlayAsync();
+        }
     }
 
     /// <summary>
