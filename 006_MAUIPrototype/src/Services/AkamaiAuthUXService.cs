@@ -44,9 +44,14 @@ public class AkamaiAuthUXService : IAkamaiAuthUXService
                 nameof(Pages.AccountPages.VerifyUserOwnsEmailPage),
                 nameof(Pages.AccountPages.MigrateAkamaiPasswordPage)
             };
-            // Matches on the main page's Title, so each onboarding page must keep its class name
+            // Matches on the shown page's Title, so each onboarding page must keep its class name
             // as its title for this to return true.
-            return onboardingPages.Contains(TheApp.MainPage.Title);
+            var shownPage = TheApp.MainPage;
+            if (shownPage is Shell shell)
+                shownPage = shell.CurrentPage;
+            else if (shownPage is NavigationPage navigationPage)
+                shownPage = navigationPage.CurrentPage;
+            return onboardingPages.Contains(shownPage?.Title);
         }
     }
 
