@@ -72,10 +72,13 @@ public class BudgetActivityService : IBudgetActivityService
         {
             _logger.LogError("Error getting monthly budget amount");
         }
-        // Even on a failed or not-found request the default model is cached, so later calls return
-        // its amount without asking the server again.
-        var serializedModel = JsonConvert.SerializeObject(monthlyBudget);
-        _persistenceService.PersistToProperties(MonthlyBudgetPersistenceKey, serializedModel);
+        // Only a successful response is cached; on a failed or not-found request the default
+        // amount is returned and the server is asked again on the next call.
+        if (result.Succeeded && !string.IsNullOrWhiteSpace(result.Data))
+        {
+            var serializedModel = JsonConvert.SerializeObject(monthlyBudget);
+            _persistenceService.PersistToProperties(MonthlyBudgetPersistenceKey, serializedModel);
+        }
         return monthlyBudget.BudgetAmount;
     }
     
