@@ -364,7 +364,7 @@ public class ConfigService: IConfigService
         try
         {
             // On failure, the last saved copy is used instead. On success, the raw text is saved
-            // before parsing, so the saved copy matches what the server sent.
+            // once it parses, so the saved copy matches what the server sent.
             var result = await _apiService.GetFullUrlNoAuthAsync($"{_apiService.BaseAssetUrl}{ConfigFile}");
             if (!result.Succeeded)
             {
@@ -373,8 +373,15 @@ public class ConfigService: IConfigService
                 return;
             }
 
+            var parsed = JsonHelpers.SafeDeserialize<ConfigurationData>(result.Data, _logger);
+            if (parsed == null)
+            {
+                _logger.LogWarning("Configuration data could not be parsed - keeping the current one");
+                return;
+            }
+
             _persistenceService.PersistToProperties(ConfigFile, result.Data);
-            _configuration = JsonHelpers.SafeDeserialize<ConfigurationData>(result.Data, _logger);
+            _configuration = parsed;
             // in case they updated our scanCount review while we were running
             _scanCountNumbers.Clear();
             // Video list is not pushed to the video service here; UpdateCelebrationVideos must be
