@@ -190,8 +190,8 @@ namespace MAUIPrototype.Services
 
                     _configService.UpdateCelebrationVideos();
 
-                    // If any step above throws, this reset is skipped and the flag stays set,
-                    // blocking later full refreshes until restart.
+                    // If any step above throws, this reset is skipped and the flag is cleared
+                    // in the catch block instead.
                     _downloadInProgress = false;
                     _logger.LogInfo($"Updating update time: {_cacheDataTracker.ClientLastUpdateTime} to: {DateTime.UtcNow}");
 
@@ -206,6 +206,7 @@ namespace MAUIPrototype.Services
             }
             catch (Exception exc)
             {
+                _downloadInProgress = false;
                 _logger.LogException(exc);
             }
         }
