@@ -59,7 +59,7 @@ class HomePageService : IHomePageService, INotifyPropertyChanged
             else
             {
                 Logger.LogInfo($"Found persisted data: {CachedPropertyName}");
-                _source = persisted.SafeDeserialize<HomePageModel>(Logger);
+                _source = persisted.SafeDeserialize<HomePageModel>(Logger) ?? new HomePageModel();
             }
         }
         catch (Exception e)
@@ -72,9 +72,15 @@ class HomePageService : IHomePageService, INotifyPropertyChanged
         MainThread.BeginInvokeOnMainThread(() =>
         {
             if (_source.HeaderCarousel?.Count > 0)
+            {
+                HeaderCarouselCards?.Clear();
                 PopulateHeaderTouts();
+            }
             if (_source.StoryCarousel?.Count > 0)
+            {
+                StoryCarouselCards?.Clear();
                 PopulateStoryTouts();
+            }
         });
     }
     
