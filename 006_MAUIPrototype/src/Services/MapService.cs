@@ -110,11 +110,14 @@ namespace MAUIPrototype.Services
                 if (IsValidOregonZipCode(defaultLocationZipCode))
                 {
                     // If we don't have zip codes loaded yet, load them now
-                    if (!_zipCodesToLatLong.Any())
+                    lock (_zipCodesToLatLong)
                     {
-                        // The zip table is loaded lazily on the first lookup, and this happens
-                        // only while the list is still empty.
-                        LoadZipCodes();
+                        if (!_zipCodesToLatLong.Any())
+                        {
+                            // The zip table is loaded lazily on the first lookup, and this happens
+                            // only while the list is still empty.
+                            LoadZipCodes();
+                        }
                     }
 
                     // Try to find the zip code in the list
@@ -253,11 +256,11 @@ namespace MAUIPrototype.Services
         /// <summary>
         /// Load the zipcode data from the embedded resource file.
         /// </summary>
-        private async void LoadZipCodes()
+        private void LoadZipCodes()
         {
             try
             {
-                using (var stream = await FileSystem.OpenAppPackageFileAsync("ziplatlong.txt"))
+                using (var stream = Task.Run(() => FileSystem.OpenAppPackageFileAsync("ziplatlong.txt")).GetAwaiter().GetResult())
                 using (var reader = new StreamReader(stream))
                 {
                     var mileageTable = reader.ReadToEnd();
