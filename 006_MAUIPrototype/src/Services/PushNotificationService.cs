@@ -55,9 +55,21 @@ public class PushNotificationService : IPushNotificationService
     }
 
     /// <summary>
-    /// async void: callers can't await it and any exception escapes to the synchronization context.
+    /// async void: callers can't await it, so exceptions are logged here rather than escaping.
     /// </summary>
     public async void SetNamedUser()
+    {
+        try
+        {
+            await IdentifyCurrentUserAsync();
+        }
+        catch (Exception ex)
+        {
+            System.Diagnostics.Debug.WriteLine(ex);
+        }
+    }
+
+    private async Task IdentifyCurrentUserAsync()
     {
         Airship.Push.UserNotificationsEnabled = true;
         App theApp = Application.Current as App;
@@ -74,11 +86,19 @@ public class PushNotificationService : IPushNotificationService
             await Airship.Contact.Identify(currentUser.AkamaiAccountId.ToString().ToLower());
         }
     }
-    public void SyncAttributes(UserSettings settings)
+    public async void SyncAttributes(UserSettings settings)
     {
-        // Not awaited, so the attribute edits below may be applied before Identify finishes
+        // Awaited, so the attribute edits below are applied after Identify finishes
         // switching contacts.
-        SetNamedUser();
+        try
+        {
+            await IdentifyCurrentUserAsync();
+        }
+        catch (Exception ex)
+        {
+            System.Diagnostics.Debug.WriteLine(ex);
+            return;
+        }
         SetJackpotAttribute(settings.PowerBallJackpotNotificationsEnabled, PowerballJackpotAttribute, settings.PowerBallNotificationAmount);
         SetJackpotAttribute(settings.MegaBucksJackpotNotificationsEnabled, MegabucksJackpotAttribute, settings.MegaBucksNotificationAmount);
         SetJackpotAttribute(settings.MegaMillionsJackpotNotificationsEnabled, MegamillionsJackpotAttribute, settings.MegaMillionsNotificationAmount);
