@@ -56,7 +56,7 @@ public class RetailerService : ObservableObject, IRetailerService
     public async Task GetRetailersAsync()
     {
         // Loads only once per process; the disk cache wins over the bundled resource, which is
-        // used only when no cache file exists.
+        // used when no cache file exists or the cache file can't be read.
         if (!_allRetailers.Any())
         {
             if (_persistenceService.DoesFileExist(RetailerCacheFileName))
@@ -77,8 +77,9 @@ public class RetailerService : ObservableObject, IRetailerService
         RetailerConfig retailersConfig = DeserializeRetailerDataWithChecks(retailerDataAsString);
         if (retailersConfig == null)
         {
-            // Nothing is loaded here, so the list stays empty despite the message.
+            // Fall back to the bundled resource.
             _logger.LogWarning($"Couldn't read local cache file - use resources");
+            await GetRetailersFromResource();
         }
         else
         {
@@ -108,9 +109,8 @@ public class RetailerService : ObservableObject, IRetailerService
             {
                 retailerDataAsString = System.Text.Encoding.UTF8.GetString(retailerData.DataBytes);
             }
-            // The text is cached before it is parsed, so an unparseable download still overwrites
-            // the cache file.
-            await _persistenceService.WriteTextToFileAsync(RetailerCacheFileName, retailerDataAsString);
+            // The text is cached only after it parses, so an unparseable download leaves the
+            // cache file untouched.
             RetailerConfig retailersConfig = DeserializeRetailerDataWithChecks(retailerDataAsString);
             if (retailersConfig == null)
             {
@@ -119,6 +119,7 @@ public class RetailerService : ObservableObject, IRetailerService
             }
             else
             {
+                await _persistenceService.WriteTextToFileAsync(RetailerCacheFileName, retailerDataAsString);
                 ThreadSafeUpdateRetailersWithData(retailersConfig.Retailers);
             }
             // The timestamp is set even when parsing failed, so bad data blocks a retry for a full
@@ -132,14 +133,13 @@ public class RetailerService : ObservableObject, IRetailerService
     }
 
     /// <summary>
-    /// A new collection replaces the old one rather than refilling it, so bindings to the old
-    /// instance aren't updated.
+    /// A new collection replaces the old one rather than refilling it, so a reader still
+    /// enumerating the old one is not disturbed.
     /// </summary>
     private void ThreadSafeUpdateRetailersWithData(IEnumerable<Retailer> retailers)
     {
         lock (_lockRetailerList)
         {
-            _allRetailers.Clear();
             var tempList = new ObservableCollection<Retailer>();
             foreach (var retailer in retailers)
             {
