@@ -5,6 +5,7 @@ using System.Text.Json.Nodes;
 using MAUIPrototype.Pages;
 using MAUIPrototype.Pages.ScanPages;
 using MAUIPrototype.Pages.SecondChancePages;
+using MAUIPrototype.Pages.SecondChancePages.Popups;
 
 namespace MAUIPrototype.Tests;
 
@@ -258,5 +259,11 @@ public class JobsMapScanTests
         app.Phone.Tap ("GOT IT");
         Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Ticket not entered in Second Chance")), app.Phone.Show ());
         Assert.Contains ("Sorry, this ticket did not win", app.Phone.Show ());
+
+        // With no position to read, the player is asked where they are rather than entered.
+        using var noFix = LoggedInOnScanTab ("sam.second@mail.example", "Clover#2024", inOregon: false);
+        noFix.Phone.Options.Location = null!;
+        noFix.Phone.Execute ("scan 1460000777777");
+        noFix.WaitForPage<CheckLocationPopup> ();
     }
 }

@@ -195,7 +195,7 @@ namespace MAUIPrototype.Services
         /// </summary>
         /// <param name="noCaching"></param>
         /// <returns></returns>
-        public async Task<Location> GetCurrentPositionAsync(bool noCaching = false)
+        public async Task<Location> GetCurrentPositionAsync(bool noCaching = false, bool orDefault = true)
         {
             try
             {
@@ -226,7 +226,7 @@ namespace MAUIPrototype.Services
                     _logger.LogInfo("Last known position returned");
                 }
 
-                return position ?? GetDefaultPosition();
+                return position ?? (orDefault ? GetDefaultPosition() : null);
             }
             catch (FeatureNotEnabledException fneEx)
             {
@@ -238,7 +238,7 @@ namespace MAUIPrototype.Services
                 _logger.LogException(ex, "GetCurrentPositionAsync");
             }
 
-            return GetDefaultPosition();
+            return orDefault ? GetDefaultPosition() : null;
         }
 
         /// <summary>

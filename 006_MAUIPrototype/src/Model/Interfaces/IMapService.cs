@@ -29,10 +29,10 @@ namespace MAUIPrototype.Model.Interfaces
         /// <param name="address">a fully fledged address "123 any street, anytown, OR 97306"</param>
         Task<IEnumerable<Microsoft.Maui.Devices.Sensors.Location>> GetPositionsForAddressAsync(string address);
         /// <summary>
-        /// noCaching forces a fresh fix instead of the last known location. The result is null when
-        /// no position is available.
+        /// noCaching forces a fresh fix instead of the last known location. When no position is
+        /// available the result is the default position, or null when orDefault is false.
         /// </summary>
-        Task<Microsoft.Maui.Devices.Sensors.Location?> GetCurrentPositionAsync(bool noCaching = false);
+        Task<Microsoft.Maui.Devices.Sensors.Location?> GetCurrentPositionAsync(bool noCaching = false, bool orDefault = true);
         /// <summary>
         /// Reverse-geocodes a position into a display address.
         /// </summary>

@@ -213,14 +213,14 @@ public class SecondChanceScanService : ISecondChanceScanService
         {
             // Permission alone is not enough; a position that cannot be read is treated as
             // location disabled.
-            locationsEnabled = await _mapService.GetCurrentPositionAsync(false) != null;
+            locationsEnabled = await _mapService.GetCurrentPositionAsync(false, orDefault: false) != null;
         }
 
         if (locationsEnabled)
         {
             // The position is read a second time here for the state check, so both reads must
             // succeed for the check to run.
-            var position = await _mapService.GetCurrentPositionAsync(false);
+            var position = await _mapService.GetCurrentPositionAsync(false, orDefault: false);
             var inOregon = await _mapService.IsPositionInOregon(position);
             if (!inOregon)
             {
@@ -239,9 +239,9 @@ public class SecondChanceScanService : ISecondChanceScanService
             }
         }
 
-        // Permission is checked again after the state check, so a player without location
-        // permission sees the location warning instead of being entered.
-        if (!await PermissionsHelper.IsLocationEnabledAsync())
+        // Location is checked again after the state check, so a player without location
+        // permission or a readable position sees the location warning instead of being entered.
+        if (!locationsEnabled)
         {
             await _secondChanceUXService.ShowAutoEnrollLocWarning(barcode, confirmCode, gameName, cancelFunc, parent);
             return;
