@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using MAUIPrototype.Extensions;
@@ -228,8 +229,8 @@ public class TicketScanService : ITicketScanService
     {
         //read past 365 days of tickets
         _logger.LogInfo("Reading ticket history from network");
-        // The start date uses the current culture's short date format.
-        var url = $"{ScanTicketUrl}?startDate={DateTime.UtcNow.Subtract(TimeSpan.FromDays(MaxDaysPastToGetFromServer)).ToShortDateString()}&maxCount={MaxTicketsToGetFromServer}";
+        // The start date uses the invariant culture's short date format.
+        var url = $"{ScanTicketUrl}?startDate={DateTime.UtcNow.Subtract(TimeSpan.FromDays(MaxDaysPastToGetFromServer)).ToString("d", CultureInfo.InvariantCulture)}&maxCount={MaxTicketsToGetFromServer}";
         var response = await _apiService.GetPartialUriWithAkamaiAuthAsync(url, false, null);
                                       
         if (response.Succeeded)
