@@ -27,7 +27,7 @@ public class ScanManager  : IScanManager
     public void EnableAllBackSoftkeyPress()
     {
         var f1 = new Intent();
-        f1.SetPackage("com.honeywell.decode.intent.action.EDIT_DATA");
+        f1.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
         f1.PutExtra("F1_ENABLED", true);
         f1.PutExtra("VOLUME_UP_ENABLED", true);
         f1.PutExtra("VOLUME_DOWN_ENABLED", true);
@@ -37,7 +37,7 @@ public class ScanManager  : IScanManager
     public void EnableAllSoftkeyPressCapture()
     {
         var f2 = new Intent();
-        f2.SetPackage("com.honeywell.decode.intent.action.EDIT_DATA");
+        f2.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
         f2.PutExtra("F2_ENABLED", true);
         f2.PutExtra("F3_ENABLED", true);
         f2.PutExtra("F4_ENABLED", true);
@@ -60,7 +60,7 @@ public class ScanManager  : IScanManager
         f6.PutExtra("enabled", true);
 
         var f7 = new Intent();
-        f7.SetPackage("com.android.server.khmyh.action.ACTION_CONFIGURE_KEYS");
+        f7.SetAction("com.android.server.khmyh.action.ACTION_CONFIGURE_KEYS");
         f7.PutExtra("command", "setup");
         f7.PutExtra("p1", true);
         f7.PutExtra("b1", true);
@@ -73,7 +73,7 @@ public class ScanManager  : IScanManager
         f8.SetAction("com.seuic.service.ACTION_SCAN_SOFT_KEY_EVENT");
         f8.PutExtra("enable", true);
 
-        _context.StartForegroundService(f2);
+        _context.SendBroadcast(f2);
         _context.SendBroadcast(f3);
         _context.SendBroadcast(f4);
         _context.SendBroadcast(f5);
@@ -87,7 +87,7 @@ public class ScanManager  : IScanManager
     public void DisableAllSoftkeyPressCapture()
     {
         var f2 = new Intent();        
-        f2.SetPackage("com.honeywell.decode.intent.action.EDIT_DATA");
+        f2.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
         f2.PutExtra("F1_ENABLED", false);
         f2.PutExtra("F2_ENABLED", false);
         f2.PutExtra("F3_ENABLED", false);
@@ -113,7 +113,7 @@ public class ScanManager  : IScanManager
         f6.PutExtra("enabled", false);
        
         var f7 = new Intent();
-        f7.SetPackage("com.android.server.khmyh.action.ACTION_CONFIGURE_KEYS");
+        f7.SetAction("com.android.server.khmyh.action.ACTION_CONFIGURE_KEYS");
         f7.PutExtra("command", "setup");
         f7.PutExtra("p1", false);
         f7.PutExtra("b1", false);
@@ -126,7 +126,7 @@ public class ScanManager  : IScanManager
         f8.SetAction("com.seuic.service.ACTION_SCAN_SOFT_KEY_EVENT");
         f8.PutExtra("enable", false);
 
-        _context.StartForegroundService(f2);
+        _context.SendBroadcast(f2);
         _context.SendBroadcast(f3);
         _context.SendBroadcast(f4);
         _context.SendBroadcast(f5);
