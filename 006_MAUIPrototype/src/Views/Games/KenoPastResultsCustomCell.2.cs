@@ -25,9 +25,9 @@ namespace MAUIPrototype.Views.Games
                 VerticalOptions = LayoutOptions.Start
             };
             gameGrid.ColumnDefinitions.Add(new ColumnDefinition() { Width = new GridLength(1, GridUnitType.Star) });
-            // Second column is one unit wide; the jackpot and multiplier labels in it are
-            // end-aligned and can draw past it.
-            gameGrid.ColumnDefinitions.Add(new ColumnDefinition() { Width = new GridLength(1) });
+            // Second column sizes to its content; the jackpot and multiplier labels in it are
+            // end-aligned.
+            gameGrid.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
 
             // Five equal star rows, matching the row indexes 0 to 4 used below; adding a view at a
             // higher row index needs another definition here.
