@@ -31,6 +31,12 @@ namespace MAUIPrototype.Views.ResponsibleGaming
         private bool beenDismissed;
 
         /// <summary>
+        /// Set when the timer has finished the tip for the current pass, so a later tap does not
+        /// finish it again.
+        /// </summary>
+        private bool timerFinished;
+
+        /// <summary>
         /// tipNumber is zero-based; image names and the title add one, so tip 0 shows "rgtip1.png"
         /// and "Tip #1 of 7".
         /// </summary>
@@ -64,6 +70,7 @@ namespace MAUIPrototype.Views.ResponsibleGaming
             // Tapping the check finishes immediately instead of waiting out the fade and delay.
             tapGestureRecognizer.Tapped += (s, e) =>
             {
+                if (beenDismissed || timerFinished) return;
                 beenDismissed = true;
                 onFinished();
             };
@@ -103,12 +110,13 @@ namespace MAUIPrototype.Views.ResponsibleGaming
         }
 
         /// <summary>
-        /// Only visibility is reset; the check's opacity and beenDismissed keep their last values,
-        /// so a second pass shows the check without fading it in and a tap from the earlier pass
-        /// still blocks the timer callback.
+        /// Resets visibility and the finished flags; the check's opacity keeps its last value, so a
+        /// second pass shows the check without fading it in.
         /// </summary>
         public void ResetStateToStart()
         {
+            beenDismissed = false;
+            timerFinished = false;
             _tipButton.IsVisible = true;
             _doneFrame.IsVisible = false;
         }
@@ -129,6 +137,7 @@ namespace MAUIPrototype.Views.ResponsibleGaming
         {
             if (!beenDismissed)
             {
+                timerFinished = true;
                 _onFinishedAction();
             }
 
