@@ -166,11 +166,17 @@ public partial class ScanNonWinnerView : ContentView, IScanResultView
 
     public async Task EnterTicket()
     {
-        // The indicator spans all three grid rows and is shown while the entry request runs. If
-        // the call throws, the line that hides it is skipped.
+        // The indicator spans all three grid rows and is shown while the entry request runs. It
+        // is hidden again whether the call succeeds or throws.
         activityIndicator.IsVisible = true;
-        await _secondChanceScanService.UX_EnterSecondChanceAsync(_scannedTicket.BarCode, null, _scannedTicket.GameName, null, _parent);
-        activityIndicator.IsVisible = false;
+        try
+        {
+            await _secondChanceScanService.UX_EnterSecondChanceAsync(_scannedTicket.BarCode, null, _scannedTicket.GameName, null, _parent);
+        }
+        finally
+        {
+            activityIndicator.IsVisible = false;
+        }
     }
 
     public async Task RegisterForSecondChance()
