@@ -160,8 +160,7 @@ public class ScratchItNotWinnerNotRegisteredView : ContentView
         _mainLayout.Add(secondChanceLayout, 0, 2);
         _mainLayout.Add(seeProjectedPrize, 0, 3);
         _mainLayout.Add(_doNotShowAgainCheckbox, 0, 4);
-        // Added without a row or column, so this link goes to cell 0,0 and shares it with the
-        // title rather than using the sixth row.
+        // Added to column 0 of the sixth row, below the checkbox.
         _mainLayout.Add(new TappableCustomFontLabel(14,false, Colors.CornflowerBlue, async () =>
         {
             // The checkbox state is saved before the close callback runs, while this view is still
@@ -174,7 +173,7 @@ public class ScratchItNotWinnerNotRegisteredView : ContentView
             CenterAligned = true,
             HorizontalOptions = LayoutOptions.Center,
             Margin = new Thickness(0, EvbedexDeviceInfoHelper.SizeBasedOnDevice(3, 5, 15), 0, 0)
-        });
+        }, 0, 5);
 
 
         Content = _mainLayout;
