@@ -32,14 +32,11 @@ namespace MAUIPrototype.Views.SecondChance
             {
                 CanBeDismissedByTappingOutsideOfPopup = false,
             });
-            // Migration and signup state are flushed after the popup call returns.
-            _authService.FlushCurrentMigration();
-            _authService.FlushCurrentSignupUser();
         }
 
         async Task ClosePopupAsync()
         {
-            await ClosePopupAsync();
+            await _cancelPopup.CloseAsync();
         }
 
         async Task CancelRegistrationAsync()
