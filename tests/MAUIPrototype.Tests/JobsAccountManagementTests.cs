@@ -185,6 +185,11 @@ public class JobsAccountManagementTests
         app.Phone.Tap ("$1,000");
         Assert.Matches ("\"Gold Rush\"[^=]*\"Number of entries:\"\\s+\"2\"\\s+\"Last day to enter:\"\\s+\"\\d+/\\d+/\\d+\"" +
             "[^=]*\"Lucky Sevens\"[^=]*\"Number of entries:\"\\s+\"0\"", app.Phone.Show ());
+        // Draw Date sorts the earliest draw first, then the latest first.
+        app.Phone.Tap ("Draw Date");
+        Assert.Matches ("\"Lucky Sevens\"[^=]*\"Gold Rush\"", app.Phone.Show ());
+        app.Phone.Tap ("Draw Date");
+        Assert.Matches ("\"Gold Rush\"[^=]*\"Lucky Sevens\"", app.Phone.Show ());
         app.Phone.Back ();
         app.Phone.Tap ("My Entries");
         app.WaitForPage<SecondChanceHistoryPage> ();

@@ -76,7 +76,7 @@ namespace MAUIPrototype.Views.SecondChance
                 _sortIcon.Source = "down.png";
                 if (_secondFilter != null)
                 {
-                    return list.OrderByDescending(_filter).ThenBy(_secondFilter);
+                    return list.OrderByDescending(_filter).ThenByDescending(_secondFilter);
                 }
                 return list.OrderByDescending(_filter);
             }
