@@ -6,6 +6,7 @@ public partial class EditRetailerUrlPage : BaseEditRetailerPage
 {
     private readonly EditRetailerDetailPage _parent;
     private readonly EditRetailerModel _editRetailerModel;
+    private Task? _leavingTask;
 
     public string? UpdatedWebsite { get; private set; }
 
@@ -54,7 +55,13 @@ public partial class EditRetailerUrlPage : BaseEditRetailerPage
         base.OnNavigatingFrom(args);
     }
 
-    public override async Task OnLeavingPageAsync()
+    public override Task OnLeavingPageAsync()
+    {
+        if (_leavingTask is not { IsCompleted: false }) _leavingTask = LeavePageAsync();
+        return _leavingTask;
+    }
+
+    private async Task LeavePageAsync()
     {
         // Compared with the last confirmed value, so a confirmed edit followed by leaving the page
         // does not prompt again.
