@@ -365,14 +365,20 @@ public class ScanLoseView : ContentView, IScanResultView
 
     /// <summary>
     /// Enters the current ticket (the one from the latest update) into second chance and shows the
-    /// spinner while the call runs. If the call throws, the spinner stays visible.
+    /// spinner while the call runs. The spinner is hidden again whether the call succeeds or throws.
     /// </summary>
     public async Task EnterTicket()
     {
         _activityIndicator.IsVisible = true;
         // Only the barcode and game name are passed; the two null arguments are left unset.
-        await _secondChanceScanService.UX_EnterSecondChanceAsync(_scannedTicket.BarCode, null, _scannedTicket.GameName, null, _parent);
-        _activityIndicator.IsVisible = false;
+        try
+        {
+            await _secondChanceScanService.UX_EnterSecondChanceAsync(_scannedTicket.BarCode, null, _scannedTicket.GameName, null, _parent);
+        }
+        finally
+        {
+            _activityIndicator.IsVisible = false;
+        }
     }
 
     public async Task RegisterForSecondChance()
