@@ -4,6 +4,7 @@ using MAUIPrototype.Model;
 using MAUIPrototype.Model.Interfaces;
 using Microsoft.Maui.Storage;
 using Newtonsoft.Json;
+using System.Globalization;
 using System.Net;
 
 namespace MAUIPrototype.Services;
@@ -58,7 +59,7 @@ public class BudgetActivityService : IBudgetActivityService
         }
         
         var monthlyBudget = new MonthlyBudgetViewModel();
-        var url = $"{MonthlyBudgetUrl}?monthlyBudgetDate={DateTime.Now.ToShortDateString()}";
+        var url = $"{MonthlyBudgetUrl}?monthlyBudgetDate={DateTime.Now.ToString("d", CultureInfo.InvariantCulture)}";
         var result = await _apiService.GetPartialUriWithAkamaiAuthAsync(url);
         if (result.Succeeded && !string.IsNullOrWhiteSpace(result.Data))
         {
@@ -119,7 +120,7 @@ public class BudgetActivityService : IBudgetActivityService
                 if (_localBudgetActivity.Count == 0)
                 {
                     _logger.LogInfo("Reading budget activity from network");
-                    var url = $"{BudgetActivityUrl}?start={start.ToShortDateString()}&end={end.ToShortDateString()}";
+                    var url = $"{BudgetActivityUrl}?start={start.ToString("d", CultureInfo.InvariantCulture)}&end={end.ToString("d", CultureInfo.InvariantCulture)}";
                     var result = await _apiService.GetPartialUriWithAkamaiAuthAsync(url);
                     if (result.Succeeded && !string.IsNullOrWhiteSpace(result.Data))
                     {

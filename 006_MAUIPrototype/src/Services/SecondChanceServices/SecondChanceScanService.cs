@@ -9,6 +9,7 @@ using MAUIPrototype.Model.Interfaces;
 using MAUIPrototype.Model.SecondChanceModels;
 using MAUIPrototype.Pages.SecondChancePages;
 using Microsoft.Maui.Devices.Sensors;
+using System.Globalization;
 
 using TimeSpan = System.TimeSpan;
 
@@ -288,10 +289,9 @@ public class SecondChanceScanService : ISecondChanceScanService
         // so a failed or empty read is retried on the next call.
         _haveReadHistoryFromServer = true;
 
-        // The start date is sent in the device's short date format, so the string the server
-        // receives depends on the device culture; 180 days before a given date gives the start of
-        // the window, capped at 500 draws.
-        var maxDate = DateTime.UtcNow.Subtract(TimeSpan.FromDays(MaxDaysPastToGetFromServer)).ToShortDateString();
+        // The start date is sent in the invariant culture's short date format; 180 days before a
+        // given date gives the start of the window, capped at 500 draws.
+        var maxDate = DateTime.UtcNow.Subtract(TimeSpan.FromDays(MaxDaysPastToGetFromServer)).ToString("d", CultureInfo.InvariantCulture);
         var api = $"{PlayerDrawsSecondChanceApi}?startDate={maxDate}&maxCount={MaxDrawsToGetFromServer}";
         var apiResponse = await _apiService.GetPartialUriWithAkamaiAuthAsync(api, false);
         if (apiResponse.Succeeded && !apiResponse.Data.IsEmpty())
