@@ -69,18 +69,14 @@ public partial class SecondChanceBaseView : ContentView
             "You can always finish registering later", "Cancel", "No", CancelRegistrationAsync,
             modalTappedOutside, "CancelSupport", false, 0.8);
 
-        // This waits until the popup closes, so the flushes below run after every close, whether
-        // the user confirmed, declined or tapped outside.
+        // Only confirming clears the migration and sign-up (CancelSecondChanceAsync does it);
+        // declining or tapping outside keeps them.
         await Shell.Current.ShowPopupAsync(_cancelPopup);
-
-        // Reset any users
-        TheApp.AkamaiAuthService.FlushCurrentMigration();
-        TheApp.AkamaiAuthService.FlushCurrentSignupUser();
     }
 
     private async Task ClosePopupAsync()
     {
-        await ClosePopupAsync();
+        await _cancelPopup.CloseAsync();
     }
 
     private async Task CancelRegistrationAsync()
