@@ -73,7 +73,7 @@ namespace Com.Alrenor
 		}
 
 		/// <summary>
-		/// BKImageUtils' own member table; without it the piece in Alrenor.2.cs bound to the
+		/// BKImageUtils' own member table; without it the piece in Alrenor.BarcodeTypeAndImages.cs bound to the
 		/// enclosing com/alrenor/Alrenor.
 		/// </summary>
 		public partial class BKImageUtils
@@ -179,7 +179,7 @@ namespace Com.Alrenor
 
 		/// <summary>
 		/// Config's own member table, overrides and activation constructor; without them the piece
-		/// in Alrenor.3.cs read and wrote its fields on the enclosing com/alrenor/Alrenor, and
+		/// in Alrenor.CodeConfigs.cs read and wrote its fields on the enclosing com/alrenor/Alrenor, and
 		/// GetObject could not wrap the Config that InitializeWithLicenseKey and
 		/// AlrenorConfig.DecoderConfig return.
 		/// </summary>
