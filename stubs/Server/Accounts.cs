@@ -171,9 +171,9 @@ internal static class Accounts
                 }
                 account.MailedCode = null;
                 account.Profile["EmailVerified"] = true;
-                var temp = Store.NewToken();
-                store.MigrateCodes[temp] = new Session(account, DateTime.UtcNow.AddMinutes(30));
-                return Http.Json(new JsonObject { ["Response"] = 0, ["TempAuthCode"] = temp });
+                var tempAuthCode = Store.NewToken();
+                store.MigrateCodes[tempAuthCode] = new Session(account, DateTime.UtcNow.AddMinutes(30));
+                return Http.Json(new JsonObject { ["Response"] = 0, ["TempAuthCode"] = tempAuthCode });
             }
         });
 

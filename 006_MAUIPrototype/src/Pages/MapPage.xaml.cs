@@ -453,14 +453,14 @@ public partial class MapPage : ContentPage
     public void ShowRetailerImageCarousel(List<string> imageUrls, int clickedImageIndex)
     {
         // As Images Height and Width are necessary for applying Animation to show images so set it
-        var retailerImsageViewModel = new RetailerImageViewDisplayModel(imageUrls, clickedImageIndex);
+        var retailerImageViewModel = new RetailerImageViewDisplayModel(imageUrls, clickedImageIndex);
         
         // Sizes follow the screen: e.g. on a 800x400 screen the image area is 450 high and 335
         // wide.
-        retailerImsageViewModel.ImageHeight = App.DisplayScreenHeight / 2 + 50;
-        retailerImsageViewModel.ImageWidth = App.DisplayScreenWidth - 65;
+        retailerImageViewModel.ImageHeight = App.DisplayScreenHeight / 2 + 50;
+        retailerImageViewModel.ImageWidth = App.DisplayScreenWidth - 65;
 
-        retailerImageCarousel.BindingContext = retailerImsageViewModel;
+        retailerImageCarousel.BindingContext = retailerImageViewModel;
         retailerImageCarousel.IsVisible = true;
     }
 

@@ -226,10 +226,10 @@ public class CelebrationVideoService: ICelebrationVideoService
         var currentIndex = normalWinVideos.FindIndex(a => a.Name == lastVideoName);
         if (currentIndex != -1)
         {
-            var lastIndex = currentIndex + 1;
-            if (lastIndex < normalWinVideos.Count)
+            var nextIndex = currentIndex + 1;
+            if (nextIndex < normalWinVideos.Count)
             {
-                retval = lastIndex;
+                retval = nextIndex;
             }
         }
         return retval;

@@ -153,12 +153,12 @@ public class GamingTimerService : IGamingTimer
         var startDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
         
         var usage = await _responsibleGamblingToolUsage.GetUsageAsync();
-        var foo = usage.Where(a => a.UsedOn >= startDate).ToList();
+        var usesThisMonth = usage.Where(a => a.UsedOn >= startDate).ToList();
         
         // The current start is not yet stored, so one is added: two earlier uses this month gives
         // 3 and reads "3 times".
-        var num = foo.Count + 1;
-        var timesText = num == 2 ? "twice" : num > 2 ? $"{num} times" : "once";
+        var timesSetThisMonth = usesThisMonth.Count + 1;
+        var timesText = timesSetThisMonth == 2 ? "twice" : timesSetThisMonth > 2 ? $"{timesSetThisMonth} times" : "once";
 
         UsageThisMonthText = $"You've set a time limit {timesText} this month. Way to play responsibly!!";
     }

@@ -186,16 +186,15 @@ public class RetailerService : ObservableObject, IRetailerService
         return input.EqualsIgnoreCase("renberex lottery");
     }
     /// <summary>
-    /// The distance is computed in miles but compared to a limit named in meters, so the caller
-    /// must pass miles.
+    /// Distances are in miles.
     /// </summary>
-    public IEnumerable<Retailer> GetNearbyRetailers(double myLat, double myLong, double distanceInMeters)
+    public IEnumerable<Retailer> GetNearbyRetailers(double myLat, double myLong, double distanceInMiles)
     {
         var retVal = new List<Retailer>();
         foreach (var retailer in _allRetailers)
         {
             var retailerIsWithinDistance = MapService.CalcIntraPointDistanceInMiles(myLat, myLong,
-                retailer.Latitude, retailer.Longitude) <= distanceInMeters;
+                retailer.Latitude, retailer.Longitude) <= distanceInMiles;
             if (retailerIsWithinDistance)
             {
                 retVal.Add(retailer);

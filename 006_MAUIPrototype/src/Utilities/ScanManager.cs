@@ -26,113 +26,113 @@ public class ScanManager  : IScanManager
 
     public void EnableAllBackSoftkeyPress()
     {
-        var f1 = new Intent();
-        f1.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
-        f1.PutExtra("F1_ENABLED", true);
-        f1.PutExtra("VOLUME_UP_ENABLED", true);
-        f1.PutExtra("VOLUME_DOWN_ENABLED", true);
-        _context.SendBroadcast(f1);
+        var honeywellIntent = new Intent();
+        honeywellIntent.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
+        honeywellIntent.PutExtra("F1_ENABLED", true);
+        honeywellIntent.PutExtra("VOLUME_UP_ENABLED", true);
+        honeywellIntent.PutExtra("VOLUME_DOWN_ENABLED", true);
+        _context.SendBroadcast(honeywellIntent);
     }
 
     public void EnableAllSoftkeyPressCapture()
     {
-        var f2 = new Intent();
-        f2.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
-        f2.PutExtra("F2_ENABLED", true);
-        f2.PutExtra("F3_ENABLED", true);
-        f2.PutExtra("F4_ENABLED", true);
-        f2.PutExtra("SCAN_ENABLED", true);
+        var honeywellIntent = new Intent();
+        honeywellIntent.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
+        honeywellIntent.PutExtra("F2_ENABLED", true);
+        honeywellIntent.PutExtra("F3_ENABLED", true);
+        honeywellIntent.PutExtra("F4_ENABLED", true);
+        honeywellIntent.PutExtra("SCAN_ENABLED", true);
 
-        var f3 = new Intent();
-        f3.SetPackage("com.mithhainc.rover");
-        f3.PutExtra("R1_ENABLED", true);
-        f3.PutExtra("R2_ENABLED", true);
-        f3.PutExtra("R3_ENABLED", true);
-        f3.PutExtra("R4_ENABLED", true);
+        var roverIntent = new Intent();
+        roverIntent.SetPackage("com.mithhainc.rover");
+        roverIntent.PutExtra("R1_ENABLED", true);
+        roverIntent.PutExtra("R2_ENABLED", true);
+        roverIntent.PutExtra("R3_ENABLED", true);
+        roverIntent.PutExtra("R4_ENABLED", true);
 
-        var f4 = new Intent($"unitech.scanservice.softkeyenabled");
-        f4.PutExtra("enabled", true);
+        var unitechIntent = new Intent($"unitech.scanservice.softkeyenabled");
+        unitechIntent.PutExtra("enabled", true);
 
-        var f5 = new Intent($"spect.scanservice.softkeyenabled");
-        f5.PutExtra("enabled", true);
+        var spectIntent = new Intent($"spect.scanservice.softkeyenabled");
+        spectIntent.PutExtra("enabled", true);
 
-        var f6 = new Intent($"quicksend.scanservice.softkeyenabled");
-        f6.PutExtra("enabled", true);
+        var quicksendIntent = new Intent($"quicksend.scanservice.softkeyenabled");
+        quicksendIntent.PutExtra("enabled", true);
 
-        var f7 = new Intent();
-        f7.SetAction("com.android.server.khmyh.action.ACTION_CONFIGURE_KEYS");
-        f7.PutExtra("command", "setup");
-        f7.PutExtra("p1", true);
-        f7.PutExtra("b1", true);
-        f7.PutExtra("v1", true);
-        f7.PutExtra("b2", true);
-        f7.PutExtra("p2", true);
+        var khmyhKeysIntent = new Intent();
+        khmyhKeysIntent.SetAction("com.android.server.khmyh.action.ACTION_CONFIGURE_KEYS");
+        khmyhKeysIntent.PutExtra("command", "setup");
+        khmyhKeysIntent.PutExtra("p1", true);
+        khmyhKeysIntent.PutExtra("b1", true);
+        khmyhKeysIntent.PutExtra("v1", true);
+        khmyhKeysIntent.PutExtra("b2", true);
+        khmyhKeysIntent.PutExtra("p2", true);
 
-        var f8 = new Intent();
-        f8.SetPackage("com.seuic.service");
-        f8.SetAction("com.seuic.service.ACTION_SCAN_SOFT_KEY_EVENT");
-        f8.PutExtra("enable", true);
+        var seuicIntent = new Intent();
+        seuicIntent.SetPackage("com.seuic.service");
+        seuicIntent.SetAction("com.seuic.service.ACTION_SCAN_SOFT_KEY_EVENT");
+        seuicIntent.PutExtra("enable", true);
 
-        _context.SendBroadcast(f2);
-        _context.SendBroadcast(f3);
-        _context.SendBroadcast(f4);
-        _context.SendBroadcast(f5);
-        _context.SendBroadcast(f6);
-        _context.SendBroadcast(f7);
-        _context.SendBroadcast(f8);
+        _context.SendBroadcast(honeywellIntent);
+        _context.SendBroadcast(roverIntent);
+        _context.SendBroadcast(unitechIntent);
+        _context.SendBroadcast(spectIntent);
+        _context.SendBroadcast(quicksendIntent);
+        _context.SendBroadcast(khmyhKeysIntent);
+        _context.SendBroadcast(seuicIntent);
 
         Log.Debug(TAG, "Enabling all soft keys captures");
     }
 
     public void DisableAllSoftkeyPressCapture()
     {
-        var f2 = new Intent();        
-        f2.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
-        f2.PutExtra("F1_ENABLED", false);
-        f2.PutExtra("F2_ENABLED", false);
-        f2.PutExtra("F3_ENABLED", false);
-        f2.PutExtra("F4_ENABLED", false);
-        f2.PutExtra("VOLUME_UP_ENABLED", false);
-        f2.PutExtra("VOLUME_DOWN_ENABLED", false);
-        f2.PutExtra("SCAN_ENABLED", false);
+        var honeywellIntent = new Intent();        
+        honeywellIntent.SetAction("com.honeywell.decode.intent.action.EDIT_DATA");
+        honeywellIntent.PutExtra("F1_ENABLED", false);
+        honeywellIntent.PutExtra("F2_ENABLED", false);
+        honeywellIntent.PutExtra("F3_ENABLED", false);
+        honeywellIntent.PutExtra("F4_ENABLED", false);
+        honeywellIntent.PutExtra("VOLUME_UP_ENABLED", false);
+        honeywellIntent.PutExtra("VOLUME_DOWN_ENABLED", false);
+        honeywellIntent.PutExtra("SCAN_ENABLED", false);
         
-        var f3 = new Intent();
-        f3.SetPackage("com.mithhainc.rover");
-        f3.PutExtra("R4_ENABLED", false);
-        f3.PutExtra("R3_ENABLED", false);
-        f3.PutExtra("R2_ENABLED", false);
-        f3.PutExtra("R1_ENABLED", false);
+        var roverIntent = new Intent();
+        roverIntent.SetPackage("com.mithhainc.rover");
+        roverIntent.PutExtra("R4_ENABLED", false);
+        roverIntent.PutExtra("R3_ENABLED", false);
+        roverIntent.PutExtra("R2_ENABLED", false);
+        roverIntent.PutExtra("R1_ENABLED", false);
        
-        var f4 = new Intent($"unitech.scanservice.softkeyenabled");
-        f4.PutExtra("enabled", false);
+        var unitechIntent = new Intent($"unitech.scanservice.softkeyenabled");
+        unitechIntent.PutExtra("enabled", false);
        
-        var f5 = new Intent($"spect.scanservice.softkeyenabled");
-        f5.PutExtra("enabled", false);
+        var spectIntent = new Intent($"spect.scanservice.softkeyenabled");
+        spectIntent.PutExtra("enabled", false);
 
-	    var f6 = new Intent($"quicksend.scanservice.softkeyenabled");
-        f6.PutExtra("enabled", false);
+	    var quicksendIntent = new Intent($"quicksend.scanservice.softkeyenabled");
+        quicksendIntent.PutExtra("enabled", false);
        
-        var f7 = new Intent();
-        f7.SetAction("com.android.server.khmyh.action.ACTION_CONFIGURE_KEYS");
-        f7.PutExtra("command", "setup");
-        f7.PutExtra("p1", false);
-        f7.PutExtra("b1", false);
-        f7.PutExtra("v1", false);
-        f7.PutExtra("b2", false);
-        f7.PutExtra("p2", false);
+        var khmyhKeysIntent = new Intent();
+        khmyhKeysIntent.SetAction("com.android.server.khmyh.action.ACTION_CONFIGURE_KEYS");
+        khmyhKeysIntent.PutExtra("command", "setup");
+        khmyhKeysIntent.PutExtra("p1", false);
+        khmyhKeysIntent.PutExtra("b1", false);
+        khmyhKeysIntent.PutExtra("v1", false);
+        khmyhKeysIntent.PutExtra("b2", false);
+        khmyhKeysIntent.PutExtra("p2", false);
        
-        var f8 = new Intent();
-        f8.SetPackage("com.seuic.service");
-        f8.SetAction("com.seuic.service.ACTION_SCAN_SOFT_KEY_EVENT");
-        f8.PutExtra("enable", false);
+        var seuicIntent = new Intent();
+        seuicIntent.SetPackage("com.seuic.service");
+        seuicIntent.SetAction("com.seuic.service.ACTION_SCAN_SOFT_KEY_EVENT");
+        seuicIntent.PutExtra("enable", false);
 
-        _context.SendBroadcast(f2);
-        _context.SendBroadcast(f3);
-        _context.SendBroadcast(f4);
-        _context.SendBroadcast(f5);
-        _context.SendBroadcast(f6);
-        _context.SendBroadcast(f7);
-        _context.SendBroadcast(f8);
+        _context.SendBroadcast(honeywellIntent);
+        _context.SendBroadcast(roverIntent);
+        _context.SendBroadcast(unitechIntent);
+        _context.SendBroadcast(spectIntent);
+        _context.SendBroadcast(quicksendIntent);
+        _context.SendBroadcast(khmyhKeysIntent);
+        _context.SendBroadcast(seuicIntent);
         
         Log.Debug(TAG, "Disabling all soft keys captures");
     }

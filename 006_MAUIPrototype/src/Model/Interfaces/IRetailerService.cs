@@ -5,10 +5,9 @@ namespace MAUIPrototype.Model.Interfaces
     public interface IRetailerService
     {
         /// <summary>
-        /// Returns the retailers within distanceInMeters of the given coordinates. For example,
-        /// 1609 covers about one mile.
+        /// Returns the retailers within distanceInMiles of the given coordinates.
         /// </summary>
-        IEnumerable<Retailer> GetNearbyRetailers(double myLat, double myLong, double distanceInMeters);
+        IEnumerable<Retailer> GetNearbyRetailers(double myLat, double myLong, double distanceInMiles);
         /// <summary>
         /// let the MapView object observe changes in this ObservableCollection. A model of changes to any retailers.
         /// </summary>

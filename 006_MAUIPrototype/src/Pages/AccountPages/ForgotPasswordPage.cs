@@ -41,14 +41,14 @@ public class ForgotPasswordPage : LegacyBaseOnboardingPage
             HeightRequest = App.DisplayScreenWidth * .25
         };
 
-        var cis = EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(
+        var buttonFontSize = EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(
             12,
             14,
             16);
 
         GeneralLotteryButton continueButton = new("CONTINUE", ContinueForgotPasswordAsync)
         {
-            FontSize = cis
+            FontSize = buttonFontSize
         };
 
         string Placeholder = "Email Address";

@@ -62,16 +62,16 @@ public class SecondChanceScanService : ISecondChanceScanService
 
     public void Initialize()
     {
-        var filepath = _persistenceService.GetFullPathForFile(PersistEntriesFileName);
-        if (_persistenceService.DoesFileExist(filepath))
+        var entriesFilePath = _persistenceService.GetFullPathForFile(PersistEntriesFileName);
+        if (_persistenceService.DoesFileExist(entriesFilePath))
         {
-            FillInEntries(_persistenceService.ReadTextFromFile(filepath));
+            FillInEntries(_persistenceService.ReadTextFromFile(entriesFilePath));
         }
 
-        var filepath2 = _persistenceService.GetFullPathForFile(PersistDrawsFileName);
-        if (_persistenceService.DoesFileExist(filepath2))
+        var drawsFilePath = _persistenceService.GetFullPathForFile(PersistDrawsFileName);
+        if (_persistenceService.DoesFileExist(drawsFilePath))
         {
-            FillDraws(_persistenceService.ReadTextFromFile(filepath2));
+            FillDraws(_persistenceService.ReadTextFromFile(drawsFilePath));
         }
     }
 
@@ -225,14 +225,14 @@ public class SecondChanceScanService : ISecondChanceScanService
             var inOregon = await _mapService.IsPositionInOregon(position);
             if (!inOregon)
             {
-                var popupPopup = new PartialScreenPromptModal("message_alert_prpl.png",
+                var notInOregonPopup = new PartialScreenPromptModal("message_alert_prpl.png",
                     "Location Issue",
                     "It appears that you are not in the state of Oregon. To enter Second Chance, you must be within the state borders. Please try entering your ticket again once you're back in the state. Got questions? Visit our FAQ or contact us.",
                     "Got It",
                     null, cancelFunc,
                     null, "NotOregonLocation", false, 0.8);
 
-                await parent.ShowPopupAsync(popupPopup, new PopupOptions
+                await parent.ShowPopupAsync(notInOregonPopup, new PopupOptions
                 {
                     CanBeDismissedByTappingOutsideOfPopup = false
                 });

@@ -67,8 +67,8 @@ public class PastResultsView : ContentView
         };
 
         // Chosen separately from the top row so the multiplier can be larger, up to 26.
-        var fonSize = EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(14, 18, 26);
-        MultiplierLabel = new CustomFontLabel(fonSize, bold: true)
+        var multiplierFontSize = EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(14, 18, 26);
+        MultiplierLabel = new CustomFontLabel(multiplierFontSize, bold: true)
         {
             TextColor = Colors.Black,
             LineBreakMode = LineBreakMode.NoWrap,
@@ -124,18 +124,18 @@ public class PastResultsView : ContentView
                 MiddleLayout
             }
         };
-       var leftright = DeviceInfo.Platform == DevicePlatform.iOS
+       var horizontalMargin = DeviceInfo.Platform == DevicePlatform.iOS
             ? 15
             : 15;
-        var leftrig = DeviceInfo.Platform == DevicePlatform.iOS
+        var horizontalPadding = DeviceInfo.Platform == DevicePlatform.iOS
              ? 10
              : 10;
         Content = new Border
         {
             BackgroundColor = Colors.White,
             Stroke = Colors.White,
-            Padding = new Thickness(leftrig, 10),
-            Margin = new Thickness(leftright, 8),
+            Padding = new Thickness(horizontalPadding, 10),
+            Margin = new Thickness(horizontalMargin, 8),
             Content = MainLayout
         };
     }
