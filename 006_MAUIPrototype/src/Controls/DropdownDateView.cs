@@ -70,9 +70,7 @@ public class DropdownDateView : Grid
     /// </summary>
     private static int GetValidYear()
     {
-        var date18 = DateTime.Now;
-        date18 = date18.AddYears(-18);
-        return date18.Year;
+        return DateTime.Now.AddYears(-18).Year;
     }
 
     /// <summary>

@@ -125,7 +125,7 @@ public class MyLotteryPage : TrackContentPage
 
     private async Task ShowSecondChanceAsync()
     {
-        var page = Create<SecondChancePreferencePage>((Page)this);
+        var page = Create<SecondChancePreferencePage>(this);
         page.PreloadUx();
         await PushAsync(page);
     }

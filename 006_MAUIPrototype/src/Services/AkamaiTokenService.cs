@@ -60,8 +60,7 @@ namespace MAUIPrototype.Services
 
         public async Task<string> GetMigrationAccessCodeAsync()
         {
-            var code = await SecureStorage.Default.GetAsync(SecureMigrateAccessCodeKey);
-            return code;
+            return await SecureStorage.Default.GetAsync(SecureMigrateAccessCodeKey);
         }
 
         public async Task SetMigrationAccessCodeAsync(string code)

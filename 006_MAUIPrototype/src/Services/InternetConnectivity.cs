@@ -10,8 +10,7 @@ namespace MAUIPrototype.Services
             {
                 // Only full Internet access counts. Local-only or constrained access reports
                 // false.
-                var doIHave = Connectivity.NetworkAccess == NetworkAccess.Internet;
-                return doIHave;
+                return Connectivity.NetworkAccess == NetworkAccess.Internet;
             }
         }
 

@@ -74,9 +74,7 @@ public class TicketScanService : ITicketScanService
     {
         var request = JsonConvert.SerializeObject(scannedTicketRequest);
 
-        var response = await _apiService.PostUriWithAkamaiAuthAsync(ScanTicketUrl, request);
-        
-        return response;
+        return await _apiService.PostUriWithAkamaiAuthAsync(ScanTicketUrl, request);
     }
     
     public async Task AddTicketToHistoryAsync(ScannedTicketResponse ticket)

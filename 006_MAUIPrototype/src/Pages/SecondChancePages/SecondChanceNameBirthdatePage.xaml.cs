@@ -117,8 +117,7 @@ public partial class SecondChanceNameBirthdatePage : TrackContentPage
 		}
 		
 		// No alert is raised here for a bad date. The result goes straight back to the caller.
-		var validDate = birthdateEntry.ValidateDateView();
-		return validDate;
+		return birthdateEntry.ValidateDateView();
     }
 
 	private async Task NextAsync()
