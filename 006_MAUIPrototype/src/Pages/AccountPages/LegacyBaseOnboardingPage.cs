@@ -16,11 +16,7 @@ namespace MAUIPrototype.Pages.AccountPages
     {
         protected const int HorizMargin = 25;
 
-        /// <summary>
-        /// Left margin comes from HorizMargin but right is fixed at 25, so changing HorizMargin
-        /// makes the sides unequal.
-        /// </summary>
-        protected static Thickness PrimaryMargin => new Thickness(HorizMargin, 5, 25, 10);
+        protected static Thickness PrimaryMargin => new Thickness(HorizMargin, 5, HorizMargin, 10);
 
         protected CustomFontLabel SubtitleLabel { get; set; }
 

@@ -100,11 +100,9 @@ namespace MAUIPrototype.Pages.AccountPages;
 			// ----- row 1
 			// 6 digit code entry box
 			_ = EvbedexDeviceInfoHelper.DeviceSize;
-			var slots = CodeLen;
 
-			// The code entry stays hidden until a send succeeds. Its number of slots comes from
-			// CodeLen.
-			_codeEntry = new CodeBoxComponent(slots, Keyboard.Numeric, completionAction: null, completionTask: CheckFinishedAsync)
+			// The code entry stays hidden until a send succeeds.
+			_codeEntry = new CodeBoxComponent(CodeLen, Keyboard.Numeric, completionAction: null, completionTask: CheckFinishedAsync)
 			{
 				IsVisible = false
 			};
@@ -161,8 +159,7 @@ namespace MAUIPrototype.Pages.AccountPages;
 		/// </summary>
 		private async Task CheckFinishedAsync()
 		{	
-			// The literal 6 matches CodeLen and needs to change along with it.
-			if (_codeEntry.GetCode().Trim().Length != 6) return;
+			if (_codeEntry.GetCode().Trim().Length != CodeLen) return;
 			await OnVerifyCodeTapAsync();
 		}
 		
@@ -179,7 +176,7 @@ namespace MAUIPrototype.Pages.AccountPages;
 			text = text.Trim();
 		    // This check rejects only short input. A longer string gets past it, and "-12345" gets
 		    // past TryParse too, so the digits-only message is not a strict six-digit check.
-		    if (text.Length < 6)
+		    if (text.Length < CodeLen)
 		    {
 		        await DisplayAlert("Invalid code", $"The code is 6 digits.", "OK");
 		        return;

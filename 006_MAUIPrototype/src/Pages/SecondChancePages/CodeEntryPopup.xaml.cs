@@ -54,7 +54,7 @@ namespace MAUIPrototype.Pages.SecondChancePages
             var content = _barcodeEntry.GetCode().Trim();
             // The button stays disabled until five characters are present after trimming, so
             // whitespace-only input cannot enable it.
-            enterTicketButton.IsEnabled = content.Length >= 5;
+            enterTicketButton.IsEnabled = content.Length >= MaxConfirmCodeLen;
         }
 
         private async void EnterSecondChanceAsync(object sender, EventArgs e)
