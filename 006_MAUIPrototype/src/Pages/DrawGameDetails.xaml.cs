@@ -126,8 +126,8 @@ public partial class DrawGameDetails : TrackContentPage
         }
         else
         {
-            // The template is chosen on every tap, but ??= keeps the first page built, so a later
-            // game of the other kind still gets the first template.
+            // Built on the first tap and reused; the page is transient and shows one game, so the
+            // first template always fits.
             var dataTemplate = _gameConfigItem.IsCashpop
                 ? new DataTemplate(typeof(Views.Games.CashPopPastResultView))
                 : new DataTemplate(typeof(Views.Games.PastResultsCustomCell));

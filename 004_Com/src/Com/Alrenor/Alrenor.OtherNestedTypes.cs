@@ -4,8 +4,8 @@ using System;
 
 namespace Com.Alrenor
 {
-	// The nested types of com/alrenor/Alrenor that the other pieces use but that no piece declared
-	// (the gaps between the chunk files), written from their callers with the members those use.
+	// Nested types of com/alrenor/Alrenor that the other Alrenor files use but none declares,
+	// written from their callers with the members those use.
 	public partial class Alrenor
 	{
 		[Register("com/alrenor/Alrenor$BKLocation", DoNotGenerateAcw = true)]

@@ -108,8 +108,7 @@ public class ConfigureGamingTimerPage : TrackContentPage
         // push.
         if (_gamingTimer.IsPaused){
             _timerPage.SetUpResumePage();
-            // In the paused branch the page is pushed here and again below, so the same instance
-            // is pushed twice.
+            // The push below then does nothing: SafePushAsync skips a page already on the stack.
             await PageNavigationHelper.SafePushAsync(this, _timerPage);
         } else {
             _timerPage.StartLocalTimer();
