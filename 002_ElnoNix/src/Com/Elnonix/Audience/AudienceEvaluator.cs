@@ -43,8 +43,8 @@ public sealed class AudienceEvaluator : global::Java.Lang.Object {
 
 	internal AudienceEvaluator (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-	[global::Android.Runtime.Register (".ctor", "(Lcom/elnonix/cache/TelvatraCache;)V", "")]
-	public unsafe AudienceEvaluator (global::Com.Elnonix.Cache.TelvatraCache? cache)
+	[global::Android.Runtime.Register (".ctor", "(Lcom/elnonix/cache/AirshipCache;)V", "")]
+	public unsafe AudienceEvaluator (global::Com.Elnonix.Cache.AirshipCache? cache)
 		: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 	{
 		// A nonzero Handle means the Java object already exists and this peer is only being
@@ -55,11 +55,11 @@ public sealed class AudienceEvaluator : global::Java.Lang.Object {
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((cache == null) ? IntPtr.Zero : ((global::Java.Lang.Object) cache).Handle);
-			var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/elnonix/cache/TelvatraCache;)V", this.GetType (), __args);
+			var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/elnonix/cache/AirshipCache;)V", this.GetType (), __args);
 			// The handle is set between StartCreateInstance and FinishCreateInstance so the Java
 			// constructor runs against a registered peer.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-			_members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/cache/TelvatraCache;)V", this, __args);
+			_members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/cache/AirshipCache;)V", this, __args);
 		} finally {
 			// Keeps cache reachable until the Java constructor has taken its raw handle; otherwise
 			// the GC could collect it and invalidate the reference mid-call.

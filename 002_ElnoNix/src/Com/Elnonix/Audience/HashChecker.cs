@@ -42,9 +42,9 @@ namespace Com.Elnonix.Audience {
 		{
 		}
 
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.elnonix.audience']/class[@name='HashChecker']/constructor[@name='HashChecker' and count(parameter)=2 and parameter[1][@type='com.elnonix.cache.TelvatraCache'] and parameter[2][@type='kotlinx.coroutines.CoroutineDispatcher']]"
-		[Register (".ctor", "(Lcom/elnonix/cache/TelvatraCache;Lkotlinx/coroutines/CoroutineDispatcher;)V", "")]
-		public unsafe HashChecker (global::Com.Elnonix.Cache.TelvatraCache? cache, global::Xamarin.KotlinX.Coroutines.CoroutineDispatcher? dispatcher)
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.elnonix.audience']/class[@name='HashChecker']/constructor[@name='HashChecker' and count(parameter)=2 and parameter[1][@type='com.elnonix.cache.AirshipCache'] and parameter[2][@type='kotlinx.coroutines.CoroutineDispatcher']]"
+		[Register (".ctor", "(Lcom/elnonix/cache/AirshipCache;Lkotlinx/coroutines/CoroutineDispatcher;)V", "")]
+		public unsafe HashChecker (global::Com.Elnonix.Cache.AirshipCache? cache, global::Xamarin.KotlinX.Coroutines.CoroutineDispatcher? dispatcher)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips creation when a handle is already attached, so one peer never owns two Java
@@ -59,9 +59,9 @@ namespace Com.Elnonix.Audience {
 				__args [1] = new JniArgumentValue ((dispatcher == null) ? IntPtr.Zero : ((global::Java.Lang.Object) dispatcher).Handle);
 				// The handle must be attached between allocation and FinishCreateInstance so the
 				// Java constructor runs on the object bound to this peer.
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/elnonix/cache/TelvatraCache;Lkotlinx/coroutines/CoroutineDispatcher;)V", ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/elnonix/cache/AirshipCache;Lkotlinx/coroutines/CoroutineDispatcher;)V", ((object) this).GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/cache/TelvatraCache;Lkotlinx/coroutines/CoroutineDispatcher;)V", this, __args);
+				_members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/cache/AirshipCache;Lkotlinx/coroutines/CoroutineDispatcher;)V", this, __args);
 			} finally {
 				global::System.GC.KeepAlive (cache);
 				global::System.GC.KeepAlive (dispatcher);

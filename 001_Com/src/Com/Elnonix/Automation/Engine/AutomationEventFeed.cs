@@ -46,8 +46,8 @@ namespace Com.Elnonix.Automation.Engine {
         {
         }
 
-        [Register (".ctor", "(Lcom/elnonix/ApplicationMetrics;Lcom/elnonix/app/ActivityMonitor;Lcom/elnonix/analytics/TelvatraEventFeed;Lkotlinx/coroutines/CoroutineDispatcher;)V", "")]
-        public unsafe AutomationEventFeed (global::ElnoNix.ApplicationMetrics applicationMetrics, global::ElnoNix.App.IActivityMonitor activityMonitor, global::ElnoNix.Analytics.TelvatraEventFeed eventFeed, global::Xamarin.KotlinX.Coroutines.CoroutineDispatcher dispatcher)
+        [Register (".ctor", "(Lcom/elnonix/ApplicationMetrics;Lcom/elnonix/app/ActivityMonitor;Lcom/elnonix/analytics/AirshipEventFeed;Lkotlinx/coroutines/CoroutineDispatcher;)V", "")]
+        public unsafe AutomationEventFeed (global::ElnoNix.ApplicationMetrics applicationMetrics, global::ElnoNix.App.IActivityMonitor activityMonitor, global::ElnoNix.Analytics.AirshipEventFeed eventFeed, global::Xamarin.KotlinX.Coroutines.CoroutineDispatcher dispatcher)
             : base (global::System.IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A nonzero handle here means a derived constructor or the runtime has already bound a
@@ -63,11 +63,11 @@ namespace Com.Elnonix.Automation.Engine {
                 __argv [3] = new JniArgumentValue ((dispatcher == null) ? IntPtr.Zero : ((global::Java.Lang.Object) dispatcher).Handle);
                 // Construction is split into Start and Finish so the handle can be set in between.
                 // Java code that calls back during construction then finds this managed peer.
-                var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/elnonix/ApplicationMetrics;Lcom/elnonix/app/ActivityMonitor;Lcom/elnonix/analytics/TelvatraEventFeed;Lkotlinx/coroutines/CoroutineDispatcher;)V", this.GetType (), __argv);
+                var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/elnonix/ApplicationMetrics;Lcom/elnonix/app/ActivityMonitor;Lcom/elnonix/analytics/AirshipEventFeed;Lkotlinx/coroutines/CoroutineDispatcher;)V", this.GetType (), __argv);
                 // The new object arrives as a local reference; this call takes ownership so the
                 // runtime can promote and release it.
                 SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-                _members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/ApplicationMetrics;Lcom/elnonix/app/ActivityMonitor;Lcom/elnonix/analytics/TelvatraEventFeed;Lkotlinx/coroutines/CoroutineDispatcher;)V", this, __argv);
+                _members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/ApplicationMetrics;Lcom/elnonix/app/ActivityMonitor;Lcom/elnonix/analytics/AirshipEventFeed;Lkotlinx/coroutines/CoroutineDispatcher;)V", this, __argv);
             } finally {
                 // Keeps the managed arguments reachable until the Java constructor returns.
                 // Without it they could be collected and their handles freed while Java still

@@ -2,12 +2,12 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Com.Elnonix.Cache {
+namespace ElnoNix.Analytics {
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.cache']/class[@name='TelvatraCache']"
-	[global::Android.Runtime.Register ("com/elnonix/cache/TelvatraCache", DoNotGenerateAcw=true)]
-	public class TelvatraCache : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/cache/TelvatraCache", typeof (TelvatraCache));
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.analytics']/class[@name='AirshipEventFeed']"
+	[global::Android.Runtime.Register ("com/elnonix/analytics/AirshipEventFeed", DoNotGenerateAcw=true)]
+	public class AirshipEventFeed : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/analytics/AirshipEventFeed", typeof (AirshipEventFeed));
 
 		internal static new IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
@@ -31,7 +31,7 @@ namespace Com.Elnonix.Cache {
 			get { return _members.ManagedPeerType; }
 		}
 
-		protected TelvatraCache (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		protected AirshipEventFeed (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 	}

@@ -8,14 +8,14 @@ namespace Com.Elnonix.Config {
 	/// warnings. The nested Companion type carries the same attribute and id.
 	/// </summary>
 	[Obsolete ("While this type is 'public', Google considers it internal API and reserves the right to modify or delete it in the future. Use at your own risk.", DiagnosticId="XAOBS001")]
-	[global::Android.Runtime.Register ("com/elnonix/config/TelvatraRuntimeConfig", DoNotGenerateAcw=true)]
-	public class TelvatraRuntimeConfig : global::Java.Lang.Object {
+	[global::Android.Runtime.Register ("com/elnonix/config/AirshipRuntimeConfig", DoNotGenerateAcw=true)]
+	public class AirshipRuntimeConfig : global::Java.Lang.Object {
 		/// <summary>
 		/// All JNI lookups for this type go through these peer members, keyed by the Java class
 		/// name. That name must match the Register attribute exactly, or method and class
 		/// resolution fails at run time.
 		/// </summary>
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/config/TelvatraRuntimeConfig", typeof (TelvatraRuntimeConfig));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/config/AirshipRuntimeConfig", typeof (AirshipRuntimeConfig));
 
 		/// <summary>
 		/// This is the Java class handle. It is resolved once per type and shared by every
@@ -55,12 +55,12 @@ namespace Com.Elnonix.Config {
 		/// decides whether the wrapper takes over the incoming reference or leaves it with the
 		/// caller.
 		/// </summary>
-		protected TelvatraRuntimeConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		protected AirshipRuntimeConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 
 		public virtual unsafe global::Com.Elnonix.Config.UrlBuilder? AnalyticsUrl {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='TelvatraRuntimeConfig']/method[@name='getAnalyticsUrl' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='AirshipRuntimeConfig']/method[@name='getAnalyticsUrl' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("getAnalyticsUrl", "()Lcom/elnonix/config/UrlBuilder;", "GetGetAnalyticsUrlHandler")]
 			get {
 				// The id is "javaName.jniSignature" and must match the Java method byte for byte.
@@ -80,9 +80,9 @@ namespace Com.Elnonix.Config {
 		}
 
 		public virtual unsafe global::ElnoNix.AirshipConfigOptions? ConfigOptions {
-			[global::Android.Runtime.Register ("getConfigOptions", "()Lcom/elnonix/TelvatraConfigOptions;", "GetGetConfigOptionsHandler")]
+			[global::Android.Runtime.Register ("getConfigOptions", "()Lcom/elnonix/AirshipConfigOptions;", "GetGetConfigOptionsHandler")]
 			get {
-				const string __id = "getConfigOptions.()Lcom/elnonix/TelvatraConfigOptions;";
+				const string __id = "getConfigOptions.()Lcom/elnonix/AirshipConfigOptions;";
 			try {
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.AirshipConfigOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -176,17 +176,17 @@ namespace Com.Elnonix.Config {
 				// Only the first subscription creates an implementor and registers it once through
 				// AddConfigListener. Later subscriptions only add to its Handler, so Java holds
 				// one listener however many handlers are attached.
-				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener, global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener, global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListenerImplementor>(
 				ref weak_implementor_AddConfigListener,
 				__CreateIConfigChangeListenerImplementor,
 				AddConfigListener,
 				(__h) => __h.Handler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener, global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener, global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListenerImplementor>(
 				ref weak_implementor_AddConfigListener,
-				global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListenerImplementor.__IsEmpty,
-				(__v) => throw new global::System.NotSupportedException ("Cannot unregister from Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener.AddConfigListener"),
+				global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListenerImplementor.__IsEmpty,
+				(__v) => throw new global::System.NotSupportedException ("Cannot unregister from Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener.AddConfigListener"),
 				(__h) => __h.Handler -= value);
 			}
 		}
@@ -200,11 +200,11 @@ namespace Com.Elnonix.Config {
 			return new IConfigChangeListenerImplementor (this);
 		}
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='TelvatraRuntimeConfig']/method[@name='addConfigListener' and count(parameter)=1 and parameter[1][@type='com.elnonix.config.TelvatraRuntimeConfig.ConfigChangeListener']]"
-		[global::Android.Runtime.Register ("addConfigListener", "(Lcom/elnonix/config/TelvatraRuntimeConfig$ConfigChangeListener;)V", "GetAddConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_Handler")]
-		public virtual unsafe void AddConfigListener (global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener? listener)
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='AirshipRuntimeConfig']/method[@name='addConfigListener' and count(parameter)=1 and parameter[1][@type='com.elnonix.config.AirshipRuntimeConfig.ConfigChangeListener']]"
+		[global::Android.Runtime.Register ("addConfigListener", "(Lcom/elnonix/config/AirshipRuntimeConfig$ConfigChangeListener;)V", "GetAddConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_Handler")]
+		public virtual unsafe void AddConfigListener (global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener? listener)
 		{
-			const string __id = "addConfigListener.(Lcom/elnonix/config/TelvatraRuntimeConfig$ConfigChangeListener;)V";
+			const string __id = "addConfigListener.(Lcom/elnonix/config/AirshipRuntimeConfig$ConfigChangeListener;)V";
 			try {
 				// A single stack-allocated argument slot is used. A null listener is sent to Java
 				// as a null reference rather than being rejected here.
@@ -218,11 +218,11 @@ namespace Com.Elnonix.Config {
 			}
 		}
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='TelvatraRuntimeConfig']/method[@name='removeRemoteConfigListener' and count(parameter)=1 and parameter[1][@type='com.elnonix.config.TelvatraRuntimeConfig.ConfigChangeListener']]"
-		[global::Android.Runtime.Register ("removeRemoteConfigListener", "(Lcom/elnonix/config/TelvatraRuntimeConfig$ConfigChangeListener;)V", "GetRemoveRemoteConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_Handler")]
-		public virtual unsafe void RemoveRemoteConfigListener (global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener? listener)
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='AirshipRuntimeConfig']/method[@name='removeRemoteConfigListener' and count(parameter)=1 and parameter[1][@type='com.elnonix.config.AirshipRuntimeConfig.ConfigChangeListener']]"
+		[global::Android.Runtime.Register ("removeRemoteConfigListener", "(Lcom/elnonix/config/AirshipRuntimeConfig$ConfigChangeListener;)V", "GetRemoveRemoteConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_Handler")]
+		public virtual unsafe void RemoveRemoteConfigListener (global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener? listener)
 		{
-			const string __id = "removeRemoteConfigListener.(Lcom/elnonix/config/TelvatraRuntimeConfig$ConfigChangeListener;)V";
+			const string __id = "removeRemoteConfigListener.(Lcom/elnonix/config/AirshipRuntimeConfig$ConfigChangeListener;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((listener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
@@ -255,7 +255,7 @@ namespace Com.Elnonix.Config {
 		/// </summary>
 		static IntPtr n_GetAnalyticsUrl (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// Java receives a new local reference created from the managed result. A null property
 			// value becomes a null Java reference.
 			return JNIEnv.ToLocalJniHandle (__this.AnalyticsUrl);
@@ -273,7 +273,7 @@ namespace Com.Elnonix.Config {
 
 		static IntPtr n_GetConfigOptions (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return JNIEnv.ToLocalJniHandle (__this.ConfigOptions);
 		}
 #pragma warning restore 0169
@@ -289,7 +289,7 @@ namespace Com.Elnonix.Config {
 
 		static IntPtr n_GetDeviceUrl (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return JNIEnv.ToLocalJniHandle (__this.DeviceUrl);
 		}
 #pragma warning restore 0169
@@ -305,7 +305,7 @@ namespace Com.Elnonix.Config {
 
 		static bool n_IsDeviceUrlAvailable (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// Primitive results such as this bool cross JNI directly, with no reference handling.
 			return __this.IsDeviceUrlAvailable;
 		}
@@ -322,7 +322,7 @@ namespace Com.Elnonix.Config {
 
 		static IntPtr n_GetMeteredUsageUrl (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return JNIEnv.ToLocalJniHandle (__this.MeteredUsageUrl);
 		}
 #pragma warning restore 0169
@@ -338,7 +338,7 @@ namespace Com.Elnonix.Config {
 
 		static int n_GetPlatform (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.Platform;
 		}
 #pragma warning restore 0169
@@ -354,7 +354,7 @@ namespace Com.Elnonix.Config {
 
 		static IntPtr n_GetRemoteDataUrl (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return JNIEnv.ToLocalJniHandle (__this.RemoteDataUrl);
 		}
 #pragma warning restore 0169
@@ -370,43 +370,43 @@ namespace Com.Elnonix.Config {
 
 		static IntPtr n_GetWalletUrl (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return JNIEnv.ToLocalJniHandle (__this.WalletUrl);
 		}
 #pragma warning restore 0169
 
-		static Delegate? cb_addConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_;
+		static Delegate? cb_addConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_;
 #pragma warning disable 0169
-		static Delegate GetAddConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_Handler ()
+		static Delegate GetAddConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_Handler ()
 		{
-			if (cb_addConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_ == null)
-				cb_addConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_AddConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_);
-			return cb_addConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_;
+			if (cb_addConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_ == null)
+				cb_addConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_AddConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_);
+			return cb_addConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_;
 		}
 
-		static void n_AddConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
+		static void n_AddConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// The listener handed over by Java may be null. It is forwarded as is, matching the
 			// nullable managed signature.
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener? listener = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener> (native_listener, JniHandleOwnership.DoNotTransfer);
+			global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener? listener = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener> (native_listener, JniHandleOwnership.DoNotTransfer);
 			__this.AddConfigListener (listener);
 		}
 #pragma warning restore 0169
 
-		static Delegate? cb_removeRemoteConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_;
+		static Delegate? cb_removeRemoteConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_;
 #pragma warning disable 0169
-		static Delegate GetRemoveRemoteConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_Handler ()
+		static Delegate GetRemoveRemoteConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_Handler ()
 		{
-			if (cb_removeRemoteConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_ == null)
-				cb_removeRemoteConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_RemoveRemoteConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_);
-			return cb_removeRemoteConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_;
+			if (cb_removeRemoteConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_ == null)
+				cb_removeRemoteConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_RemoveRemoteConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_);
+			return cb_removeRemoteConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_;
 		}
 
-		static void n_RemoveRemoteConfigListener_Lcom_elnonix_config_TelvatraRuntimeConfig_ConfigChangeListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
+		static void n_RemoveRemoteConfigListener_Lcom_elnonix_config_AirshipRuntimeConfig_ConfigChangeListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
 		{
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener? listener = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener> (native_listener, JniHandleOwnership.DoNotTransfer);
+			global::Com.Elnonix.Config.AirshipRuntimeConfig __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener? listener = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener> (native_listener, JniHandleOwnership.DoNotTransfer);
 			__this.RemoveRemoteConfigListener (listener);
 		}
 #pragma warning restore 0169
@@ -417,9 +417,9 @@ namespace Com.Elnonix.Config {
 		/// accepted.
 		/// </summary>
 		[Obsolete ("While this type is 'public', Google considers it internal API and reserves the right to modify or delete it in the future. Use at your own risk.", DiagnosticId="XAOBS001")]
-		[global::Android.Runtime.Register ("com/elnonix/config/TelvatraRuntimeConfig$Companion", DoNotGenerateAcw=true)]
+		[global::Android.Runtime.Register ("com/elnonix/config/AirshipRuntimeConfig$Companion", DoNotGenerateAcw=true)]
 		public sealed class Companion : global::Java.Lang.Object {
-			static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/config/TelvatraRuntimeConfig$Companion", typeof (Companion));
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/config/AirshipRuntimeConfig$Companion", typeof (Companion));
 
 			internal static new IntPtr class_ref {
 				get { return _members.JniPeerType.PeerReference.Handle; }
@@ -475,9 +475,9 @@ namespace Com.Elnonix.Config {
 		/// The invoker wraps a listener implemented in Java so that managed code can call it
 		/// through IConfigChangeListener.
 		/// </summary>
-		[global::Android.Runtime.Register ("com/elnonix/config/TelvatraRuntimeConfig$ConfigChangeListener", DoNotGenerateAcw=true)]
+		[global::Android.Runtime.Register ("com/elnonix/config/AirshipRuntimeConfig$ConfigChangeListener", DoNotGenerateAcw=true)]
 		internal class IConfigChangeListenerInvoker : global::Java.Lang.Object, IConfigChangeListener {
-			static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/config/TelvatraRuntimeConfig$ConfigChangeListener", typeof (IConfigChangeListenerInvoker));
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/config/AirshipRuntimeConfig$ConfigChangeListener", typeof (IConfigChangeListenerInvoker));
 
 			static IntPtr java_class_ref {
 				get { return _members.JniPeerType.PeerReference.Handle; }
@@ -514,16 +514,16 @@ namespace Com.Elnonix.Config {
 
 			static void n_OnConfigUpdated (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener? __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+				global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener? __this = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 				__this.OnConfigUpdated ();
 			}
 #pragma warning restore 0169
 
 			IntPtr class_ref;
 
-			public static global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
+			public static global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
 			{
-				return global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.TelvatraRuntimeConfig.IConfigChangeListener> (handle, transfer);
+				return global::Java.Lang.Object.GetObject<global::Com.Elnonix.Config.AirshipRuntimeConfig.IConfigChangeListener> (handle, transfer);
 			}
 
 			static IntPtr Validate (IntPtr handle)
@@ -532,7 +532,7 @@ namespace Com.Elnonix.Config {
 				// implement the listener interface is rejected before any wrapper takes ownership
 				// of it.
 				if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
-					throw new InvalidCastException ("Unable to convert instance of type '" + JNIEnv.GetClassNameFromInstance (handle) + "' to type 'com.elnonix.config.TelvatraRuntimeConfig.ConfigChangeListener'.");
+					throw new InvalidCastException ("Unable to convert instance of type '" + JNIEnv.GetClassNameFromInstance (handle) + "' to type 'com.elnonix.config.AirshipRuntimeConfig.ConfigChangeListener'.");
 				return handle;
 			}
 
@@ -556,7 +556,7 @@ namespace Com.Elnonix.Config {
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='TelvatraRuntimeConfig.ConfigChangeListener']/method[@name='onConfigUpdated' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='AirshipRuntimeConfig.ConfigChangeListener']/method[@name='onConfigUpdated' and count(parameter)=0]"
 			public void OnConfigUpdated ()
 			{
 				// The method id is looked up on the first call and cached per instance against
@@ -572,7 +572,7 @@ namespace Com.Elnonix.Config {
 		/// This is the Java-callable listener behind the managed event. It forwards onConfigUpdated
 		/// to the Handler delegates.
 		/// </summary>
-		[global::Android.Runtime.Register ("mono/com/elnonix/config/TelvatraRuntimeConfig_ConfigChangeListenerImplementor")]
+		[global::Android.Runtime.Register ("mono/com/elnonix/config/AirshipRuntimeConfig_ConfigChangeListenerImplementor")]
 		internal sealed class IConfigChangeListenerImplementor : global::Java.Lang.Object, IConfigChangeListener {
 			object sender;
 
@@ -613,11 +613,11 @@ namespace Com.Elnonix.Config {
 			}
 		}
 
-		// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.config']/class[@name='TelvatraRuntimeConfig']/interface[@name='ConfigChangeListener']"
-		[global::Android.Runtime.Register ("com/elnonix/config/TelvatraRuntimeConfig$ConfigChangeListener", "", "Com.Elnonix.Config.TelvatraRuntimeConfig/IConfigChangeListenerInvoker")]
+		// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.config']/class[@name='AirshipRuntimeConfig']/interface[@name='ConfigChangeListener']"
+		[global::Android.Runtime.Register ("com/elnonix/config/AirshipRuntimeConfig$ConfigChangeListener", "", "Com.Elnonix.Config.AirshipRuntimeConfig/IConfigChangeListenerInvoker")]
 		public interface IConfigChangeListener : IJavaObject {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='TelvatraRuntimeConfig']/interface[@name='ConfigChangeListener']/method[@name='onConfigUpdated' and count(parameter)=0]"
-			[global::Android.Runtime.Register ("onConfigUpdated", "()V", "GetOnConfigUpdatedHandler:Com.Elnonix.Config.TelvatraRuntimeConfig/IConfigChangeListenerInvoker, Airship.Net.Android.Core")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.config']/class[@name='AirshipRuntimeConfig']/interface[@name='ConfigChangeListener']/method[@name='onConfigUpdated' and count(parameter)=0]"
+			[global::Android.Runtime.Register ("onConfigUpdated", "()V", "GetOnConfigUpdatedHandler:Com.Elnonix.Config.AirshipRuntimeConfig/IConfigChangeListenerInvoker, Airship.Net.Android.Core")]
 			void OnConfigUpdated ();
 		}
 

@@ -353,10 +353,10 @@ namespace Com.Elnonix.Modules.Location {
 }
 
 namespace Com.Elnonix.Meteredusage {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.meteredusage']/class[@name='TelvatraMeteredUsage']"
-	[global::Android.Runtime.Register ("com/elnonix/meteredusage/TelvatraMeteredUsage", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.meteredusage']/class[@name='AirshipMeteredUsage']"
+	[global::Android.Runtime.Register ("com/elnonix/meteredusage/AirshipMeteredUsage", DoNotGenerateAcw=true)]
 	[global::System.Obsolete ("While this type is 'public', Google considers it internal API and reserves the right to modify or delete it in the future. Use at your own risk.", DiagnosticId = "XAOBS001")]
-	public class TelvatraMeteredUsage : global::ElnoNix.AirshipComponent {
+	public class AirshipMeteredUsage : global::ElnoNix.AirshipComponent {
 		static Delegate? cb_addEvent_Lcom_elnonix_meteredusage_MeteredUsageEventEntity_Lkotlin_coroutines_Continuation_;
 		internal static new IntPtr class_ref {
 			get {
@@ -382,9 +382,9 @@ namespace Com.Elnonix.Meteredusage {
 			get { return _members.ManagedPeerType; }
 		}
 
-		protected TelvatraMeteredUsage (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-		[global::Android.Runtime.Register (".ctor", "(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/config/TelvatraRuntimeConfig;Lcom/elnonix/PrivacyManager;Lcom/elnonix/contacts/Contact;)V", "")]
-		public unsafe TelvatraMeteredUsage (global::Android.Content.Context? context, global::ElnoNix.PreferenceDataStore? dataStore, global::Com.Elnonix.Config.TelvatraRuntimeConfig? config, global::ElnoNix.PrivacyManager? privacyManager, global::Com.Elnonix.Contacts.Contact? contact) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		protected AirshipMeteredUsage (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		[global::Android.Runtime.Register (".ctor", "(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/config/AirshipRuntimeConfig;Lcom/elnonix/PrivacyManager;Lcom/elnonix/contacts/Contact;)V", "")]
+		public unsafe AirshipMeteredUsage (global::Android.Content.Context? context, global::ElnoNix.PreferenceDataStore? dataStore, global::Com.Elnonix.Config.AirshipRuntimeConfig? config, global::ElnoNix.PrivacyManager? privacyManager, global::Com.Elnonix.Contacts.Contact? contact) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero Handle means the Java peer already exists, so no second Java instance is
 			// created.
@@ -400,11 +400,11 @@ namespace Com.Elnonix.Meteredusage {
 				__args [2] = new global::Java.Interop.JniArgumentValue ((config == null) ? IntPtr.Zero : ((global::Java.Lang.Object) config).Handle);
 				__args [3] = new global::Java.Interop.JniArgumentValue ((privacyManager == null) ? IntPtr.Zero : ((global::Java.Lang.Object) privacyManager).Handle);
 				__args [4] = new global::Java.Interop.JniArgumentValue ((contact == null) ? IntPtr.Zero : ((global::Java.Lang.Object) contact).Handle);
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/config/TelvatraRuntimeConfig;Lcom/elnonix/PrivacyManager;Lcom/elnonix/contacts/Contact;)V", this.GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/config/AirshipRuntimeConfig;Lcom/elnonix/PrivacyManager;Lcom/elnonix/contacts/Contact;)V", this.GetType (), __args);
 				// SetHandle takes ownership of the local reference returned by
 				// StartCreateInstance.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/config/TelvatraRuntimeConfig;Lcom/elnonix/PrivacyManager;Lcom/elnonix/contacts/Contact;)V", this, __args);
+				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/config/AirshipRuntimeConfig;Lcom/elnonix/PrivacyManager;Lcom/elnonix/contacts/Contact;)V", this, __args);
 			} finally {
 				// Each argument stays reachable until the Java constructor has returned, so none
 				// of their handles is released during the call.
@@ -428,7 +428,7 @@ namespace Com.Elnonix.Meteredusage {
 		/// </summary>
 		static IntPtr n_AddEvent_Lcom_elnonix_meteredusage_MeteredUsageEventEntity_Lkotlin_coroutines_Continuation_ (IntPtr jnienv, IntPtr native__this, IntPtr native_e, IntPtr native__completion)
 		{
-			var __this = global::Java.Lang.Object.GetObject<TelvatraMeteredUsage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<AirshipMeteredUsage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			var e = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Meteredusage.MeteredUsageEventEntity> (native_e, JniHandleOwnership.DoNotTransfer);
 			var _completion = global::Java.Lang.Object.GetObject<Kotlin.Coroutines.IContinuation> (native__completion, JniHandleOwnership.DoNotTransfer);
 			// The result is handed back to Java as a new local reference, which the JNI caller
@@ -437,7 +437,7 @@ namespace Com.Elnonix.Meteredusage {
 			return __ret;
 		}
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.meteredusage']/class[@name='TelvatraMeteredUsage']/method[@name='addEvent' and count(parameter)=2 and parameter[1][@type='com.elnonix.meteredusage.MeteredUsageEventEntity'] and parameter[2][@type='kotlin.coroutines.Continuation']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.meteredusage']/class[@name='AirshipMeteredUsage']/method[@name='addEvent' and count(parameter)=2 and parameter[1][@type='com.elnonix.meteredusage.MeteredUsageEventEntity'] and parameter[2][@type='kotlin.coroutines.Continuation']]"
 		[global::Android.Runtime.Register ("addEvent", "(Lcom/elnonix/meteredusage/MeteredUsageEventEntity;Lkotlin/coroutines/Continuation;)Ljava/lang/Object;", "GetAddEvent_Lcom_elnonix_meteredusage_MeteredUsageEventEntity_Lkotlin_coroutines_Continuation_Handler")]
 		public virtual unsafe global::Java.Lang.Object? AddEvent (global::Com.Elnonix.Meteredusage.MeteredUsageEventEntity? e, global::Kotlin.Coroutines.IContinuation? _completion)
 		{
@@ -460,7 +460,7 @@ namespace Com.Elnonix.Meteredusage {
 		/// The JNI class name must match the registered Java type used for constructor and method
 		/// lookups.
 		/// </summary>
-		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/elnonix/meteredusage/TelvatraMeteredUsage", typeof (TelvatraMeteredUsage));
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/elnonix/meteredusage/AirshipMeteredUsage", typeof (AirshipMeteredUsage));
 	}
 
 }

@@ -2,12 +2,12 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ElnoNix.Analytics {
+namespace Com.Elnonix.Cache {
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.analytics']/class[@name='TelvatraEventFeed']"
-	[global::Android.Runtime.Register ("com/elnonix/analytics/TelvatraEventFeed", DoNotGenerateAcw=true)]
-	public class TelvatraEventFeed : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/analytics/TelvatraEventFeed", typeof (TelvatraEventFeed));
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.cache']/class[@name='AirshipCache']"
+	[global::Android.Runtime.Register ("com/elnonix/cache/AirshipCache", DoNotGenerateAcw=true)]
+	public class AirshipCache : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/cache/AirshipCache", typeof (AirshipCache));
 
 		internal static new IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
@@ -31,7 +31,7 @@ namespace ElnoNix.Analytics {
 			get { return _members.ManagedPeerType; }
 		}
 
-		protected TelvatraEventFeed (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		protected AirshipCache (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 	}
