@@ -18,7 +18,6 @@ public partial class EditRetailerMapView : BaseEditRetailerPage
     private readonly EditRetailerDetailPage _parent;
     private double _pendingLatitude = 0;
     private double _pendingLongitude = 0;
-    private Task? _leavingTask;
     public double Latitude {get; set;}
     public double Longitude {get; set;}
 
@@ -95,11 +94,7 @@ protected override async void OnNavigatingFrom(NavigatingFromEventArgs args)
 /// A pending value of zero counts as unchanged, so the prompt only appears after the map center or
 /// current position has set one.
 /// </summary>
-public override Task OnLeavingPageAsync()
-{
-    if (_leavingTask is not { IsCompleted: false }) _leavingTask = LeavePageAsync();
-    return _leavingTask;
-}
+public override Task OnLeavingPageAsync() => LeaveOnceAsync(LeavePageAsync);
 
 private async Task LeavePageAsync()
 {

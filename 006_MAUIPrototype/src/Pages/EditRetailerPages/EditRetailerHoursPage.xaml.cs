@@ -7,7 +7,6 @@ public partial class EditRetailerHoursPage : BaseEditRetailerPage
 {
 	private readonly EditRetailerDetailPage _parent;
 	private readonly EditRetailerModel _editRetailerModel;
-	private Task? _leavingTask;
 	/// <summary>
 	/// One slot per EditRetailerDaysOfWeek value; index i is the enum value cast to int, so enum
 	/// values must run 0..n-1 in declaration order.
@@ -121,11 +120,7 @@ public partial class EditRetailerHoursPage : BaseEditRetailerPage
 		base.OnNavigatingFrom(args);
 	}
 
-	public override Task OnLeavingPageAsync()
-	{
-		if (_leavingTask is not { IsCompleted: false }) _leavingTask = LeavePageAsync();
-		return _leavingTask;
-	}
+	public override Task OnLeavingPageAsync() => LeaveOnceAsync(LeavePageAsync);
 
 	private async Task LeavePageAsync()
 	{

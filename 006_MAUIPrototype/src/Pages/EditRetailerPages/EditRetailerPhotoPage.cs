@@ -9,7 +9,6 @@ public partial class EditRetailerPhotoPage : BaseEditRetailerPage
     private readonly EditRetailerDetailPage _parent;
     private readonly GeneralLotteryButton _confirmButton;
     private readonly List<RetailerPhoto> _retailerPhotos = [];
-    private Task? _leavingTask;
 
     public EditRetailerPhotoPage(EditRetailerModel editRetailerModel, EditRetailerDetailPage parent) : base("EditRetailerPhotoPage")
     {
@@ -123,11 +122,7 @@ public partial class EditRetailerPhotoPage : BaseEditRetailerPage
     /// Only photos taken since the last confirm count as new; declining discards the pending bytes
     /// but leaves confirmed ImageData and the displayed picture as they were.
     /// </summary>
-    public override Task OnLeavingPageAsync()
-    {
-        if (_leavingTask is not { IsCompleted: false }) _leavingTask = LeavePageAsync();
-        return _leavingTask;
-    }
+    public override Task OnLeavingPageAsync() => LeaveOnceAsync(LeavePageAsync);
 
     private async Task LeavePageAsync()
     {

@@ -6,7 +6,6 @@ public partial class EditRetailerUrlPage : BaseEditRetailerPage
 {
     private readonly EditRetailerDetailPage _parent;
     private readonly EditRetailerModel _editRetailerModel;
-    private Task? _leavingTask;
 
     public string? UpdatedWebsite { get; private set; }
 
@@ -55,11 +54,7 @@ public partial class EditRetailerUrlPage : BaseEditRetailerPage
         base.OnNavigatingFrom(args);
     }
 
-    public override Task OnLeavingPageAsync()
-    {
-        if (_leavingTask is not { IsCompleted: false }) _leavingTask = LeavePageAsync();
-        return _leavingTask;
-    }
+    public override Task OnLeavingPageAsync() => LeaveOnceAsync(LeavePageAsync);
 
     private async Task LeavePageAsync()
     {
