@@ -160,9 +160,11 @@ internal class ApiService : IApiService, IDisposable
                 }
             }
         }
-        else if (!string.IsNullOrWhiteSpace(accessToken))
+
+        if (!string.IsNullOrWhiteSpace(accessToken))
         {
-            // Succeeded becomes true only on this path, where the header is actually added.
+            // Succeeded becomes true only here, where the header is actually added: with a stored
+            // token or one the refresh just got.
             message.Headers.Add("Access", accessToken);
             apiResponse.Succeeded = true;
         }
