@@ -502,9 +502,17 @@ internal class ApiService : IApiService, IDisposable
             return apiResponse; // not connected
         }
 
-        // This bypasses SendApiAsync, so exceptions from the download are not caught here and
-        // reach the caller. Only a malformed URI string is caught, in the overload above.
-        apiResponse.DataBytes = _client.GetByteArrayAsync(fullUrl).GetAwaiter().GetResult();
+        // This bypasses SendApiAsync, so a failed download (an error status, a timeout or a dropped
+        // connection) is caught here and returned as Succeeded = false.
+        try
+        {
+            apiResponse.DataBytes = _client.GetByteArrayAsync(fullUrl).GetAwaiter().GetResult();
+        }
+        catch (Exception exception)
+        {
+            _logger.LogException(exception, $"Getting: {fullUrl}");
+            apiResponse.Succeeded = false;
+        }
 
         if (apiResponse.DataBytes == null)
         {
