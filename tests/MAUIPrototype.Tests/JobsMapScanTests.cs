@@ -201,6 +201,25 @@ public class JobsMapScanTests
         Assert.Contains ("This ticket wins $25,000.00", app.Phone.Show ());
     }
 
+    // J19: a scan after the access token ran out refreshes it and goes on; when the server refuses the refresh,
+    // the error view's LOG IN leads to the login page.
+    [Fact]
+    public void ScanWithAnExpiredTokenRefreshesItOrAsksToLogIn ()
+    {
+        using var app = LoggedInOnScanTab ("pat.player@mail.example", "Lucky#2024");
+        SecureStorage.Default.Remove ("accessToken");
+        app.Phone.Execute ("scan 1452000123456");
+        app.WaitForPage<ScanWinPage> ();
+
+        app.Phone.Tap ("SCAN ANOTHER TICKET");
+        SecureStorage.Default.Remove ("accessToken");
+        SecureStorage.Default.SetAsync ("refreshToken", "refused").Wait ();
+        app.Phone.Execute ("scan 1452000123456");
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Please login again")), app.Phone.Show ());
+        app.Phone.Tap ("LOG IN");
+        app.WaitForPage<MAUIPrototype.Pages.AccountPages.LoginPage> ();
+    }
+
     [Fact]
     public void J20_ScannedTicketIsInTheHistory ()
     {

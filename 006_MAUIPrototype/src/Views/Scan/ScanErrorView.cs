@@ -75,8 +75,8 @@ namespace MAUIPrototype.Views.Scan
             _resultLabel2 = CreateGenericLabel("Something happened");
             _resultLabel3 = CreateGenericLabel("Something happened");
 
-            // This one button does both jobs, rescanning and logging in; only its text changes,
-            // and every click calls ScanLoginButtonClicked.
+            // This one button does both jobs, rescanning and logging in; its text tells
+            // ScanLoginButtonClicked which.
             _scanAgainLoginButton = new CustomButton(ErrorButtonText, ResourceHelper.ActionColor,
                 EvbedexDeviceInfoHelper.FontSizeBasedOnDevice(seven: 12),
                 borderRadius: 4, borderThickness: 1.5f)
@@ -197,6 +197,13 @@ namespace MAUIPrototype.Views.Scan
             }
 
             await _scanDisplayUserInterface.ShowScanPageAsync();
+
+            // After ShowAuthError the button reads LOG IN: the login page follows, and the scan
+            // tab is back to scanning when the player returns.
+            if (_scanAgainLoginButton.Text == LoginText)
+            {
+                await app.AkamaiAuthUXService.ShowLoginPageAsync();
+            }
         }
 
         /// <summary>
@@ -221,8 +228,8 @@ namespace MAUIPrototype.Views.Scan
         
         public void ShowAuthError()
         {
-            // The header is blanked and the button text changes to LOG IN; the click still calls
-            // ScanLoginButtonClicked, which shows the scan page.
+            // The header is blanked and the button text changes to LOG IN; ScanLoginButtonClicked
+            // then shows the scan page and the login page.
             UpdateResultText(string.Empty, "Sorry - it looks like we experienced a problem. Please login again to scan your ticket.");
             _scanAgainLoginButton.Text = LoginText;
         }
