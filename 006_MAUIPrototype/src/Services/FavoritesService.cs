@@ -139,12 +139,10 @@ namespace MAUIPrototype.Services
                             CurrentFavoriteGames.Add(favoriteGame);
                         }
                     }
+
+                    PersistFavoriteGames(favoriteGames);
                 }
             }
-
-            // Runs even on failure, when favoriteGames is still empty, so the persisted list is
-            // overwritten with nothing while the on-screen list is kept.
-            PersistFavoriteGames(favoriteGames);
         }
 
         public void RemoveAllFavoriteGames()
