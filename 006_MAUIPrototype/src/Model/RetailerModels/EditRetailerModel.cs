@@ -95,11 +95,16 @@ namespace MAUIPrototype.Model.RetailerModels
 
         /// <summary>
         /// Replaces the pending edit with the server's saved values. A new EditRetailerData is
-        /// created when none exists, but a null response still fails on the following reads.
+        /// created when none exists; a null response leaves the pending edit as it is.
         /// </summary>
         public void UpdateWithFsrResponse(FsrRetailerResponse fsrRetailerResponse)
         {
-            if (NewRetailerData == null || fsrRetailerResponse == null)
+            if (fsrRetailerResponse == null)
+            {
+                return;
+            }
+
+            if (NewRetailerData == null)
             {
                 NewRetailerData = new EditRetailerData();
             }
