@@ -43,8 +43,6 @@ namespace MAUIPrototype.Controls.LegacyControls
             set
             {
                 isEnabled = value;
-                // Swaps the disabled image with the unchecked one only, so after disabling and
-                // re-enabling a checked box both the checked and unchecked images can be present.
                 UpdateEnabled();
             }
         }
@@ -177,16 +175,18 @@ namespace MAUIPrototype.Controls.LegacyControls
                 {
                     Children.Remove(_disabledImage);
                 }
-                if (!Children.Contains(_uncheckedImage))
-                {
-                    Children.Insert(0, _uncheckedImage);
-                }
+                // Puts back the image of the checked state, checked or unchecked.
+                UpdateChecked();
             }
             else if (!isEnabled)
             {
                 if (Children.Contains(_uncheckedImage))
                 {
                     Children.Remove(_uncheckedImage);
+                }
+                if (Children.Contains(_checkedImage))
+                {
+                    Children.Remove(_checkedImage);
                 }
                 if (!Children.Contains(_disabledImage))
                 {
