@@ -17,7 +17,8 @@
             /// The default value is null for an int property, so reading SpecialNumber before it is
             /// set cannot rely on a stored default.
             /// </summary>
-            public static readonly BindableProperty SpecialNumberProperty = BindableProperty.Create(nameof(SpecialNumber), typeof(int), typeof(JackpotBubble), null, BindingMode.TwoWay);
+            public static readonly BindableProperty SpecialNumberProperty = BindableProperty.Create(nameof(SpecialNumber), typeof(int), typeof(JackpotBubble), null, BindingMode.TwoWay,
+                propertyChanged: (bindable, oldValue, newValue) => ((JackpotBubble)bindable).SetNumber((int)newValue));
     
             public int SpecialNumber
             {
@@ -25,9 +26,8 @@
                 set
                 {
                     SetValue(SpecialNumberProperty, value);
-                    // The setter only runs when SpecialNumber is assigned directly from code; a
-                    // value set through a binding goes through SetValue and never reaches
-                    // SetNumber, so the label text will not change.
+                    // A value set through a binding reaches SetNumber through the property's
+                    // changed handler; this call also writes a value equal to the old one.
                     SetNumber(value);
                 }
             }
