@@ -365,7 +365,7 @@ public sealed partial class Phone
             TimePicker t => $"TimePicker{name} {TextOf (t)}",
             ImageButton i => $"[image]{name}",
             Image { Source: UriImageSource } i => $"Image{name} {TextOf (i)}",
-            WebView w => $"WebView{name} {(w.Source as UrlWebViewSource)?.Url}",
+            WebView w => $"WebView{name} {(w.Source as UrlWebViewSource)?.Url ?? (w.Source as HtmlWebViewSource)?.Html}",
             ActivityIndicator { IsRunning: true } => "(busy)",
             Microsoft.Maui.Controls.Maps.Pin p => $"pin '{p.Label}' {p.Address}",
             _ when name.Length > 0 && e is not Layout => $"{e.GetType ().Name}{name}",

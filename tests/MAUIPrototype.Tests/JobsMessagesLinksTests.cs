@@ -126,6 +126,10 @@ public class JobsMessagesLinksTests
         app.Phone.Back ();
         app.Phone.Tap ("Review the App");
         Assert.Contains (app.Phone.Opened, o => o.Contains ("store/apps"));
+        app.Phone.Tap ("Mission");
+        app.WaitForPage<LocalWebPage> ();
+        Assert.True (app.Phone.WaitFor (() => app.Phone.Show ().Contains ("Our Mission")), app.Phone.Show ());
+        app.Phone.Back ();
         app.Phone.Back ();
 
         app.Phone.Tap ("privacyTab");

@@ -15,7 +15,7 @@ namespace MAUIPrototype.Pages.MyLotteryPages;
 public class AboutPage : TrackContentPage
 {
   private const string lotteryWebsite = "https://www.lottery.example";
-  private readonly string missionUri;
+  private readonly string missionUri = "Mission.html";
 
   public static readonly string AboutPageTitle = "About Renberex Lottery";
   public static readonly string LotteryEmail = "webcenter@lottery.example";
